@@ -1,0 +1,3 @@
+namespace ZALSAREL.App.Extensions.Display
+{
+}

@@ -1,0 +1,20 @@
+using System;
+using Microsoft.UI.Xaml.Navigation;
+using Microsoft.UI.Xaml.Controls;
+using ZALSAREL.Resources;
+
+namespace ZALSAREL.App.Extensions.Display.Individual;
+
+public sealed partial class DisplayIndividualPage : DisplayIndividualPageT
+{
+	public DisplayIndividualPage(DisplayIndividualViewModel viewModel, IServiceProvider services) : base(viewModel, services)
+	{
+		// Builds the XAML tree, whose x:Bind paths all read ViewModel.Context.
+		InitializeComponent();
+	}
+
+	/// <summary>
+	/// Recomputed on every read, so each access repeats the resource lookup.
+	/// </summary>
+	public override string Title => Services.Resources.GetString(TranslationIds.GeneralIndividualDisplays);
+}

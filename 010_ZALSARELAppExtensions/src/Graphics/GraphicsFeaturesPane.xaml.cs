@@ -1,0 +1,55 @@
+using Microsoft.UI.Xaml;
+
+namespace ZALSAREL.App.Extensions.Graphics;
+
+public sealed partial class GraphicsFeaturesPane
+{
+    public GraphicsFeaturesPane()
+    {
+        this.InitializeComponent();
+    }
+
+    public bool SettingsEnabled
+    {
+        get => (bool)GetValue(SettingsEnabledProperty);
+        set => SetValue(SettingsEnabledProperty, value);
+    }
+
+    public static readonly DependencyProperty SettingsEnabledProperty =
+        DependencyProperty.Register(nameof(SettingsEnabled), typeof(bool), typeof(GraphicsFeaturesPane), new PropertyMetadata(true));
+
+    public GraphicsFeaturesViewModel? Features
+    {
+        get => (GraphicsFeaturesViewModel?)GetValue(FeaturesProperty);
+        set => SetValue(FeaturesProperty, value);
+    }
+
+    public static readonly DependencyProperty FeaturesProperty =
+        DependencyProperty.Register(nameof(Features), typeof(GraphicsFeaturesViewModel), typeof(GraphicsFeaturesPane),
+            new PropertyMetadata(null, OnFeaturesChanged));
+
+    private static void OnFeaturesChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    {
+        if (d is not GraphicsFeaturesPane pane) return;
+        // A null Features also clears the pane's binding source.
+        pane.ViewModel = e.NewValue as GraphicsFeaturesViewModel;
+    }
+
+    private GraphicsFeaturesViewModel? _viewModel;
+
+    public GraphicsFeaturesViewModel? ViewModel
+    {
+        get => _viewModel;
+        set
+        {
+            // The same instance means there is nothing to rebind.
+            if (_viewModel == value) return;
+            // Detach compiled bindings from the old view model before replacing it, so its change
+            // notifications no longer reach this pane; Update then rebinds everything to the new
+            // one.
+            this.Bindings.StopTracking();
+            this._viewModel = value;
+            this.Bindings.Update();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+
+using Microsoft.UI;
+using Windows.UI;
+
+using ZALSAREL.App.Converters;
+using ZALSAREL.PerformanceMetrics;
+
+namespace ZALSAREL.App.Extensions.Performance.Metrics;
+
+/// <summary>
+/// Maps a graph's provider type to its line colour from the current theme, for bindings that need a
+/// Color rather than a brush.
+/// </summary>
+public sealed class ProviderTypeToColorConverter : ValueConverter<PerformanceMetricsProviderType, Color>
+{
+    public App.Themes.ITheme? Theme { get; set; }
+
+    protected override Color Convert(PerformanceMetricsProviderType value, string parameter)
+    {
+        // An unknown provider type and an unset Theme both end up Transparent, so the graph line
+        // is hidden instead of the binding failing.
+        return value switch
+        {
+            PerformanceMetricsProviderType.GraphsApp => Theme?.GraphAppLineColor,
+            PerformanceMetricsProviderType.GraphsCpu => Theme?.GraphCpuLineColor,
+            PerformanceMetricsProviderType.GraphsCpuMemory => Theme?.GraphCpuMemoryLineColor,
+            PerformanceMetricsProviderType.GraphsGpu => Theme?.GraphGpuLineColor,
+            PerformanceMetricsProviderType.GraphsGpuMemory => Theme?.GraphGpuMemoryLineColor,
+            PerformanceMetricsProviderType.GraphsGpuRender => Theme?.GraphGpuRenderLineColor,
+            PerformanceMetricsProviderType.GraphsGpuMedia => Theme?.GraphGpuMediaLineColor,
+            _ => Colors.Transparent
+        } ?? Colors.Transparent;
+    }
+
+    protected override PerformanceMetricsProviderType ConvertBack(Color value, string parameter)
+    {
+        throw new NotImplementedException();
+    }
+}

@@ -1,0 +1,16 @@
+using Windows.Foundation;
+using Windows.Foundation.Collections;
+
+namespace ZALSAREL.App.Extensions.Performance.Tuning
+{
+    /// <summary>
+    /// Tuning type chosen separately for GPU, video memory and fan; each property is set
+    /// independently.
+    /// </summary>
+    public class PerformanceTuningTypes
+    {
+        public Settings.TuningType GpuTuningType { get; set; }
+        public Settings.TuningType VramTuningType { get; set; }
+        public Settings.TuningType FanTuningType { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using ZALSAREL.App.Extensions.Common;
+using ZALSAREL.App.Extensions.Processing;
+using ZALSAREL.App.Controls;
+using CommunityToolkit.Mvvm.Messaging;
+using PelveRio.App.Resources.Strings;
+using Windows.Graphics;
+
+
+namespace ZALSAREL.App.Extensions.Video;
+
+public sealed partial class VideoPage : VideoPageT
+{
+    public VideoPage()
+    {
+        this.DataContext = this;
+
+        // Weak registration: the messenger holds no strong reference to the page.
+        WeakReferenceMessenger.Default.Register<EscapeDetectMessage>(this, (r, m) =>
+        {
+            // Clearing the back stack first means Back from the processing overview cannot return
+            // to this page.
+            this.Frame.BackStack.Clear();
+            this.Frame.Navigate(typeof(ProcessingPage), null, new Microsoft.UI.Xaml.Media.Animation.DrillInNavigationTransitionInfo());
+            WeakReferenceMessenger.Default.Send(new ProcessingPageNavigateMessage());
+        });
+    }
+}

@@ -1,0 +1,94 @@
+namespace ZALSAREL;
+
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+/// <summary>
+/// As a struct, copies share the same Lock instance but each has its own flag.
+/// </summary>
+public struct SuppressionObject
+{
+  #region Fields
+
+  private readonly System.Threading.Lock _lock;
+  private bool _isSuppressed;
+
+  #endregion
+
+  #region CTor/DTor Methods
+  public SuppressionObject()
+  {
+    _lock = new();
+    _isSuppressed = false;
+  }
+  #endregion
+
+  #region Properties
+
+  public bool IsSuppressed
+  {
+    get
+    {
+      using var scope = _lock.EnterScope();
+      return _isSuppressed;
+    }
+  }
+
+  #endregion
+
+  #region Methods
+
+  /// <summary>
+  /// The flag is set and cleared inside the lock, so other threads reading IsSuppressed wait until
+  /// the action ends.
+  /// </summary>
+  public void Suppress(Action action)
+  {
+    using var scope = _lock.EnterScope();
+    try
+    {
+      _isSuppressed = true;
+      action();
+    }
+    finally
+    {
+      _isSuppressed = false;
+    }
+  }
+
+  /// <summary>
+  /// Each element is a copy, so the flag set here belongs to the copy; the shared locks are still
+  /// held.
+  /// </summary>
+  public static void Suppress(IEnumerable<SuppressionObject> objects, Action action)
+  {
+    if (!objects.Any())
+    {
+      action();
+      return;
+    }
+
+    // Locks are taken in sequence order; callers must use one order across calls to avoid
+    // deadlock.
+    objects.ForEach(x =>
+    {
+      x._lock.Enter();
+      x._isSuppressed = true;
+    });
+
+    try
+    {
+      action();
+    }
+    finally
+    {
+      objects.ForEach(x =>
+      {
+        x._isSuppressed = false;
+        x._lock.Exit();
+      });
+    }
+  }
+  #endregion
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Frozen;
+using System.Collections.Generic;
+using System.Diagnostics;
+using ZALSAREL.Common.Platforms;
+using ZALSAREL.Logging;
+using ZALSAREL.Wrappers.ZENVONOR;
+
+namespace ZALSAREL.GraphicsControl.CtlLib;
+
+[DebuggerDisplay("{DebuggerDisplay,nq}")]
+internal partial class CtlLibGraphicsCachedProperty : IGraphicsProperty
+{
+    public CtlLibGraphicsCachedProperty(GraphicsPropertyId id, object value, GraphicsUnit unit = GraphicsUnit.None)
+    {
+        _id = id;
+        _value = value;
+        Unit = unit;
+        IsSupported = true;
+    }
+
+    #region IGraphicsProperty
+    public GraphicsPropertyId Id => _id;
+
+    public virtual object Value
+    {
+        get => _value;
+
+        // A cached property holds a fixed snapshot, so every write throws.
+        set => Guard.Throw<GraphicsPropertyWriteToReadOnlyValueException>($"{Id} = {value}");
+    }
+
+    public virtual bool IsReadOnly => true;
+    #endregion
+
+    private string DebuggerDisplay => $"Id = {Id}, Value = {Value}";
+}
+
+[DebuggerDisplay("{DebuggerDisplay,nq}")]
+internal partial class CtlLibGraphicsProperty : IGraphicsProperty
+{
+    public CtlLibGraphicsProperty(GraphicsPropertyId id, Func<object> getValue)
+    {
+        _id = id;
+        _getValue = getValue;
+        Unit = GraphicsUnit.None;
+        IsSupported = true;
+    }
+
+    #region IGraphicsProperty
+    public GraphicsPropertyId Id => _id;
+
+    public virtual object Value
+    {
+        // Unlike the cached property, each read calls the delegate, so the value is always
+        // current.
+        get => _getValue();
+
+        set => Guard.Throw<GraphicsPropertyWriteToReadOnlyValueException>($"{Id} = {value}");
+    }
+
+    public virtual bool IsReadOnly => true;
+    #endregion
+
+    private string DebuggerDisplay => $"Id = {Id}, Value = {Value}";
+}
+
+internal partial class CtlLibGraphicsWritableProperty : CtlLibGraphicsProperty, IGraphicsWritableProperty
+{
+    protected internal CtlLibGraphicsWritableProperty(IZenvonorWritableProperty property, GraphicsPropertyId id)
+        : base(id, () => property.Value)
+    {
+        Property = property;
+    }
+
+    #region IGraphicsWritableProperty
+    public override object Value { set => Property.Value = value; }
+    /// <summary>
+    /// A null enabled value is written as false.
+    /// </summary>
+    public virtual bool? IsEnabled { get => Property.IsEnabled; set => Property.IsEnabled = value.GetValueOrDefault(); }
+
+    public override bool IsReadOnly => false;
+
+    public virtual bool IsRelative => false;
+
+    public object DefaultValue => Property.Default;
+
+    public object MinValue => Property.Min;
+
+    public object MaxValue => Property.Max;
+
+    public object Step => Property.Step;
+
+    public virtual object ReferenceValue => null;
+    #endregion
+}

@@ -1,0 +1,58 @@
+using ZALSAREL.Logging;
+using System.Diagnostics;
+
+namespace ZALSAREL.ProcessLauncher
+{
+    public class ProcessLauncher : IProcessLauncher
+    {
+        private readonly ICommonServices lc;
+        private ILogger<ProcessLauncher> Logger => lc.GetLogger<ProcessLauncher>();
+
+        public ProcessLauncher(ICommonServices services)
+        {
+            lc = services;
+        }
+
+        public void OpenLink(string url)
+        {
+            // Each "&" is prefixed with "^" before the URL goes to the shell, so "a=1&b=2" becomes
+            // "a=1^&b=2".
+            url = url.Replace("&", "^&");
+            Logger.ThirdPartyStart("Process", nameof(Process.Start));
+            // UseShellExecute lets the shell pick the handler for the URL instead of starting it
+            // as an executable.
+            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            Logger.ThirdPartyStop("Process", nameof(Process.Start));
+        }
+
+        public Process? Start(ProcessStartInfo startInfo)
+        {
+            Logger.ThirdPartyStart("Process", nameof(Process.Start));
+            // The result can be null, and the caller owns any Process returned.
+            var process = Process.Start(startInfo);
+            Logger.ThirdPartyStop("Process", nameof(Process.Start));
+            return process;
+        }
+
+        public Process[] GetProcessesByName(string name)
+        {
+            return Process.GetProcessesByName(name);
+        }
+
+        public bool KillProcess(Process process)
+        {
+            try
+            {
+                // Any exception from Kill is logged with the process name and turns into a false
+                // return; it is never rethrown.
+                process.Kill();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                lc.GetLogger<ProcessLauncher>().LogError($"Could not kill {process.ProcessName}", ex);
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZALSAREL.App;
+
+/// <summary>
+/// Where a notification puts its ExtraInformation.
+/// </summary>
+public enum ExtraInformationLocation
+{
+    Title, 
+    Description
+}

@@ -1,0 +1,54 @@
+using ZALSAREL.Resources;
+
+namespace ZALSAREL.App;
+
+/// <summary>
+/// Helpers that build localized text from IResources.
+/// </summary>
+public static class ResourcesExtensions
+{
+    /// <summary>
+    /// Gets the localized string of the resource without any arguments.
+    /// </summary>
+    /// <param name="resource">Type of resource to get.</param>
+    /// <returns>Fully localized string instance of the resource.</returns>
+    public static string GetString(this IResources @this, TranslationIds resource) =>
+        @this.GetString(resource);
+
+    /// <summary>
+    /// Produces a string containing the full string via the resource id parameters.
+    /// </summary>
+    /// <param name="strLeft">Left part of string to concatenate.</param>
+    /// <param name="strRight">Right part of string to concatenate.</param>
+    /// <param name="sep">Optional argument to pick separation string; default is a space.</param>
+    /// <returns>Single string after concatenating left with separator with the right side.</returns>
+    public static string JoinWithSeparator(this IResources @this,
+        string strLeft, string strRight, SeparatorType? sep = null) =>
+        sep switch
+        {
+            SeparatorType.SpacedVerticalBar =>
+                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorSpace)}{@this.GetString(TranslationIds.kSeparatorVerticalBar)}{@this.GetString(TranslationIds.kSeparatorSpace)}{strRight}",
+            SeparatorType.VerticalBar =>
+                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorVerticalBar)}{strRight}",
+            SeparatorType.LargeSpace =>
+                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorSpace)}{strRight}",
+            SeparatorType.SpacedHyphen =>
+                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorSpace)}{@this.GetString(TranslationIds.kSeparatorHyphen)}{@this.GetString(TranslationIds.kSeparatorSpace)}{strRight}",
+            SeparatorType.MDash =>
+                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorMdash)}{strRight}",
+            _ => $"{strLeft}{@this.GetString(TranslationIds.kSeparatorDefault)}{strRight}",
+        };
+
+    /// <summary>
+    /// How JoinWithSeparator places separators between the two parts.
+    /// </summary>
+    public enum SeparatorType
+    {
+        Space,
+        LargeSpace,
+        VerticalBar,
+        SpacedVerticalBar,
+        SpacedHyphen,
+        MDash,
+    }
+}

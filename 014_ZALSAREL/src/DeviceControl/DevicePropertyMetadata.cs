@@ -1,0 +1,12 @@
+namespace ZALSAREL.DeviceControl;
+
+/// <summary>
+/// These are keys for extra data that goes with a property value.
+/// </summary>
+public enum DevicePropertyMetadata
+{
+    AppExeName,
+    AppExeNames,
+    PerAppSupport,
+    Units
+}

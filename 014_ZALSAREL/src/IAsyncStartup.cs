@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace ZALSAREL;
+
+/// <summary>
+/// Startup work that runs asynchronously.
+/// </summary>
+public interface IAsyncStartup
+{
+    Task RunStartupAsync();
+}

@@ -1,0 +1,6 @@
+namespace ZALSAREL.Logging;
+
+/// <summary>
+/// Pairs the source name entries are written under with the log level used for them.
+/// </summary>
+public record LoggerConfiguration(string SourceName, LogLevel LogLevel);

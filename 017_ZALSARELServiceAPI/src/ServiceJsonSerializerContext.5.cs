@@ -1,0 +1,101 @@
+using System.Text.Json.Serialization;
+using ZALSAREL.Service.API.Control;
+using ZALSAREL.Service.API.GraphicsControl;
+using ZALSAREL.Service.API.Process;
+using ZALSAREL.Service.API.Registry;
+using ZALSAREL.Service.API.System;
+
+namespace ZALSAREL.Service.API
+{
+	// Only the types listed here get serialization metadata from the source generator, so a type
+	// used through this context without an entry fails at run time rather than at compile time.
+	[JsonSerializable(typeof(bool))]
+	[JsonSerializable(typeof(byte))]
+	[JsonSerializable(typeof(short))]
+	[JsonSerializable(typeof(ushort))]
+	[JsonSerializable(typeof(int))]
+	[JsonSerializable(typeof(uint))]
+	[JsonSerializable(typeof(long))]
+	[JsonSerializable(typeof(ulong))]
+	[JsonSerializable(typeof(float))]
+	[JsonSerializable(typeof(double))]
+	[JsonSerializable(typeof(nint))]
+	[JsonSerializable(typeof(global::System.Type))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequestCategory))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.IRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.IResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.PropertyValue))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<ServiceRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<ServiceResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Control.ControlRequestType))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Control.ControlRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Control.ControlResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<ControlRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<ControlResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.DeviceControl.DevicePropertyGroupId))]
+	[JsonSerializable(typeof(global::ZALSAREL.DeviceControl.DevicePropertyId))]
+	[JsonSerializable(typeof(global::ZALSAREL.DeviceControl.DeviceUnit))]
+	[JsonSerializable(typeof(global::ZALSAREL.DeviceControl.DeviceComponentId))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.GraphicsControl.GraphicsRequestType))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.GraphicsControl.GraphicsPropertyGroupRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.GraphicsControl.GraphicsPropertyQueryResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.GraphicsControl.GraphicsPropertyRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.GraphicsControl.GraphicsPropertyResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.GraphicsControl.GraphicsPropertyWriteRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.GraphicsControl.GraphicsRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.GraphicsControl.GraphicsResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<GraphicsRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<GraphicsPropertyGroupRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<GraphicsPropertyRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<GraphicsPropertyWriteRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<GraphicsResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<GraphicsPropertyResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<GraphicsPropertyQueryResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessRequestType))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessTraceId))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessTraceStartResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessTraceStopResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessTraceQueryResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessTraceStartRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessTraceStopRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Process.ProcessTraceQueryRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<ProcessRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<ProcessTraceStartRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<ProcessTraceStopRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<ProcessTraceQueryRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<ProcessResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<ProcessTraceStartResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<ProcessTraceStopResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<ProcessTraceQueryResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Platform.RegistryLocation))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Registry.RegistryRequestType))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Registry.RegistryRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.Registry.RegistryResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<RegistryRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<RegistryResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.System.SystemRequestType))]
+	[JsonSerializable(typeof(global::ZALSAREL.Processes.ProcessInfo))]
+	[JsonSerializable(typeof(global::ZALSAREL.Processes.ProcessUtilizationInfo))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.System.SystemQueryRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.System.SystemProcessesByGpuUtilizationRequestData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.System.SystemQueryResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.System.SystemProcessesByGpuUtilizationResponseData))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<SystemQueryRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceRequest<SystemProcessesByGpuUtilizationRequestData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<SystemQueryResponseData>))]
+	[JsonSerializable(typeof(global::ZALSAREL.Service.API.ServiceResponse<SystemProcessesByGpuUtilizationResponseData>))]
+	[JsonSourceGenerationOptions(
+		PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+		DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
+		UseStringEnumConverter = true
+	)]
+	public partial class ServiceJsonSerializerContext : global::System.Text.Json.Serialization.JsonSerializerContext
+	{
+	}
+}

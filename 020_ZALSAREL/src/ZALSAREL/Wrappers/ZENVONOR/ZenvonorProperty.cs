@@ -1,0 +1,28 @@
+namespace ZALSAREL.Wrappers.ZENVONOR
+{
+	public abstract class ZenvonorProperty : IZenvonorProperty
+	{
+		private string name_;
+
+		private ZenvonorUnit unit_;
+
+		public abstract object Value { get; }
+		/// <summary>
+		/// The native unit enum is cast directly, so both enums must keep matching numeric values.
+		/// </summary>
+		internal ZenvonorProperty(_ctl_units_t unit)
+		{
+			unit_ = (ZenvonorUnit)unit;
+		}
+
+		public virtual bool IsReadOnly
+		{
+			get
+			{
+				return true;
+			}
+		}
+
+		public virtual ZenvonorUnit Unit => unit_;
+	}
+}
