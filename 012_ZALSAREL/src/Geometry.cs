@@ -48,6 +48,7 @@ public partial struct MinMax<T> where T : INumber<T>, IEquatable<T>
     /// Min and Max both start at default(T). No ordering between them is enforced anywhere here.
     /// </summary>
     public MinMax() : this(default!, default!) { }
+    public MinMax(T min, T max) { this.min = min; this.max = max; }
 
     public T Min { readonly get => min; set => min = value; }
     public T Max { readonly get => max; set => max = value; }

@@ -10,7 +10,7 @@ using System.Reactive.Subjects;
 /// Subject that notifies observers from highest to lowest priority, holding them only by weak
 /// reference.
 /// </summary>
-public sealed class PrioritySubject<T> : IPrioritySubject<T>
+public sealed class PrioritySubject<T> : IPrioritySubject<T>, IPriorityObservable<T>
 {
   #region Fields
 

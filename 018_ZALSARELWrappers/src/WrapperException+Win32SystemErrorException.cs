@@ -77,6 +77,15 @@ namespace ZALSAREL.Wrappers
 
         /// <summary>Initializes a new instance of the <see cref="Win32SystemErrorException" /> class.</summary>
         /// <param name="error">Win32 error code.</param>
+        /// <param name="message">Message.</param>
+        public Win32SystemErrorException(uint error, string message)
+            : base(createMessage(error, message))
+        {
+            error_ = error;
+        }
+
+        /// <summary>Initializes a new instance of the <see cref="Win32SystemErrorException" /> class.</summary>
+        /// <param name="error">Win32 error code.</param>
         public Win32SystemErrorException(uint error)
             : this(error, (string)null)
         {

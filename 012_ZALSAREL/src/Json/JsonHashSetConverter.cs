@@ -35,5 +35,18 @@ namespace ZALSAREL.Json
 
 			return result;
 		}
+
+		/// <summary>
+		/// Writes the set as an array, each element through the same rules as <see cref="Read"/>.
+		/// </summary>
+		public override void Write(Utf8JsonWriter writer, HashSet<T> value, JsonSerializerOptions options)
+		{
+			writer.WriteStartArray();
+
+			foreach (var item in value)
+				writer.WriteValue(item);
+
+			writer.WriteEndArray();
+		}
 	}
 }

@@ -137,7 +137,7 @@ public struct LogBuilder
 	/// ToDictionary throws when a key is repeated, for example when WithCaller is called twice.
 	/// </summary>
 	public readonly void Log(LogLevel level)
-		=> _logger.Log(level: level,
+		=> _logger.Log(logLevel: level,
 					   message: _message,
 					   exception: _exception,
 					   parameters: _parameters.Select(x => new KeyValuePair<string, object?>(x.key, x.value))

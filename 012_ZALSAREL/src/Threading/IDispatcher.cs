@@ -11,6 +11,11 @@ namespace ZALSAREL.Threading
 
         void Enqueue(Action action);
 
+        /// <summary>
+        /// Passes the argument alongside the action instead of capturing it in a closure.
+        /// </summary>
+        void Enqueue<T>(Action<T> action, T obj);
+
         void EnqueueAfter(Action action);
 
         void RunInThreadPool(Func<Task> func);
