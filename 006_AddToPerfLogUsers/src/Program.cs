@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.Diagnostics.Eventing;
+using System.Diagnostics.Tracing;
 using System.IO;
 using System.Security.Principal;
 using System.Text;
@@ -57,6 +57,17 @@ namespace AddToPerfLogUsers
         }
 
 
+        /// <summary>
+        /// .NET has no System.Diagnostics.Eventing.EventProvider; this EventSource writes the same
+        /// message event under the provider GUID {402955b8-0543-48f0-852d-c71c439bcf23}.
+        /// </summary>
+        [EventSource(Name = "AddToPerfLogUsers", Guid = "402955b8-0543-48f0-852d-c71c439bcf23")]
+        public sealed class EventProvider : EventSource
+        {
+            public void WriteMessageEvent(string eventMessage, byte eventLevel, long eventKeywords) =>
+                Write("Message", new EventSourceOptions { Level = (EventLevel)eventLevel, Keywords = (EventKeywords)eventKeywords }, new { Message = eventMessage });
+        }
+
       static void Main(string[] args)
         {
             string addthis = null;
@@ -106,25 +117,24 @@ namespace AddToPerfLogUsers
                 }
             }
 
-            Guid providerId = new Guid("{402955b8-0543-48f0-852d-c71c439bcf23}");
-
-            using (EventProvider _etw = new EventProvider(providerId))
+            using (EventProvider _etw = new EventProvider())
             {
+                // The arguments are logged before the profile query opens its CIM session.
+                StringBuilder builder = new StringBuilder();
+                // The format string has no placeholder, so the array passed here adds nothing
+                // to the text.
+                builder.AppendFormat("AddToPerfLogUsers: args[] = \"", args.ToString());
+                foreach (var arg in args)
+                {
+                    builder.AppendFormat("\"{0}\" ", arg);
+                }
+                builder.Append("\"");
+                LogToFileAndETW(builder.ToString(), _etw, TraceEventLevel.Informational);
+
+                LogToFileAndETW(String.Format("AddToPerfLogUsers: addthis={0}", (addthis == null) ? "(null)" : (addthis)), _etw, TraceEventLevel.Informational);
+
                 using (CimSession session = CimSession.Create(null))
                 {
-                    StringBuilder builder = new StringBuilder();
-                    // The format string has no placeholder, so the array passed here adds nothing
-                    // to the text.
-                    builder.AppendFormat("AddToPerfLogUsers: args[] = \"", args.ToString());
-                    foreach (var arg in args)
-                    {
-                        builder.AppendFormat("\"{0}\" ", arg);
-                    }
-                    builder.Append("\"");
-                    LogToFileAndETW(builder.ToString(), _etw, TraceEventLevel.Informational);
-
-                    LogToFileAndETW(String.Format("AddToPerfLogUsers: addthis={0}", (addthis == null) ? "(null)" : (addthis)), _etw, TraceEventLevel.Informational);
-
                     var cimNamespace = @"root\cimv2";
 
                     var cimQuery = "SELECT * FROM win32_userprofile";

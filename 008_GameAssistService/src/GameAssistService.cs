@@ -958,6 +958,17 @@ namespace GameAssistService
             }
         }
 
+        /// <summary>
+        /// Without the Service Control Manager (see Program): start with the command-line
+        /// arguments, and stop when standard input ends.
+        /// </summary>
+        internal void RunFromConsole(string[] args)
+        {
+            OnStart(args);
+            Console.In.ReadToEnd();
+            OnStop();
+        }
+
         protected override void OnShutdown()
         {
             try
@@ -1320,7 +1331,7 @@ namespace GameAssistService
         /// (leaf first) must begin with name i. Example: a 4-name list accepts a 3-element chain
         /// and then never checks the fourth name.
         /// </summary>
-        private static bool TryValidateCertificateChain(X509Chain chain, string[] expectedSubjectNames)
+        internal static bool TryValidateCertificateChain(X509Chain chain, string[] expectedSubjectNames)
         {
             if (chain.ChainElements.Count != expectedSubjectNames.Length && chain.ChainElements.Count != expectedSubjectNames.Length - 1)
             {
@@ -1442,7 +1453,7 @@ namespace GameAssistService
         /// Checks only the first chain element, using a case-insensitive prefix test. An empty
         /// chain or an empty prefix never passes.
         /// </summary>
-        private static bool TryVerifyFirstSubjectName(X509Chain chain, string subjectStartsWith)
+        internal static bool TryVerifyFirstSubjectName(X509Chain chain, string subjectStartsWith)
         {
             if (chain?.ChainElements == null || chain.ChainElements.Count == 0)
                 return false;
@@ -1483,7 +1494,7 @@ namespace GameAssistService
         /// leaf's chain is then rebuilt with time validity and unknown-root errors ignored, and the
         /// match is kept only if that rebuild succeeds and still contains the same thumbprint.
         /// </summary>
-        private static bool TryVerifyKnownThumbprints(X509Chain chain, X509Certificate2 certificate)
+        internal static bool TryVerifyKnownThumbprints(X509Chain chain, X509Certificate2 certificate)
         {
             // Check if any certificate in the chain has a known thumbprint that we should trust offline
             // These are the legacy Endurance Gaming thumbprints that should be safe to accept offline
@@ -1549,7 +1560,7 @@ namespace GameAssistService
         /// to T + 2 years, at 20 or above only up to T + 1 year, and after T the rebuild is checked
         /// as of T minus 1 day.
         /// </summary>
-        private static bool TryOfflineValidationWithGracePeriod(X509Chain chain, X509Certificate2 certificate, int supportLevel)
+        internal static bool TryOfflineValidationWithGracePeriod(X509Chain chain, X509Certificate2 certificate, int supportLevel)
         {
             try
             {
@@ -1640,7 +1651,7 @@ namespace GameAssistService
         /// 20, the fixed subject lists. Any exception returns false, so the legacy product is not
         /// uninstalled.
         /// </summary>
-        private static bool VerifySignature(int supportLevel, string msiPath)
+        internal static bool VerifySignature(int supportLevel, string msiPath)
         {
             try
             {

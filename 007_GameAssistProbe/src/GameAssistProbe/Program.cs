@@ -76,9 +76,9 @@ namespace GameAssistProbe
             {
                 throw new InvalidOperationException("Unable to determine assembly directory");
             }
-            // A trailing backslash is appended; Path.Combine accepts it, so callers get the same
-            // path with or without it.
-            return thisExe.Directory.FullName + "\\";
+            // A trailing directory separator is appended; Path.Combine accepts it, so callers get
+            // the same path with or without it.
+            return thisExe.Directory.FullName + Path.DirectorySeparatorChar;
         }
 
         /// <summary>
