@@ -6,17 +6,6 @@ using Std.Native;
 
 internal partial class Module1
 {
-    /// <summary>
-    /// Each 16-bit field of the packed value becomes one Version part, highest field first. For
-    /// example, 0x001E_0000_0065_1234 gives 30.0.101.4660. Every part is at most 65535, so the int
-    /// casts never go negative.
-    /// </summary>
-    internal static Version getDriverVersion(ulong version) =>
-        new Version((int)((version >> 48) & 0xFFFF),
-            (int)((version >> 32) & 0xFFFF),
-            (int)((version >> 16) & 0xFFFF),
-            (int)(version & 0xFFFF));
-
     internal static (string, object) MakeUIntProperty(string name, uint value) => (name, value);
     internal static (string, object) MakeStringProperty(string name, string value) => (name, value);
 
@@ -29,40 +18,6 @@ internal partial class Module1
         logger.Log(LogLevel.INFORMATION, message, field1, field2, field3, field4, field5, field6,
             field7, field8, field9, field10, field11, field12, field13);
 
-    /// <summary>
-    /// Passes no exception and no extra properties, so only the message is recorded.
-    /// </summary>
-    internal static void LogError(ILogger logger, string message) =>
-        logger.Log(LogLevel.ERROR, message, (Exception)null, (IReadOnlyDictionary<string, object>)null);
-
-    /// <summary>
-    /// A result counts as success only when its value, read as an unsigned 32-bit number, is at
-    /// most 0xFFFF. Any value with a bit set above the low 16 bits fails, and that includes every
-    /// negative code. For example, 0x00000005 passes and 0x40000001 fails.
-    /// </summary>
-    internal static bool IsSuccessResult(_ctl_result_t result) => (uint)(int)result <= 0xFFFFu;
-
-    /// <summary>
-    /// When the result fails this throws ZenvonorException, after first logging the same text that the
-    /// exception carries. A null logger only skips the log. When the result succeeds it does
-    /// nothing.
-    /// </summary>
-    internal static void ThrowIfFailed(_ctl_result_t result, string message,
-        ILogger logger)
-    {
-        if (!IsSuccessResult(result))
-        {
-            if (logger is not null)
-            {
-                // The logged text comes from createMessage with the same arguments the exception
-                // receives, so the log line and the exception message match.
-                LogError(logger, ZenvonorException.createMessage(result, message));
-            }
-            throw new ZenvonorException(result, message);
-        }
-    }
-
-    internal static void LogWithTwoFields(ILogger logger, string message, (string, object) field1, (string, object) field2) => logger.Log(LogLevel.INFORMATION, message, field1, field2);
     /// <summary>
     /// The handle is stored as a hexadecimal string with no prefix, for example 1A2B, rather than
     /// as a number.

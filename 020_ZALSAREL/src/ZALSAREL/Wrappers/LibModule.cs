@@ -7,7 +7,7 @@ using Std.Native;
 
 namespace ZALSAREL.Wrappers
 {
-	public class LibModule : IDisposable
+	public partial class LibModule : IDisposable
 	{
 		private unsafe LibModuleHolder* library_;
 

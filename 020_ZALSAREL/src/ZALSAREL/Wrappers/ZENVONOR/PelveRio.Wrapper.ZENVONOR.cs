@@ -9,7 +9,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
     /// Power setting whose meaning is picked by Name; each write and read is routed to the native
     /// call for that one feature, and an unknown Name only caches the value.
     /// </summary>
-    public class ZenvonorDisplayPowerEnumProperty : ZenvonorDisplayWritableProperty<object> {
+    public partial class ZenvonorDisplayPowerEnumProperty : ZenvonorDisplayWritableProperty<object> {
         protected object value_;
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
     /// The color and combined-display property classes below only expose a cached value_; nothing
     /// in them sets it, so it stays null unless a subclass or another part of the class assigns it.
     /// </summary>
-    public class ZenvonorDisplayColorInfoProperty : ZenvonorDisplayProperty<object> {
+    public partial class ZenvonorDisplayColorInfoProperty : ZenvonorDisplayProperty<object> {
         protected object value_;
 
         public override Object Value
@@ -98,7 +98,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         }
     }
 
-    public class ZenvonorDisplayColorSliderProperty : ZenvonorDisplayWritableProperty<object> {
+    public partial class ZenvonorDisplayColorSliderProperty : ZenvonorDisplayWritableProperty<object> {
         protected object value_;
 
         public override Object Value
@@ -110,7 +110,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         }
     }
 
-    public class ZenvonorDisplayColorResetProperty : ZenvonorDisplayWritableProperty<object> {
+    public partial class ZenvonorDisplayColorResetProperty : ZenvonorDisplayWritableProperty<object> {
         protected object value_;
 
         public override Object Value
@@ -122,7 +122,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         }
     }
 
-    public class ZenvonorDisplayColorInitializeProperty : ZenvonorDisplayWritableProperty<object> {
+    public partial class ZenvonorDisplayColorInitializeProperty : ZenvonorDisplayWritableProperty<object> {
         protected object value_;
 
         public override Object Value
@@ -203,7 +203,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         }
     }
 
-    public class ZenvonorDisplayCombinedDisplayInfoProperty : ZenvonorDisplayProperty<object> {
+    public partial class ZenvonorDisplayCombinedDisplayInfoProperty : ZenvonorDisplayProperty<object> {
         protected object value_;
 
         public override Object Value
@@ -215,7 +215,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         }
     }
 
-    public class ZenvonorDisplayCombineDisplaySliderProperty : ZenvonorDisplayWritableProperty<object> {
+    public partial class ZenvonorDisplayCombineDisplaySliderProperty : ZenvonorDisplayWritableProperty<object> {
         protected object value_;
 
         public override Object Value
@@ -227,7 +227,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         }
     }
 
-    public class ZenvonorDisplayCombineDisplayEnumProperty : ZenvonorDisplayWritableProperty<object> {
+    public partial class ZenvonorDisplayCombineDisplayEnumProperty : ZenvonorDisplayWritableProperty<object> {
         protected object value_;
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         }
     }
 
-    public class ZenvonorDisplayCombineDisplayResetProperty : ZenvonorDisplayWritableProperty<object> {
+    public partial class ZenvonorDisplayCombineDisplayResetProperty : ZenvonorDisplayWritableProperty<object> {
         protected object value_;
 
         public override Object Value
@@ -294,7 +294,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         }
     }
 
-    public class ZenvonorDisplayCombineDisplaysSupportedProperty : ZenvonorDisplayWritableProperty<object> {
+    public partial class ZenvonorDisplayCombineDisplaysSupportedProperty : ZenvonorDisplayWritableProperty<object> {
         protected object value_;
         protected bool isSupported_;
 
@@ -336,7 +336,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
     /// One physical display output. Property groups and helper objects are built lazily on first
     /// access and then reused for the life of the instance.
     /// </summary>
-    public class ZenvonorDisplay : IZenvonorDisplay, IDisposable {
+    public partial class ZenvonorDisplay : IZenvonorDisplay, IDisposable {
         private ZenvonorAdapter adapter_;
         private unsafe _ctl_display_output_handle_t* handle_;
         private unsafe _ctl_device_adapter_handle_t* adapter_handle_;
@@ -439,7 +439,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         internal bool IsActive
         {
             [return: MarshalAs(UnmanagedType.U1)]
-            get => (Information.Characteristics & DisplayConstants.CharacteristicFlags.IsActive) != 0; }
+            get => (Information.Characteristics & ZenvonorDisplayCharacteristics.Active) != 0; }
 
         internal bool IsDisplaySelected
         {
@@ -549,7 +549,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
     /// <summary>
     /// Holds a memory-module handle that it does not own; disposing leaves the handle alone.
     /// </summary>
-    public class ZenvonorMemoryModule : IDisposable {
+    public partial class ZenvonorMemoryModule : IDisposable {
         private LibModule module_;
         private ILogger<Zenvonor> logger_;
 
@@ -667,7 +667,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         }
     }
 
-    public class ZenvonorPciELinkSpeedUpdate : ZenvonorWritableProperty {
+    public partial class ZenvonorPciELinkSpeedUpdate : ZenvonorWritableProperty {
         private LibModule module_;
         private ILogger<Zenvonor> logger_;
         private unsafe _ctl_device_adapter_handle_t* handle_;

@@ -6,7 +6,6 @@ using ZALSAREL.Wrappers.ZENVONORCommon;
 using ZALSAREL.Wrappers;
 using DisplayConstants;
 using DisplayModels;
-using static ZALSAREL.Wrappers.ZENVONOR.ZENVONORErrorHandling;
 
 namespace ZALSAREL.Wrappers.ZENVONOR
 {
@@ -14,7 +13,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
     /// Caches the value, then forwards it to the display for the two custom-scaling axes only;
     /// other names are cached only.
     /// </summary>
-    public class ZenvonorDisplayGeneralSliderProperty : ZenvonorDisplayWritableProperty<object>
+    public partial class ZenvonorDisplayGeneralSliderProperty : ZenvonorDisplayWritableProperty<object>
     {
         public override void WriteValue(object value)
         {
@@ -50,7 +49,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
     /// Only the scaling-flags key is read live; other names return the cached value, which may be
     /// null.
     /// </summary>
-    public class ZenvonorDisplayGeneralInfoProperty : ZenvonorDisplayProperty<object>
+    public partial class ZenvonorDisplayGeneralInfoProperty : ZenvonorDisplayProperty<object>
     {
         public override object Value
         {
@@ -68,7 +67,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         protected object value_;
     }
 
-    public class ZenvonorDisplayGeneralResetProperty : ZenvonorDisplayWritableProperty<object>
+    public partial class ZenvonorDisplayGeneralResetProperty : ZenvonorDisplayWritableProperty<object>
     {
         /// <summary>
         /// The argument is ignored; any write triggers a reset of the general values.
@@ -93,7 +92,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
     /// Picks the native setter by property name; the value is cached first, even when the write is
     /// skipped later.
     /// </summary>
-    public class ZenvonorDisplayGeneralEnumProperty : ZenvonorDisplayWritableProperty<object>
+    public partial class ZenvonorDisplayGeneralEnumProperty : ZenvonorDisplayWritableProperty<object>
     {
         public override void WriteValue(object value)
         {
@@ -163,7 +162,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
     /// DPST level per power source: each write reads the settings, changes only the level, and
     /// writes them back.
     /// </summary>
-    public class ZenvonorDisplayPowerSliderProperty : ZenvonorDisplayWritableProperty<object>
+    public partial class ZenvonorDisplayPowerSliderProperty : ZenvonorDisplayWritableProperty<object>
     {
         public override void WriteValue(object value)
         {
@@ -210,7 +209,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         protected object value_;
     }
 
-    public class ZenvonorDisplayPowerInfoProperty : ZenvonorDisplayProperty<object>
+    public partial class ZenvonorDisplayPowerInfoProperty : ZenvonorDisplayProperty<object>
     {
         public override object Value
         {
@@ -223,7 +222,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         protected object value_;
     }
 
-    public class ZenvonorDisplayPowerResetProperty : ZenvonorDisplayWritableProperty<object>
+    public partial class ZenvonorDisplayPowerResetProperty : ZenvonorDisplayWritableProperty<object>
     {
         /// <summary>
         /// The value is ignored; any write resets the power values.

@@ -80,7 +80,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
     /// Base for settable properties; range, default and reference all start as default(TValue)
     /// until a subclass fills them in.
     /// </summary>
-    public abstract class ZenvonorDisplayWritableProperty<TValue> : ZenvonorDisplayProperty<TValue>
+    public abstract partial class ZenvonorDisplayWritableProperty<TValue> : ZenvonorDisplayProperty<TValue>
     {
         public override bool IsReadOnly
         {

@@ -2,7 +2,6 @@ using ZALSAREL.Logging;
 using System;
 using ZALSAREL.Wrappers.ZENVONORCommon;
 
-using static ZALSAREL.Wrappers.ZENVONOR.ZENVONORErrorHandling;
 
 namespace ZALSAREL.Wrappers.ZENVONOR
 {
@@ -25,6 +24,12 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             {
                 return value_;
             }
+
+            set
+            {
+                SetVFCurve((ZenvonorVFPoint[])value);
+                RefreshValue();
+            }
         }
 
         /// <summary>
@@ -41,7 +46,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         private object value_;
     }
 
-    public class ZenvonorOverclockingWaiverProperty : ZenvonorOverclockingProperty
+    public partial class ZenvonorOverclockingWaiverProperty : ZenvonorOverclockingProperty
     {
         public override object Value
         {
@@ -51,7 +56,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         private bool waiverSet_;
     }
 
-    public class ZenvonorOverclockingResetProperty : ZenvonorOverclockingProperty
+    public partial class ZenvonorOverclockingResetProperty : ZenvonorOverclockingProperty
     {
         public override object Value
         {
@@ -69,6 +74,8 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         /// </summary>
         public override unsafe bool IsEnabled
         {
+            get { return IsFanTableMode(); }
+
             set
             {
                 if (value)

@@ -1,14 +1,13 @@
 using System;
 using ZALSAREL.Wrappers.ZENVONORCommon;
 
-using static ZALSAREL.Wrappers.ZENVONOR.ZENVONORErrorHandling;
 
 namespace ZALSAREL.Wrappers.ZENVONOR
 {
     /// <summary>
     /// Read-only view of one LED's capabilities, taken from the fields it holds.
     /// </summary>
-    public class ZenvonorLed : IZenvonorLed
+    public partial class ZenvonorLed : IZenvonorLed
     {
         public virtual bool IsSupported
         {
@@ -36,7 +35,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
     /// <summary>
     /// Read-only firmware name, version and configuration.
     /// </summary>
-    public class ZenvonorFirmwareProperties : IZenvonorFirmwareProperties
+    public partial class ZenvonorFirmwareProperties : IZenvonorFirmwareProperties
     {
         public virtual string Name
         {

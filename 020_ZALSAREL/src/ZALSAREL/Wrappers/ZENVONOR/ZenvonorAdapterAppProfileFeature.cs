@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace ZALSAREL.Wrappers.ZENVONOR
 {
-	internal sealed class ZenvonorAdapterAppProfileFeature : ZenvonorAdapter3dFeature
+	internal sealed partial class ZenvonorAdapterAppProfileFeature : ZenvonorAdapter3dFeature
 	{
 		private ZenvonorAdapterFeature3DTierType tierType_;
 

@@ -1,12 +1,19 @@
 namespace ZALSAREL.Wrappers.ZENVONOR
 {
-	public abstract class ZenvonorAdapterFeature : ZenvonorWritableProperty
+	public abstract partial class ZenvonorAdapterFeature : ZenvonorWritableProperty
 	{
 		protected ZenvonorAdapter adapter_2;
 
 		protected string appName_;
 
 		protected bool perApp_;
+
+		internal ZenvonorAdapterFeature(ZenvonorAdapter adapter, _ctl_units_t unit, bool perApp)
+			: base(unit)
+		{
+			adapter_2 = adapter;
+			perApp_ = perApp;
+		}
 
 		public abstract ZenvonorAdapterFeatureType Type { get; }
 

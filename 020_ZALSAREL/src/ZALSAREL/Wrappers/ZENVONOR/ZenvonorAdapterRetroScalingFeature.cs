@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZALSAREL.Wrappers.ZENVONOR
 {
-	internal sealed class ZenvonorAdapterRetroScalingFeature : ZenvonorAdapterFeature
+	internal sealed partial class ZenvonorAdapterRetroScalingFeature : ZenvonorAdapterFeature
 	{
 		private ZenvonorAdapter adapter_;
 

@@ -1,6 +1,6 @@
 namespace ZALSAREL.Wrappers.ZENVONOR
 {
-    public class ZenvonorDisplayCombineDisplayInitializeProperty : ZenvonorDisplayWritableProperty<object>
+    public partial class ZenvonorDisplayCombineDisplayInitializeProperty : ZenvonorDisplayWritableProperty<object>
     {
         protected object value_;
 

@@ -1,6 +1,6 @@
 namespace ZALSAREL.Wrappers.ZENVONOR
 {
-	internal class ZenvonorOverclockingPerformanceBoostProperty : ZenvonorOverclockingProperty
+	internal partial class ZenvonorOverclockingPerformanceBoostProperty : ZenvonorOverclockingProperty
 	{
 		private double minFrequencyOffset_;
 

@@ -1,6 +1,6 @@
 namespace ZALSAREL.Wrappers.ZENVONOR
 {
-	public class ZenvonorOverclockingProperty : ZenvonorWritableProperty
+	public partial class ZenvonorOverclockingProperty : ZenvonorWritableProperty
 	{
 		protected ZenvonorAdapter adapter_;
 

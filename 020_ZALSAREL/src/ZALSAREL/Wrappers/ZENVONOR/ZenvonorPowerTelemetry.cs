@@ -4,7 +4,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
 	/// Snapshot filled by the adapter's PowerTelemetry getter; the limited flags report which
 	/// limits are active at sample time.
 	/// </summary>
-	public class ZenvonorPowerTelemetry
+	public partial class ZenvonorPowerTelemetry
 	{
 		public bool GpuPowerLimited;
 

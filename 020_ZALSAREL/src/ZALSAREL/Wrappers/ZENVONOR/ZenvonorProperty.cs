@@ -6,7 +6,14 @@ namespace ZALSAREL.Wrappers.ZENVONOR
 
 		private ZenvonorUnit unit_;
 
-		public abstract object Value { get; }
+		/// <summary>
+		/// Read by every property; only writable kinds that the card lets change override the setter.
+		/// </summary>
+		public virtual object Value
+		{
+			get => throw new NotSupportedException();
+			set => throw new NotSupportedException();
+		}
 		/// <summary>
 		/// The native unit enum is cast directly, so both enums must keep matching numeric values.
 		/// </summary>

@@ -18,9 +18,16 @@ namespace ZALSAREL.Wrappers.ZENVONOR
 		protected object reference_;
 		protected object supportedTypes_;
 
-		public abstract bool IsEnabled { get; set; }
+		internal ZenvonorWritableProperty(_ctl_units_t unit)
+			: base(unit)
+		{
+		}
 
-		public abstract object Value { set; }
+		public virtual bool IsEnabled
+		{
+			get => throw new NotSupportedException();
+			set => throw new NotSupportedException();
+		}
 
 		public override bool IsReadOnly
 		{
