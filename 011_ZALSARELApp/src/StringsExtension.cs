@@ -1,4 +1,5 @@
 using ZALSAREL;
+using ZALSAREL.Resources;
 
 namespace ZALSAREL.App;
 
@@ -14,6 +15,6 @@ public class StringsExtension : Microsoft.UI.Xaml.Markup.MarkupExtension
         // Resources is cached once found. Until Services is assigned, every lookup returns an
         // empty string.
         Resources ??= Services?.Resources;
-        return Resources?.GetString(Key) ?? string.Empty;
+        return Resources?.GetString(Key.AsTranslationId()) ?? string.Empty;
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using Microsoft.UI.Xaml.Media.Imaging;
-using static ZALSAREL.App.Converters.LimitIndicatorCollectionToBarDataCollectionConverter;
 
 namespace ZALSAREL.App.Converters;
 

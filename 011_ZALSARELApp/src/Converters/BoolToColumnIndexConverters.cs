@@ -225,7 +225,7 @@ public class BoolToIntConverter : IValueConverter
 
     public object ConvertBack(object value, Type targetType, object parameter, string language)
     {
-        // Zero maps back to true and any nonzero value to false, the reverse of Convert.
-        return (int)value == 0;
+        // Nonzero maps back to true and zero to false, matching Convert.
+        return (int)value != 0;
     }
 }

@@ -1,8 +1,6 @@
-using ZALSAREL.App.Helpers;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
 using System;
-using static ZALSAREL.App.Converters.LimitIndicatorCollectionToBarDataCollectionConverter;
 
 namespace ZALSAREL.App.Converters;
 

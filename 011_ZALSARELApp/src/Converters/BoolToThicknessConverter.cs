@@ -1,8 +1,6 @@
-using ZALSAREL.App.Helpers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 using System;
-using static ZALSAREL.App.Converters.LimitIndicatorCollectionToBarDataCollectionConverter;
 
 namespace ZALSAREL.App.Converters;
 

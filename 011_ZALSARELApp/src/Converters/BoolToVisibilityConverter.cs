@@ -1,7 +1,5 @@
-using ZALSAREL.App.Helpers;
 using Microsoft.UI.Xaml;
 using System;
-using static ZALSAREL.App.Converters.LimitIndicatorCollectionToBarDataCollectionConverter;
 
 namespace ZALSAREL.App.Converters;
 

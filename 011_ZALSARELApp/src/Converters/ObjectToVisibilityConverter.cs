@@ -10,13 +10,14 @@ public class ObjectToVisibilityConverter : IValueConverter
 
     public object Convert(object value, Type targetType, object parameter, string language)
     {
-        // Only null counts as absent, so empty strings, zero and false still show. LogicReverse
-        // swaps both results.
+        // Only null counts as absent, so empty strings, zero and false still show. LogicReverse,
+        // or the parameter "not" in any casing, swaps both results.
+        var reverse = LogicReverse ^ (parameter is string s && string.Equals(s, "not", StringComparison.OrdinalIgnoreCase));
         if (value == null)
         {
-            return (LogicReverse ? Visibility.Visible : Visibility.Collapsed);
+            return (reverse ? Visibility.Visible : Visibility.Collapsed);
         }
-        return (LogicReverse ? Visibility.Collapsed : Visibility.Visible);
+        return (reverse ? Visibility.Collapsed : Visibility.Visible);
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, string language)
