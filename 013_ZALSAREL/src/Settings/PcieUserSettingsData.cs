@@ -5,7 +5,7 @@ using System.Text.Json;
 using ZALSAREL.Settings;
 using ZALSAREL.GraphicsControl;
 
-namespace ZALSAREL.App.Extensions.Common
+namespace ZALSAREL.Settings
 {
     [Serializable]
     public class PcieUserSettingsData : BaseUserSettingsData

@@ -2,7 +2,6 @@ using DSAIntegration.DSA;
 using ZALSAREL.Logging;
 using ZALSAREL.Platform;
 using Microsoft.Extensions.DependencyInjection;
-using PatternMatching;
 using System;
 using System.Buffers.Binary;
 using System.Collections.Generic;
@@ -10,7 +9,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Reflection;
 using System.Text.Json;
-using static ZALSAREL.TestableDebug;
 
 namespace ZALSAREL.Settings
 {
@@ -196,7 +194,7 @@ namespace ZALSAREL.Settings
         private void UpdateFromExternalChanges(DateTime dateTime, StorageAction storageAction, string name)
         {
             // Only content changes trigger a reload; other storage actions are ignored.
-            if (storageAction != StorageAction.StorageChanged) return;
+            if (storageAction != StorageAction.Modified) return;
 
             var loadedData = LoadUserSettingsDataFromStorageLocation(Services);
             // Only properties that differ are assigned, so an external edit raises notifications

@@ -40,7 +40,8 @@ namespace ZALSAREL.Settings
     [JsonSerializable(typeof(ProcessingPageExpanderStateData))]
     [JsonSerializable(typeof(ProfilesUserSettingsData))]
     [JsonSerializable(typeof(SettingsPageExpanderStateData))]
-    [JsonSerializable(typeof(VideoPageUserSettingsData))]
+    // Out until ProfileSettings builds (it needs the video profile defaults VideoConstants.VideoProfile of the ZENVONOR wrapper):
+    // [JsonSerializable(typeof(VideoPageUserSettingsData))]
     [JsonSerializable(typeof(TestUserSettingsData))]
     [JsonSerializable(typeof(PcieUserSettingsData))]
     [JsonSerializable(typeof(BugReportUserSettingsData))]

@@ -6,5 +6,6 @@ namespace ZALSAREL.App;
 public enum ExtraInformationLocation
 {
     Title, 
-    Description
+    Description,
+    None
 }
