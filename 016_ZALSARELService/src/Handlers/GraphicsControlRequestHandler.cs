@@ -43,15 +43,29 @@ internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) :
         return request.Type switch
         {
             GraphicsRequestType.Ping                => PerformPing(),
-            GraphicsRequestType.QueryProperty       => await PerformPropertyQueryAsync(stream, gfxController, cancellationToken),
-            GraphicsRequestType.ReadProperty        => await PerformPropertyReadAsync(stream, gfxController, cancellationToken),
-            GraphicsRequestType.WriteProperty       => await PerformPropertyWriteAsync(stream, gfxController, cancellationToken),
+            GraphicsRequestType.GroupRefresh        => await PerformGroupAsync(stream, gfxController, g => g.RefreshVolatileProperties(), cancellationToken),
+            GraphicsRequestType.GroupReset          => await PerformGroupAsync(stream, gfxController, g => g.ResetAllProperties(), cancellationToken),
+            GraphicsRequestType.PropertyQuery       => await PerformPropertyQueryAsync(stream, gfxController, cancellationToken),
+            GraphicsRequestType.PropertyRead        => await PerformPropertyReadAsync(stream, gfxController, cancellationToken),
+            GraphicsRequestType.PropertyWrite       => await PerformPropertyWriteAsync(stream, gfxController, cancellationToken),
             _                                       => At(ServiceResult.Failed_InvalidOperation_RequestNotSupported, $"{request.Type}"),
         };
     }
 
     private static ServiceResponse<GraphicsResponseData> PerformPing()
         => new () { ResponseData = new GraphicsResponseData() };
+
+    private static async Task<ServiceResponse> PerformGroupAsync(IServerServiceStream                 stream,
+                                                                 ILockedResource<IGraphicsController> lockedGfxController,
+                                                                 Action<IGraphicsPropertyGroup>       action,
+                                                                 CancellationToken                    cancellationToken)
+    {
+        var request = await GetGraphicsRequest<GraphicsPropertyGroupRequestData>(stream, cancellationToken);
+
+        lockedGfxController.Access(gc => action(GetPropertyGroup(gc, request.AdapterId, request.PropertyGroupId)));
+
+        return PerformPing();
+    }
 
     private async Task<ServiceResponse> PerformPropertyQueryAsync(IServerServiceStream             stream,
                                                                   ILockedResource<IGraphicsController> lockedGfxController,
@@ -271,7 +285,7 @@ internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) :
 
         var requestData = request.RequestData;
         // A request with no RequestData payload is rejected here, before any handler uses it.
-        ServiceGuard.IsNotNull(requestData);
+        ServiceGuard.IsNotNull(requestData, ServiceResult.Failed_InvalidParameter, $"No {typeof(TGraphicsRequest).Name}");
 
         return requestData;
     }
@@ -298,6 +312,18 @@ internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) :
 
     private static IGraphicsProperty GetProperty(IGraphicsController gfxController, GraphicsAdapterId adapterId, GraphicsPropertyGroupId groupId, GraphicsPropertyId id)
     {
+        var propertyGroup = GetPropertyGroup(gfxController, adapterId, groupId);
+
+        var property = propertyGroup.GetNullableProperty(id);
+        ServiceGuard.IsNotNull(property,
+                               ServiceResult.Failed_InvalidParameter,
+                               $"{nameof(GraphicsPropertyRequestData.PropertyId)}={id}");
+
+        return property;
+    }
+
+    private static IGraphicsPropertyGroup GetPropertyGroup(IGraphicsController gfxController, GraphicsAdapterId adapterId, GraphicsPropertyGroupId groupId)
+    {
         // The first adapter with a matching id is used. Each lookup in this method fails with
         // Failed_InvalidParameter naming the field that did not resolve.
         var adapter = gfxController.Adapters.FirstOrDefault(a => a.Id == adapterId);
@@ -310,12 +336,7 @@ internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) :
                                ServiceResult.Failed_InvalidParameter,
                                $"{nameof(GraphicsPropertyRequestData.PropertyGroupId)}={groupId}");
 
-        var property = propertyGroup.GetNullableProperty(id);
-        ServiceGuard.IsNotNull(property,
-                               ServiceResult.Failed_InvalidParameter,
-                               $"{nameof(GraphicsPropertyRequestData.PropertyId)}={id}");
-
-        return property;
+        return propertyGroup;
     }
 
     private ServiceResponse<GraphicsPropertyResponseData> CreateResponse(GraphicsPropertyId id, object? value)

@@ -11,4 +11,5 @@ public enum GraphicsRequestType : int
 	, PropertyQuery
 	, PropertyRead
 	, PropertyWrite
+	, Ping
 }

@@ -1,0 +1,103 @@
+using System.Text.Json;
+using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.GraphicsControl;
+using ZALSAREL.Platform;
+using ZALSAREL.Service.API;
+using ZALSAREL.Service.API.Control;
+using ZALSAREL.Service.API.GraphicsControl;
+using ZALSAREL.Service.API.Pipe;
+using ZALSAREL.Service.API.Registry;
+
+namespace ZALSAREL.Service.Tests;
+
+/// <summary>
+/// Starts the service as its Main does (same container, one worker per pipe) for the tests of
+/// this class; the pipe names are fixed, so all pipe tests live here and run one after another.
+/// </summary>
+public sealed class RunningService : IAsyncLifetime
+{
+    private readonly CancellationTokenSource _stopping = new();
+    private ServiceProvider? _serviceProvider;
+    private Task? _running;
+
+    public IServiceProvider Client { get; } = new ServiceCollection().AddClientServiceRequests().BuildServiceProvider();
+
+    public IClientServiceRequest Pipe(ServicePipe pipe)
+        => Client.GetServices<IClientServiceRequest>().Single(r => r.ServicePipe == pipe);
+
+    public Task InitializeAsync()
+    {
+        _serviceProvider = Program.BuildServiceProvider();
+        _running = Program.RunAsync(_serviceProvider, _stopping.Token);
+        return Task.CompletedTask;
+    }
+
+    public async Task DisposeAsync()
+    {
+        _stopping.Cancel();
+        await _running!;
+        await _serviceProvider!.DisposeAsync();
+    }
+}
+
+public class ServicePipeTests(RunningService service) : IClassFixture<RunningService>
+{
+    [Fact]
+    public void Ping_through_the_client_classes_finds_the_service()
+    {
+        Assert.True(service.Client.GetRequiredService<ControlClientServiceRequest>().IsServiceAvailable);
+    }
+
+    [Fact]
+    public void Unsupported_request_type_gets_the_services_error_result()
+    {
+        var e = Assert.Throws<ServiceException>(() => service.Pipe(ServicePipe.AdminServicePipe)
+            .SendRequest<ControlRequestData, ControlResponseData>(ServiceRequestCategory.Control, new() { Type = ControlRequestType.Invalid }));
+
+        Assert.Equal(ServiceResult.Failed_InvalidOperation_RequestNotSupported, e.Result);
+    }
+
+    [Fact]
+    public void Admin_only_request_is_refused_on_a_user_pipe()
+    {
+        var e = Assert.Throws<ServiceException>(() => service.Pipe(ServicePipe.UserServicePipe)
+            .SendRequest<RegistryRequestData, RegistryResponseData>(ServiceRequestCategory.Registry,
+                                                                    new() { Type = RegistryRequestType.WriteValue, Location = RegistryLocation.App, Name = "AppType" }));
+
+        Assert.Equal(ServiceResult.Failed_AccessDenied, e.Result);
+    }
+
+    [Fact]
+    public void Registry_write_without_a_registry_is_refused()
+    {
+        var e = Assert.Throws<ServiceException>(() => service.Client.GetRequiredService<RegistryClientServiceRequest>()
+                                                                     .SetValue(RegistryLocation.App, "AppType", "Desktop"));
+
+        Assert.Equal(ServiceResult.Failed_InvalidOperation_RequestNotSupported, e.Result);
+    }
+}
+
+public class ServiceJsonTests
+{
+    [Fact]
+    public void Write_request_keeps_its_payload_value_and_type_names_on_the_wire()
+    {
+        (double, double)[] curve = [(1.5, 2), (3, 4)];
+        var request = new ServiceRequest<GraphicsPropertyWriteRequestData>
+        {
+            Id = 7,
+            Category = ServiceRequestCategory.GraphicsControl,
+            RequestData = new() { Type = GraphicsRequestType.PropertyWrite, AdapterId = new GraphicsAdapterId(0x1234), PropertyValue = new(curve) },
+        };
+
+        var json = JsonSerializer.Serialize(request, ServiceJsonSerializerContext.Default.ServiceRequestGraphicsPropertyWriteRequestData);
+        var envelope = JsonSerializer.Deserialize(json, ServiceJsonSerializerContext.Default.ServiceRequestGraphicsRequestData)!;
+        var back = JsonSerializer.Deserialize(json, ServiceJsonSerializerContext.Default.ServiceRequestGraphicsPropertyWriteRequestData)!;
+
+        Assert.Contains("\"PropertyWrite\"", json);
+        Assert.Equal(GraphicsRequestType.PropertyWrite, envelope.RequestData!.Type);
+        Assert.Equal(new GraphicsAdapterId(0x1234), back.RequestData!.AdapterId);
+        Assert.Null(back.RequestData.IsEnabled);
+        Assert.Equal(curve, ((double, double)[])back.RequestData.PropertyValue.Value!);
+    }
+}
