@@ -56,6 +56,8 @@ namespace ZALSAREL.App
         /// Requests to enqueue the action on a UI thread after the current execution context.
         /// Always invokes the action later even if the caller is already running on a UI thread.
         /// </summary>
+        public void Enqueue<T>(Action<T> action, T obj) => Enqueue(() => action(obj));
+
         public void EnqueueAfter(Action action)
         {
             try

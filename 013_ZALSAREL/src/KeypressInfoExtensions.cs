@@ -10,9 +10,9 @@ public static class KeypressInfoExtensions {
     public static ModifierKey AsWin32ModifierKey(this KeypressInfo @this) {
         ModifierKey value = ModifierKey.None;
         if (@this.IsAltMenuPressed) value |= ModifierKey.Alt;
-        if (@this.IsCtrlPressed) value    |= ModifierKey.Ctrl;
+        if (@this.IsCtrlPressed) value    |= ModifierKey.Control;
         if (@this.IsShiftPressed) value   |= ModifierKey.Shift;
-        if (@this.IsWindowsPressed) value |= ModifierKey.Windows;
+        if (@this.IsWindowsPressed) value |= ModifierKey.Win;
         return value;
     }
 }

@@ -1,12 +1,8 @@
-using ZALSAREL.Interfaces.Platform;
 using ZALSAREL.Logging;
 using ZALSAREL.Wrappers.Win32;
-using PInvoke;
 using System.Reactive;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
-using static PInvoke.Kernel32;
-using static PInvoke.Kernel32.PowerManagement;
 
 namespace ZALSAREL.Platform
 {
@@ -32,7 +28,7 @@ namespace ZALSAREL.Platform
         /// A null status counts as not battery powered.
         /// </summary>
         public bool IsBatteryPowered => _battery.Status != null && _battery.Status != BatteryState.NotPresent;
-        public bool IsCharging => _battery.Status is BatteryState.BatteryCharging or BatteryState.Charging;
+        public bool IsCharging => _battery.Status is BatteryState.Charging;
         public int? ChargePercent
         {
             get

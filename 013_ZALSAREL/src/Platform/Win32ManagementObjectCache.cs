@@ -73,7 +73,7 @@ namespace ZALSAREL.Platform
 
         public static IEnumerable<T> TryGetValueList<T>( IManagementObject mo, string className, string propertyName )
         {
-            if (!mo.TryGetValueList(className, propertyName, out var value ) )
+            if (!mo.TryGetValueList(className, propertyName, out IEnumerable<T> value ) )
             {
                 return [];
             }

@@ -72,7 +72,7 @@ public class NotificationEventManager : IShutdown, INotificationEventManager
             string name = eventType switch
             {
                 NotificationEventType.InstallerExecuting => "Global\\IntelGfxInstallerExecuting",
-                NotificationEventType.InstallerExecutingUI => "Global\\IntelGfxInstallerExecutingUI",
+                NotificationEventType.InstallerUIExecuting => "Global\\IntelGfxInstallerExecutingUI",
                 _ => throw new NotSupportedException()
             };
 

@@ -52,6 +52,11 @@ namespace ZALSAREL.Platform
 
         DriverInstalling= 0x0000_0008,
 
+        /// <summary>
+        /// The app is asked to quit (IPlatform.ShutdownPlatform); AppCore quits on it.
+        /// </summary>
+        Quit            = 0x0000_0010,
+
     }
 
     public enum MarketSegment

@@ -1,30 +1,32 @@
 using System;
 using System.Threading.Tasks;
-using PelveRio.App.Extensions.Home;
-using PelveRio.App.Extensions.Performance.Metrics;
-using PelveRio.App.Extensions.Profiles;
-using PelveRio.App.Extensions.Settings.BugReport;
-using PelveRio.App.Navigation;
-using PelveRio.App.Windowing;
-using PelveRio.BugReporter;
-using PelveRio.DeviceControl.CPU;
-using PelveRio.DeviceControl.GPU;
-using PelveRio.DriverUpdate;
-using PelveRio.GameScan;
-using PelveRio.Memory;
-using PelveRio.Networking;
-using PelveRio.PerformanceMetrics;
-using PelveRio.Platform;
-using PelveRio.Processes;
-using PelveRio.Service.API;
-using PelveRio.Settings;
-using PelveRio.Threading;
-using PelveRio.Windowing;
-using PelveRio.Wrappers.GraphicsAPIs;
+using ZALSAREL.App.Extensions.Home;
+using ZALSAREL.App.Extensions.Performance.Metrics;
+using ZALSAREL.App.Extensions.Profiles;
+using ZALSAREL.App.Extensions.Settings.BugReport;
+using ZALSAREL.App.Navigation;
+using ZALSAREL.App.Windowing;
+using ZALSAREL.BugReporter;
+using ZALSAREL.DeviceControl.CPU;
+using ZALSAREL.DeviceControl.GPU;
+using ZALSAREL.DriverUpdate;
+using ZALSAREL.GameScan;
+using ZALSAREL.Memory;
+using ZALSAREL.App;
+using ZALSAREL.Logging;
+using ZALSAREL.Networking;
+using ZALSAREL.PerformanceMetrics;
+using ZALSAREL.Platform;
+using ZALSAREL.Processes;
+using ZALSAREL.Service.API;
+using ZALSAREL.Settings;
+using ZALSAREL.Threading;
+using ZALSAREL.Windowing;
+using ZALSAREL.Wrappers.GraphicsAPIs;
 using Microsoft.Extensions.DependencyInjection;
-using IDispatcher = PelveRio.Threading.IDispatcher;
+using IDispatcher = ZALSAREL.Threading.IDispatcher;
 
-namespace PelveRio.App
+namespace ZALSAREL.App
 {
     /// <summary>
     /// Registration helpers. The services are all singletons, and the same instance can appear
@@ -43,6 +45,7 @@ namespace PelveRio.App
             // targets that thread.
             return services.AddSingleton<IDispatcher>(provider => new Dispatcher(provider, mainThreadQueue))
                 .AddSingleton<AppShutdownStateTracker>()
+                .AddSingleton<ICommonServices, CommonServices>()
                 .AddGraphicsControl()
                 .AddCPUControl()
                 .AddPlatform()
