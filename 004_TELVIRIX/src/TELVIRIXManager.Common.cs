@@ -120,7 +120,7 @@ public class TELVIRIXManager
             // Forced offline is reported as its own code, since no remote refresh can happen.
             if (this.TELVIRIXConfiguration.DownloadMode == TelvirixConfiguration.DownloadOption.ForceOffline)
             {
-                return (int)ReturnCode.FORCED_OFFLINE;
+                return (int)ReturnCode.UNABLE_TO_PERFORM_OPERATION_IN_OFFLINE_MODE;
             }
 
             // The refresh happens as a side effect of listing, which validates every stored
@@ -129,7 +129,7 @@ public class TELVIRIXManager
 
             if (listDetectedResult.IsError())
             {
-                return (int)ReturnCode.ALL_ASSETS_NOT_UPDATED;
+                return (int)ReturnCode.ASSETS_UPDATE_FAILED;
             }
 
             return (int)ReturnCode.OK;
@@ -486,12 +486,12 @@ public class TELVIRIXManager
 
         if (result.Is(ReturnCode.OK))
         {
-            return (int)ReturnCode.OK_OFFLINE_DATA;
+            return (int)ReturnCode.GAME_DETECTED_USING_OFFLINE_DATA;
         }
 
         if (result.Is(ReturnCode.GAME_NOT_DETECTED))
         {
-            return (int)ReturnCode.GAME_NOT_DETECTED_OFFLINE_DATA;
+            return (int)ReturnCode.GAME_NOT_DETECTED_USING_OFFLINE_DATA;
         }
 
         return result;

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using ZALSAREL.Logging;
 using ZALSAREL.Settings;
 
+using TELVIRIX;
 using TELVIRIX.Common;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
@@ -207,9 +208,9 @@ public class TelvirixGameScanner : IGameScanner, IDisposable
     /// <summary>
     /// A new manager per scan.
     /// </summary>
-    private static TelvirixManager CreateTelvirix()
+    private static TELVIRIXManager CreateTelvirix()
     {
-        return new TelvirixManager(new TelvirixConfiguration(TelvirixEnvironment.PROD, LoggerLevel.OFF, TelvirixStorageLocation.USER_FOLDER));
+        return new TELVIRIXManager(new TelvirixConfiguration(TELVIRIXEnvironment.Prod, LoggerLevel.OFF, TELVIRIXStorageLocation.AppData));
     }
 
     private static readonly SemaphoreSlim _semaphore = new(1, 1);

@@ -5,6 +5,12 @@ using Microsoft.Win32;
 
 namespace TELVIRIX.Detection.Detectors;
 
+internal record struct SteamDetectorArgs
+{
+    public int? AppId;
+    public string ExePath;
+}
+
 /// <summary>
 /// Finds a Steam game by AppId and executable path relative to the game folder, searching every
 /// known Steam library.
@@ -12,6 +18,7 @@ namespace TELVIRIX.Detection.Detectors;
 internal class SteamDetector : BaseDetector
 {
     private readonly string _steamPath;
+    internal const string SteamPathVariable = "TELVIRIX_STEAM_PATH";
     private const string SteamExe = "Steam.exe";
     private const string SteamAppsDir = "steamapps";
     private const string LibraryFoldersFileName = "libraryfolders.vdf";
@@ -211,9 +218,16 @@ internal class SteamDetector : BaseDetector
     /// <returns>Steam path</returns>
     internal static string? GetSteamPath()
     {
-        // The registry is tried first, and the default folder only if that yields nothing. Both
-        // sources are accepted only if Steam.exe exists in the folder.
-        var steamPath = GetSteamPathFromRegistry();
+        // A folder named by TELVIRIX_STEAM_PATH is used as it is. Otherwise the registry is tried
+        // first, and the default folder only if that yields nothing. Both sources are accepted
+        // only if Steam.exe exists in the folder.
+        var steamPath = Environment.GetEnvironmentVariable(SteamPathVariable);
+        if (!string.IsNullOrWhiteSpace(steamPath) && Directory.Exists(steamPath))
+        {
+            return steamPath;
+        }
+
+        steamPath = GetSteamPathFromRegistry();
         if (string.IsNullOrWhiteSpace(steamPath))
         {
             steamPath = GetSteamPathFromDefaultInstallPath();

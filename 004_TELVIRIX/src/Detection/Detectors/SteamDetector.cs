@@ -95,12 +95,6 @@ namespace TELVIRIX.Detection.Detectors
             return parsedArgs;
         }
     }
-
-    internal record struct SteamDetectorArgs
-    {
-        public int? AppId;
-        public string ExePath;
-    }
 }
 // Detection Types
 // "Steam", "AppId;ExePath"
