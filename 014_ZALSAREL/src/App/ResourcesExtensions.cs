@@ -16,6 +16,20 @@ public static class ResourcesExtensions
         @this.GetString(resource);
 
     /// <summary>
+    /// Gets the localized string of a resource key such as "Home/Text".
+    /// </summary>
+    public static string GetString(this IResources @this, string resource) =>
+        @this.GetString(resource.AsTranslationId());
+
+    /// <summary>
+    /// Strings shared by many texts.
+    /// </summary>
+    public static class CommonStrings
+    {
+        public const TranslationIds Colon = TranslationIds.General_Colon_Text;
+    }
+
+    /// <summary>
     /// Produces a string containing the full string via the resource id parameters.
     /// </summary>
     /// <param name="strLeft">Left part of string to concatenate.</param>
@@ -27,16 +41,16 @@ public static class ResourcesExtensions
         sep switch
         {
             SeparatorType.SpacedVerticalBar =>
-                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorSpace)}{@this.GetString(TranslationIds.kSeparatorVerticalBar)}{@this.GetString(TranslationIds.kSeparatorSpace)}{strRight}",
+                $"{strLeft}{@this.GetString(TranslationIds.General_Space_Text)}{@this.GetString(TranslationIds.General_VerticalBar_Text)}{@this.GetString(TranslationIds.General_Space_Text)}{strRight}",
             SeparatorType.VerticalBar =>
-                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorVerticalBar)}{strRight}",
+                $"{strLeft}{@this.GetString(TranslationIds.General_VerticalBar_Text)}{strRight}",
             SeparatorType.LargeSpace =>
-                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorSpace)}{strRight}",
+                $"{strLeft}{@this.GetString(TranslationIds.General_Space_Text)}{strRight}",
             SeparatorType.SpacedHyphen =>
-                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorSpace)}{@this.GetString(TranslationIds.kSeparatorHyphen)}{@this.GetString(TranslationIds.kSeparatorSpace)}{strRight}",
+                $"{strLeft}{@this.GetString(TranslationIds.General_Space_Text)}{@this.GetString(TranslationIds.General_Hyphen_Text)}{@this.GetString(TranslationIds.General_Space_Text)}{strRight}",
             SeparatorType.MDash =>
-                $"{strLeft}{@this.GetString(TranslationIds.kSeparatorMdash)}{strRight}",
-            _ => $"{strLeft}{@this.GetString(TranslationIds.kSeparatorDefault)}{strRight}",
+                $"{strLeft}{@this.GetString(TranslationIds.General_MDash_Text)}{strRight}",
+            _ => $"{strLeft}{@this.GetString(TranslationIds.General_Space_Text)}{strRight}",
         };
 
     /// <summary>

@@ -1,4 +1,3 @@
-using ZALSAREL.Common.FSMT.Concepts;
 using System;
 using System.Text.Json.Serialization;
 

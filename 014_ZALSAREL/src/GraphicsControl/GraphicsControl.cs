@@ -11,12 +11,15 @@ namespace ZALSAREL.GraphicsControl
     /// <summary>
     /// This interface is the root interface of the API
     /// </summary>
-    public interface IGraphicsController : IDisposable
+    public interface IGraphicsController : DeviceControl.GPU.IGraphicsController
     {
         /// <summary>
         /// All graphics adapters
         /// </summary>
-        IEnumerable<IGraphicsAdapter> Adapters { get; }
+        new IEnumerable<IGraphicsAdapter> Adapters { get; }
+
+        // The same controller serves the DeviceControl generation of the interfaces.
+        IEnumerable<DeviceControl.GPU.IGraphicsAdapter> DeviceControl.GPU.IGraphicsController.Adapters => Adapters;
     }
 
     #endregion
@@ -25,12 +28,14 @@ namespace ZALSAREL.GraphicsControl
     /// <summary>
     /// Common interface for graphics components
     /// </summary>
-    public interface IGraphicsComponent
+    public interface IGraphicsComponent : DeviceControl.IDeviceComponent
     {
         /// <summary>
         /// All property groups on this component
         /// </summary>
-        IEnumerable<IGraphicsPropertyGroup> PropertyGroups { get; }
+        new IEnumerable<IGraphicsPropertyGroup> PropertyGroups { get; }
+
+        IEnumerable<DeviceControl.IDevicePropertyGroup> DeviceControl.IDeviceComponent.PropertyGroups => PropertyGroups;
     }
 
     /// <summary>
@@ -61,17 +66,38 @@ namespace ZALSAREL.GraphicsControl
     /// <summary>
     /// Interface for managing a graphics adapter
     /// </summary>
-    public interface IGraphicsAdapter : IGraphicsComponent
+    public interface IGraphicsAdapter : IGraphicsComponent, DeviceControl.GPU.IGraphicsAdapter
     {
+        DeviceControl.DeviceComponentType DeviceControl.IDeviceComponent.ComponentType => DeviceControl.DeviceComponentType.GPU;
+        IEnumerable<DeviceControl.IDeviceComponent> DeviceControl.IDeviceComponent.Components => [.. Displays, .. MemoryModules];
+        IEnumerable<DeviceControl.GPU.IGraphicsDisplay> DeviceControl.GPU.IGraphicsAdapter.Displays => Displays;
+        IEnumerable<DeviceControl.GPU.IGraphicsMemoryModule> DeviceControl.GPU.IGraphicsAdapter.MemoryModules => MemoryModules;
+
         /// <summary>
         /// All displays owned by this adapter
         /// </summary>
-        IEnumerable<IGraphicsDisplay> Displays { get; }
+        new IEnumerable<IGraphicsDisplay> Displays { get; }
 
         /// <summary>
         /// Memory modules owned by this adapter
         /// </summary>
-        IEnumerable<IGraphicsMemoryModule> MemoryModules { get; }
+        new IEnumerable<IGraphicsMemoryModule> MemoryModules { get; }
+    }
+
+    /// <summary>
+    /// Interface for a display owned by a graphics adapter
+    /// </summary>
+    public interface IGraphicsDisplay : IGraphicsComponent, DeviceControl.GPU.IGraphicsDisplay
+    {
+        DeviceControl.DeviceComponentType DeviceControl.IDeviceComponent.ComponentType => DeviceControl.DeviceComponentType.Display;
+    }
+
+    /// <summary>
+    /// Interface for a memory module owned by a graphics adapter
+    /// </summary>
+    public interface IGraphicsMemoryModule : IGraphicsComponent, DeviceControl.GPU.IGraphicsMemoryModule
+    {
+        DeviceControl.DeviceComponentType DeviceControl.IDeviceComponent.ComponentType => DeviceControl.DeviceComponentType.Memory;
     }
 
     #endregion
@@ -81,17 +107,22 @@ namespace ZALSAREL.GraphicsControl
     /// <summary>
     /// Returns the underlying property collection for a component
     /// </summary>
-    public interface IGraphicsPropertyGroup
+    public interface IGraphicsPropertyGroup : DeviceControl.IDevicePropertyGroup
     {
+        DeviceControl.DevicePropertyGroupId DeviceControl.IDevicePropertyGroup.Id => Id.ToDevicePropertyGroupId();
+        IEnumerable<DeviceControl.IDeviceProperty> DeviceControl.IDevicePropertyGroup.Properties => Properties;
+        void DeviceControl.IDevicePropertyGroup.ResetAllProperties() => ResetAllProperties();
+        void DeviceControl.IDevicePropertyGroup.RefreshVolatileProperties() => RefreshVolatileProperties();
+
         /// <summary>
         /// Property group Id
         /// </summary>
-        GraphicsPropertyGroupId Id { get; }
+        new GraphicsPropertyGroupId Id { get; }
      
         /// <summary>
         /// Properties in the group
         /// </summary>
-        IEnumerable<IGraphicsProperty> Properties { get; }
+        new IEnumerable<IGraphicsProperty> Properties { get; }
 
         /// <summary>
         /// Reset all properties to their default values

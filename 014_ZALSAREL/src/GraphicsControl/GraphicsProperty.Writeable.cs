@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 namespace ZALSAREL.GraphicsControl;
 
-public interface IGraphicsWritableProperty : IGraphicsProperty
+public interface IGraphicsWritableProperty : IGraphicsProperty, DeviceControl.IDeviceWritableProperty
 {
     bool IsRelative { get; }
     /// <summary>
@@ -15,5 +15,8 @@ public interface IGraphicsWritableProperty : IGraphicsProperty
     /// <summary>
     /// The default body returns null, not an empty dictionary.
     /// </summary>
-    IReadOnlyDictionary<GraphicsPropertyValueName, object> AllowedValues => null;
+    new IReadOnlyDictionary<GraphicsPropertyValueName, object> AllowedValues => null;
+
+    IReadOnlyDictionary<DeviceControl.DevicePropertyValueName, object?>? DeviceControl.IDeviceWritableProperty.AllowedValues
+        => AllowedValues?.ToDictionary(x => Enum.Parse<DeviceControl.DevicePropertyValueName>(x.Key.ToString()), x => (object?)x.Value);
 }

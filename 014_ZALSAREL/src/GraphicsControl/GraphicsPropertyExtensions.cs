@@ -1,4 +1,3 @@
-using ZALSAREL.GraphicsControl.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -75,8 +74,8 @@ public static class GraphicsPropertyExtensions
     public static T MetadataAs<T>(this IGraphicsProperty property, GraphicsPropertyMetadata name)
     {
         var obj = property[name];
-        obj.IsNotNull<GraphicsPropertyMetadataDoesNotExistException>($"{name}");
-        obj.IsOfType<GraphicsPropertyMetadataIncorrectTypeException, T>("Actual: " + obj.GetType().Name + ", Expected:" + typeof(T).Name);
+        Guard.IsNotNull<GraphicsPropertyMetadataDoesNotExistException>(obj, $"{name}");
+        Guard.IsOfType<GraphicsPropertyMetadataIncorrectTypeException, T>(obj, "Actual: " + obj.GetType().Name + ", Expected:" + typeof(T).Name);
         return (T)obj;
     }
 

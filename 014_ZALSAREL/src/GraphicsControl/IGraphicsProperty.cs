@@ -1,18 +1,18 @@
 namespace ZALSAREL.GraphicsControl;
 
-public interface IGraphicsProperty
+public interface IGraphicsProperty : DeviceControl.IDeviceProperty
 {
-    GraphicsPropertyId Id { get; }
+    new GraphicsPropertyId Id { get; }
     object Value { get; set; }
     bool IsReadOnly { get; }
-    GraphicsUnit Unit { get; }
+    new GraphicsUnit Unit { get; }
     bool IsSupported { get; }
 
     /// <summary>
     /// By default IsEnabled reads null and writing it throws, so implementations that support
     /// enabling must override both accessors.
     /// </summary>
-    bool? IsEnabled
+    new bool? IsEnabled
     {
         get => null;
         set => throw new GraphicsPropertyWriteToAlwaysEnabledException(Id);
@@ -25,5 +25,15 @@ public interface IGraphicsProperty
     {
         get => null;
         set => throw new GraphicsPropertyMetadataDoesNotExistException($"{name}");
+    }
+
+    // The same property serves the DeviceControl generation of the interfaces.
+    DeviceControl.DevicePropertyId DeviceControl.IDeviceProperty.Id => Id.ToDevicePropertyId();
+    DeviceControl.DeviceUnit DeviceControl.IDeviceProperty.Unit => Unit.ToDeviceUnit();
+    bool? DeviceControl.IDeviceProperty.IsEnabled { get => IsEnabled; set => IsEnabled = value; }
+    object? DeviceControl.IDeviceProperty.this[DeviceControl.DevicePropertyMetadata name]
+    {
+        get => this[Enum.Parse<GraphicsPropertyMetadata>(name.ToString())];
+        set => this[Enum.Parse<GraphicsPropertyMetadata>(name.ToString())] = value;
     }
 }

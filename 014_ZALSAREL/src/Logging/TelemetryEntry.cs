@@ -4,14 +4,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using System.Windows;
 
 namespace ZALSAREL.Logging
 {
     /// <summary>
     /// Represents an abstract telemetry event.
     /// </summary>
-    public class TelemetryEntry
+    public partial class TelemetryEntry
     {
         /// <summary>
         /// Default constructor. Required for JSON serialization.
@@ -50,7 +49,7 @@ namespace ZALSAREL.Logging
                 Tuple<double, double>[] tupleArray => Array.ConvertAll(tupleArray, tuple => new double[] { tuple.Item1, tuple.Item2 }),
                 ValueTuple<double, double>[] tupleArray => Array.ConvertAll(tupleArray, tuple => new double[] { tuple.Item1, tuple.Item2 }),
                 // Convert points to a string list so that the value can be serialized into db properly.
-                IEnumerable<Point> points => string.Join(", ", points.Select(p => $"({p.X}, {p.Y})")),
+                IEnumerable<Point<double>> points => string.Join(", ", points.Select(p => $"({p.X}, {p.Y})")),
                 // Explicity convert object to a string so that the value can be serialized into db properly.
                 _ => $"{value}"
             };

@@ -325,5 +325,10 @@ namespace ZALSAREL.Logging
         Get,
         Set,
         Triggered,
+        Event,
+        Modified,
+        Value,
+        InProgress,
+        Completed,
     }
 }

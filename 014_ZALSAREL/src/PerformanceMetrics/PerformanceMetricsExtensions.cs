@@ -89,6 +89,7 @@ public static class PerformanceMetricsExtensions
             PerformanceMetricsId.GpuFanSpeedPercent => PerformanceMetricsProviderType.Gpu,
             PerformanceMetricsId.GpuCardPower => PerformanceMetricsProviderType.Gpu,
             PerformanceMetricsId.GpuLimitIndicator => PerformanceMetricsProviderType.Gpu,
+            >= PerformanceMetricsId.TimeInSeconds and <= PerformanceMetricsId.QAppFrameTimingDeactivatedTime => PerformanceMetricsProviderType.App,
             _ => throw new ArgumentOutOfRangeException(nameof(id), id, null)
         };
     }

@@ -113,6 +113,19 @@ namespace ZALSAREL.PerformanceMetrics
         CpuTemperature,
         CpuFrequency,
         CpuCoreUtility,
+
+        // Frame metrics of the frame-statistics library (App); appended so the ids above keep their values.
+        TimeInSeconds, MsBetweenPresents, WasBatched, DwmNotified, VideoBusy, VideoWait, AnimationError,
+        AnimationTime, FlipDelay, ReadyTimeToDisplayLatency, TickToPhotonLatency, PclLatency, PclSimLatency,
+        PclInputPingTime, PresentMode2, FlipDelayRaw, PclSimPingTime, QpcTime, AppSimDeferredFrameCount, CpuDuration,
+        CpuFrameQpcTime, AppRenderSubmitStartTime, AppPresentStartTime, AppPresentDuration, AppPresentAPI,
+        AppSimStartTime, AppPCLSimStartTime, AppRenderSubmitEndTime, AppPresentEndTime, AppInputSample, AppInputTime,
+        AppInputType, InPCLSimulation, QAppProvider, QAppSimEndTime, QAppRenderSubmitStartTime,
+        QAppRenderSubmitEndTime, QAppPresentStartTime, QAppPresentEndTime, QAppPCLSimEndTime,
+        QAppUserComputeStartTime, QAppUserComputeEndTime, QAppVsyncDelayBeforeAppSleep, QAppInputSampleTime,
+        QAppInputEventCount, QAppFrameDeliveryCount, QAppFrameInsertCount, QAppFrameInsertType,
+        QAppFramePingSampleTime, QAppFramePingRequestCount, QAppFramePingResponseCount, QAppFrameTimingActivatedTime,
+        QAppFrameTimingDeactivatedTime,
     }
 
     /// <summary>
@@ -135,6 +148,11 @@ namespace ZALSAREL.PerformanceMetrics
         Percentile01,
         Percentile05,
         Percentile10,
+        Unknown,
+        Ignore,
+        StandardDeviation,
+        Median,
+        Variance,
     }
 
     /// <summary>
@@ -157,6 +175,8 @@ namespace ZALSAREL.PerformanceMetrics
         Time,
         TransfersPerSecond,
         Volts,
+        AdapterLuid,
+        CpuCore,
     }
 
     /// <summary>

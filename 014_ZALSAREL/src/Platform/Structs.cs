@@ -179,6 +179,16 @@ namespace ZALSAREL.Platform
         ForceUint32 = 0xFFFFFFFF
     }
 
+    /// <summary>
+    /// The D3DKMDT_VIDEO_SIGNAL_STANDARD value of a video signal; a 32-bit field in
+    /// <see cref="DCVideoSignalInfo"/>. Only the bounds are named: nothing here reads it.
+    /// </summary>
+    public enum D3DmdtVideoSignalStandard : UInt32
+    {
+        Uninitialized = 0,
+        Other = 255
+    }
+
     [Flags]
     public enum DCVideoOutputTechnology : UInt32
     {

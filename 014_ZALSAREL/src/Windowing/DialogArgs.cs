@@ -13,7 +13,7 @@ public struct DialogArgs
     /// every field, so TitleResourceId becomes the enum's zero value and ShowProgressRing becomes
     /// false.
     /// </summary>
-    private TranslationIds _titleResourceId = TranslationIds.Unknown;
+    private TranslationIds _titleResourceId = TranslationIds.General_Unknown_Text;
     private TranslationIds? _contentResourceId = null;
     private string? _contentResourcePath = null;
     private TranslationIds? _informationResourceId = null;

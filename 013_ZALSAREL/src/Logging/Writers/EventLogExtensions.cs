@@ -14,7 +14,7 @@ namespace ZALSAREL.Logging.Writers
             {
                 LogLevel.Trace => EventLogEntryType.Information,
                 LogLevel.Debug => EventLogEntryType.Information,
-                LogLevel.Info => EventLogEntryType.Information,
+                LogLevel.Information => EventLogEntryType.Information,
                 LogLevel.Warning => EventLogEntryType.Warning,
                 LogLevel.Error => EventLogEntryType.Error,
                 LogLevel.Critical => EventLogEntryType.Error,

@@ -14,7 +14,7 @@ internal class EventLogWriter(ILogFormatter formatter, LoggerConfiguration confi
 
         };
 
-    private const string kAppSourceName = "Intel-IGS-Logs-App";
+    internal const string kAppSourceName = "Intel-IGS-Logs-App";
     private const string kServiceSourceName = "Intel-IGS-Logs-Service";
     private const string kOverlaySourceName = "Intel-IGS-Logs-Overlay";
 

@@ -1,5 +1,3 @@
-using ZALSAREL.Common.DynamicData;
-using ZALSAREL.Common.FSMT.Concepts;
 using System;
 using System.Text.Json.Serialization;
 
