@@ -4,7 +4,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace ZALSAREL.PerformanceMetrics;
 
-public static class PerformanceMetricsExtensions
+public static class PerformanceMetricsServiceCollectionExtensions
 {
     public static IServiceCollection AddPerformanceMetrics(
         this IServiceCollection services

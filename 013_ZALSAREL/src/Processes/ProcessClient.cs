@@ -1,6 +1,7 @@
 using ZALSAREL.Logging;
 using ZALSAREL.Service.API;
 using ZALSAREL.Service.API.Process;
+using Microsoft.Extensions.DependencyInjection;
 using System.Diagnostics;
 using System.Reactive.Disposables;
 using System.Reactive.Disposables.Fluent;
@@ -35,7 +36,7 @@ public class ProcessClient(IServiceProvider services) : IProcessClient, IShutdow
 	#endregion
 
 	#region IProcessClient
-	public IObservable<(int pid, ProcessClientAction ProcessClientAction)> Action
+	public IObservable<(int pid, ProcessClientAction action)> Action
 	{
 		get
 		{
@@ -130,8 +131,8 @@ public class ProcessClient(IServiceProvider services) : IProcessClient, IShutdow
 						// access to the subject.
 						_action.Access(x =>
 						{
-							tracesStarted.ForEach(pid => x.OnNext((pid, ProcessClientAction.Started)));
-							tracesStopped.ForEach(pid => x.OnNext((pid, ProcessClientAction.Stopped)));
+							tracesStarted.ForEach(pid => x.OnNext((pid, ProcessClientAction.Created)));
+							tracesStopped.ForEach(pid => x.OnNext((pid, ProcessClientAction.Destroyed)));
 						});
 					}
 				}
@@ -156,6 +157,6 @@ public class ProcessClient(IServiceProvider services) : IProcessClient, IShutdow
 
 	private readonly CompositeDisposable _disposables = [];
 
-	private readonly LockedResource<Subject<(int, ProcessClientAction)>> _action = new(() => new());
+	private readonly ThreadLockedResource<Subject<(int, ProcessClientAction)>> _action = new(() => new());
 	#endregion
 }

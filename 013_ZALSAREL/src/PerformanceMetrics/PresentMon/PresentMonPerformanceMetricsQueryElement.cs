@@ -25,6 +25,11 @@ internal class PresentMonPerformanceMetricsQueryElement : IPerformanceMetricsQue
         Unit = session.Metrics.First(x => x.Id == this.MetricId).Unit;
     }
 
+    /// <summary>
+    /// The source that supplies the metric, looked up from the metric id on first use.
+    /// </summary>
+    public PerformanceMetricsProviderType ProviderType => _providerType ??= MetricId.ToProviderType();
+
     public PerformanceMetricsDeviceId DeviceId { get; }
     public PerformanceMetricsId MetricId { get; }
     public PerformanceMetricsStatistic Statistic { get; }
