@@ -3,8 +3,8 @@ namespace ZALSAREL;
 /// <summary>
 /// Manages a resource allowing synchronized access.
 /// </summary>
-/// <typeparam name="TResource">The type of the resource.</typeparam>
-public interface ILockedResource<TResource> : IDisposable
+/// <typeparam name="TResource">The type of the resource; covariant, so a resource of a derived controller type serves callers of its base type.</typeparam>
+public interface ILockedResource<out TResource> : IDisposable
     where TResource : IDisposable
 {
     /// <summary>

@@ -13,7 +13,7 @@ namespace ZALSAREL.GraphicsControl
     /// Picks the controller backend from feature settings and hands it out through a
     /// dispatcher-locked resource that creates it lazily on first access.
     /// </summary>
-    public class GraphicsControlFactory : Disposable, IAsyncStartup, IPnpDeviceHandler, IGraphicsControlFactory
+    public class GraphicsControlFactory : Disposable, IAsyncStartup, IPnpDeviceHandler, IGraphicsControlFactory, DeviceControl.GPU.IGraphicsControlFactory
     {
         private IServiceProvider Services { get; }
         private readonly NullGraphicsController _nullGraphicsController;
@@ -35,6 +35,23 @@ namespace ZALSAREL.GraphicsControl
         /// </summary>
         public ILockedResource<IGraphicsController> GraphicsController => _graphicsController ??= new DispatcherLockedResource<IGraphicsController>(Services.Dispatcher, CreateGraphicsController);
         private DispatcherLockedResource<IGraphicsController>? _graphicsController;
+
+        // The same controller serves the DeviceControl generation of the interfaces.
+        ILockedResource<DeviceControl.GPU.IGraphicsController> DeviceControl.GPU.IGraphicsControlFactory.GraphicsController => GraphicsController;
+
+        /// <summary>
+        /// True when the native library refused to start because the installed driver has another
+        /// version of it; reading this creates the controller first.
+        /// </summary>
+        public bool IsDriverMismatch
+        {
+            get
+            {
+                GraphicsController.Access(_ => { });
+                return _isDriverMismatch;
+            }
+        }
+        private bool _isDriverMismatch;
 
         private IGraphicsController? CreateGraphicsController()
         {
@@ -59,21 +76,22 @@ namespace ZALSAREL.GraphicsControl
                     return new CtlLibGraphicsController(Services, Services.GetLogger<CtlLibGraphicsController>(),
                         Services.GetLogger<Wrappers.ZENVONOR.Zenvonor>());
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    _isDriverMismatch = e is Wrappers.ZENVONOR.ZenvonorException { Result: _ctl_result_t.CTL_RESULT_ERROR_UNSUPPORTED_VERSION };
                     return _nullGraphicsController;
                 }
             }
 
-            // IpcTasker is the default when the feature setting has no value.
+            // The client is the default when the feature setting has no value.
             var type = Services.GetRequiredService<IFeatureSettings>()
-                .GetValue(Feature.GraphicsControl, GraphicsControlType.IpcTasker);
+                .GetValue(Feature.GfxControl, GraphicsControlType.Client);
 
             return type switch
             {
-                GraphicsControlType.None => _nullGraphicsController,
+                GraphicsControlType.Null => _nullGraphicsController,
                 GraphicsControlType.CtlLib => TryCreateCtlLib(),
-                GraphicsControlType.IpcTasker => TryCreateClient(),
+                GraphicsControlType.Client => TryCreateClient(),
                 _ => _nullGraphicsController
             };
         }

@@ -6,7 +6,9 @@ namespace ZALSAREL.GraphicsControl
     {
         public static IServiceCollection AddGraphicsControl(this IServiceCollection services)
         {
-            return services.AddSingletonWithAlias<IGraphicsControlFactory, IAsyncStartup, Platform.IPnpDeviceHandler, GraphicsControlFactory>();
+            // The app's pages ask for the DeviceControl generation of the factory; it is the same object.
+            return services.AddSingletonWithAlias<IGraphicsControlFactory, IAsyncStartup, Platform.IPnpDeviceHandler, GraphicsControlFactory>()
+                .AddSingleton(sp => (DeviceControl.GPU.IGraphicsControlFactory)sp.GetRequiredService<GraphicsControlFactory>());
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace ZALSAREL.Settings;
 /// Settings of one display, kept by <see cref="DisplayAdapterUserSettingsData"/> under its id.
 /// </summary>
 [Serializable]
-public class DisplayUserSettingsData
+public partial class DisplayUserSettingsData
 {
     [Serializable]
     public class DisplayColor

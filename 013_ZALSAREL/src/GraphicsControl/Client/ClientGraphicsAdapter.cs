@@ -5,7 +5,6 @@ using ZALSAREL.Service.API.Control;
 using ZALSAREL.Service.API.GraphicsControl;
 using Microsoft.Extensions.DependencyInjection;
 using ZALSAREL.Wrappers.ZENVONOR;
-using ZALSAREL.Wrappers.GraphicsAPIs;
 
 namespace ZALSAREL.GraphicsControl.Client;
 

@@ -6,7 +6,6 @@ using ZALSAREL.Service.API.Control;
 using ZALSAREL.Service.API.GraphicsControl;
 using Microsoft.Extensions.DependencyInjection;
 using ZALSAREL.Wrappers.ZENVONOR;
-using ZALSAREL.Wrappers.GraphicsAPIs;
 
 namespace ZALSAREL.GraphicsControl.Client;
 
@@ -22,9 +21,8 @@ internal sealed class ClientGraphicsController : Disposable, IGraphicsController
     {
         Services = services;
         var clientServiceRequest = services.GetRequiredService<ControlClientServiceRequest>();
-        // Reading IsServiceAvailable here only forces the availability check to run early; the
-        // value is discarded.
-        var _ = clientServiceRequest.IsServiceAvailable;
+        // Without the service this throws, so the factory falls back to the CtlLib controller.
+        Guard.IsTrue<GraphicsControllerInvalidException>(clientServiceRequest.IsServiceAvailable);
     }
 
     protected override void DisposeManaged()

@@ -25,34 +25,13 @@ internal sealed class ClientGraphicsPropertyGroup : IGraphicsPropertyGroup
     /// </summary>
     private static readonly HashSet<GraphicsPropertyId> _adminOnlyProperties =
     [
-        GraphicsPropertyId.GpuPowerProfile,
-        GraphicsPropertyId.GpuEnergyEfficiencyTuning,
-        GraphicsPropertyId.PowerPerformanceTuning,
-        GraphicsPropertyId.ProcessorPowerPerformancePreferenceTuning,
-        GraphicsPropertyId.PixelTransformationPerformanceAndQualityIndex,
-        GraphicsPropertyId.PixelTransformationIntegerScaling,
-        GraphicsPropertyId.IndirectMemoryAccess,
-        GraphicsPropertyId.LowLatencyMode,
-        GraphicsPropertyId.MotionAdaptiveStandardTessellation,
-        GraphicsPropertyId.TessellationChunkSize,
-        GraphicsPropertyId.SurfaceFormatReplacements,
-        GraphicsPropertyId.HardwareManagedScheduling,
-        GraphicsPropertyId.DefaultFrequency,
-        GraphicsPropertyId.FlipMode,
-        GraphicsPropertyId.ExtendedDeepSleepSettings,
-        GraphicsPropertyId.ForceLfcOff,
-        GraphicsPropertyId.ImplicitScaling,
-        GraphicsPropertyId.HardwareAccelerationForGpuWorkloads,
-        GraphicsPropertyId.FastSync
+        GraphicsPropertyId.Feature_LowLatencyMode
     ];
 
     // Properties on which the user can fall back on.
     private static readonly HashSet<GraphicsPropertyId> _userFallbackProperties =
     [
-        GraphicsPropertyId.LowLatencyMode,
-        GraphicsPropertyId.ExtendedDeepSleepSettings,
-        GraphicsPropertyId.FastSync,
-        GraphicsPropertyId.ForceLfcOff
+        GraphicsPropertyId.Feature_LowLatencyMode
     ];
 
     public ClientGraphicsPropertyGroup(IServiceProvider services, GraphicsAdapterId adapterId, IGraphicsPropertyGroup group)

@@ -16,6 +16,8 @@ internal sealed partial class CtlLibGraphicsAdapterInfoProperty : IGraphicsPrope
 		Unit = unit;
 	}
 
+	public GraphicsPropertyId Id { get; }
+	public GraphicsUnit Unit { get; }
 	public bool IsReadOnly => true;
 	public bool IsSupported => true;
 	public object Value

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Frozen;
 using System.Collections.Generic;
 using System.Diagnostics;
-using ZALSAREL.Common.Platforms;
 using ZALSAREL.Logging;
 using ZALSAREL.Wrappers.ZENVONOR;
 
@@ -11,7 +10,10 @@ namespace ZALSAREL.GraphicsControl.CtlLib;
 [DebuggerDisplay("{DebuggerDisplay,nq}")]
 internal partial class CtlLibGraphicsCachedProperty : IGraphicsProperty
 {
-    public CtlLibGraphicsCachedProperty(GraphicsPropertyId id, object value, GraphicsUnit unit = GraphicsUnit.None)
+    private readonly GraphicsPropertyId _id;
+    private readonly object _value;
+
+    public CtlLibGraphicsCachedProperty(GraphicsPropertyId id, object value, GraphicsUnit unit = GraphicsUnit.Undefined)
     {
         _id = id;
         _value = value;
@@ -31,7 +33,14 @@ internal partial class CtlLibGraphicsCachedProperty : IGraphicsProperty
     }
 
     public virtual bool IsReadOnly => true;
+
+    public GraphicsUnit Unit { get; }
+
+    public bool IsSupported { get; }
     #endregion
+
+    // Id values such as the adapter id are handed to DeviceControl callers in that generation's types.
+    object? DeviceControl.IDeviceProperty.Value { get => Value.ToDeviceValue(); set => Value = value; }
 
     private string DebuggerDisplay => $"Id = {Id}, Value = {Value}";
 }
@@ -39,11 +48,14 @@ internal partial class CtlLibGraphicsCachedProperty : IGraphicsProperty
 [DebuggerDisplay("{DebuggerDisplay,nq}")]
 internal partial class CtlLibGraphicsProperty : IGraphicsProperty
 {
+    private readonly GraphicsPropertyId _id;
+    private readonly Func<object> _getValue;
+
     public CtlLibGraphicsProperty(GraphicsPropertyId id, Func<object> getValue)
     {
         _id = id;
         _getValue = getValue;
-        Unit = GraphicsUnit.None;
+        Unit = GraphicsUnit.Undefined;
         IsSupported = true;
     }
 
@@ -60,6 +72,10 @@ internal partial class CtlLibGraphicsProperty : IGraphicsProperty
     }
 
     public virtual bool IsReadOnly => true;
+
+    public virtual GraphicsUnit Unit { get; }
+
+    public virtual bool IsSupported { get; }
     #endregion
 
     private string DebuggerDisplay => $"Id = {Id}, Value = {Value}";
@@ -72,6 +88,8 @@ internal partial class CtlLibGraphicsWritableProperty : CtlLibGraphicsProperty, 
     {
         Property = property;
     }
+
+    protected IZenvonorWritableProperty Property { get; }
 
     #region IGraphicsWritableProperty
     public override object Value { set => Property.Value = value; }

@@ -69,7 +69,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
         /// deviceConfig may be null; power state then reports -1 and the registry check is skipped.
         /// </summary>
         public CtlLibGraphicsAdapterDetailsPropertyGroup(IDeviceConfig? deviceConfig, IZenvonorAdapter adapter) :
-            base(GraphicsPropertyGroupId.AdapterDetails, adapter)
+            base(GraphicsPropertyGroupId.Adapter, adapter)
         {
             _deviceConfig = deviceConfig;
         }
@@ -86,7 +86,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
                     // the adapter are not reflected.
                     properties.AddRange(GetProperties(Adapter).Select(p => new CtlLibGraphicsCachedProperty(p.Id, p.Value)));
                     // Power state alone is read on every access rather than cached.
-                    properties.Add(new CtlLibGraphicsProperty(GraphicsPropertyId.DevicePowerState, () => _deviceConfig?.PowerState ?? (DeviceConfigPowerState)(-1)));
+                    properties.Add(new CtlLibGraphicsProperty(GraphicsPropertyId.Adapter_PowerState, () => _deviceConfig?.PowerState ?? (DeviceConfigPowerState)(-1)));
 
                     _properties = properties;
                 }
@@ -101,13 +101,13 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
 
             return
             [
-                (GraphicsPropertyId.AdapterId, new GraphicsAdapterId(adapter.LUID)),
-                (GraphicsPropertyId.AdapterPhysicalId, GetAdapterPhysicalId()),
-                (GraphicsPropertyId.AdapterDeviceId, adapterInfo.PCIDeviceID),
-                (GraphicsPropertyId.AdapterDriverVersion, adapterInfo.DriverVersion.ToString()),
-                (GraphicsPropertyId.AdapterType, GetAdapterType()),
-                (GraphicsPropertyId.AdapterClass, adapter.Name),
-                (GraphicsPropertyId.AdapterAlternativeClass, adapter.Name.FormatSpecialCharacters())
+                (GraphicsPropertyId.Adapter_Id, new GraphicsAdapterId(adapter.LUID)),
+                (GraphicsPropertyId.Adapter_PersistentId, GetAdapterPhysicalId()),
+                (GraphicsPropertyId.Adapter_PciDeviceId, adapterInfo.PCIDeviceID),
+                (GraphicsPropertyId.Adapter_DriverVersion, adapterInfo.DriverVersion.ToString()),
+                (GraphicsPropertyId.Adapter_Type, GetAdapterType()),
+                (GraphicsPropertyId.Adapter_Name, adapter.Name),
+                (GraphicsPropertyId.Adapter_FormattedName, adapter.Name.FormatSpecialCharacters())
             ];
 
             // Packs the location into one number: device ID in the top 32 bits, then domain, bus,

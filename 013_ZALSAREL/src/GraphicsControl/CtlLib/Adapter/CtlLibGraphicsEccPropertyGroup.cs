@@ -1,14 +1,39 @@
-using ZALSAREL.GraphicsControl.UI.Models;
 using ZALSAREL.Wrappers.ZENVONOR;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 
 namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
 {
     internal sealed partial class CtlLibGraphicsEccPropertyGroup : CtlLibGraphicsPropertyGroup
     {
+        private IReadOnlyList<IGraphicsProperty>? _properties;
+
+        /// <summary>
+        /// The state in force is read-only; the pending action is what callers write.
+        /// </summary>
+        public CtlLibGraphicsEccPropertyGroup(ZenvonorEcc ecc) : base(GraphicsPropertyGroupId.Ecc)
+        {
+            Ecc = ecc;
+        }
+
+        private ZenvonorEcc Ecc { get; }
+
+        public override IEnumerable<IGraphicsProperty> Properties => _properties ??=
+            Ecc.Properties.Select(p => new CtlLibGraphicsEccProperty(this, p, p.EccPropertyType == ZenvonorEccPropertyType.State, Ecc.IsSupported)).ToList();
+
         internal sealed partial class CtlLibGraphicsEccProperty : IGraphicsWritableProperty, IGraphicsProperty
         {
+            private readonly ZenvonorEccProperty _prop;
+            private readonly bool _isReadOnly;
+            private readonly bool _isSupported;
+            private ZenvonorEccProperty? _eccZenvonorProp;
+
+            private CtlLibGraphicsEccPropertyGroup Group { get; }
+
+            public GraphicsUnit Unit { get; }
+
             /// <summary>
             /// The read-only and support flags are fixed at construction and are never queried from
             /// the library again.
@@ -36,8 +61,8 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
             {
                 return _prop.EccPropertyType switch
                 {
-                    ZenvonorEccPropertyType.State => GraphicsPropertyId.EccState,
-                    ZenvonorEccPropertyType.Action => GraphicsPropertyId.EccAction,
+                    ZenvonorEccPropertyType.State => GraphicsPropertyId.Ecc_CurrentState,
+                    ZenvonorEccPropertyType.Action => GraphicsPropertyId.Ecc_PendingState,
                     _ => throw new ArgumentOutOfRangeException(nameof(_prop.EccPropertyType)),
                 };
             }

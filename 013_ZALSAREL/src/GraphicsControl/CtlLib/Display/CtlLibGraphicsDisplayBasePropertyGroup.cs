@@ -37,6 +37,9 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Display
             ZenvonorPropertyGroup.Refresh();
         }
 
+        // The property list of the group, built by the subclass on first read.
+        protected IReadOnlyList<IGraphicsProperty>? _properties;
+
         public abstract GraphicsPropertyGroupId Id { get; }
 
         public abstract IEnumerable<IGraphicsProperty> Properties { get; }

@@ -18,7 +18,7 @@ internal class CtlLibGraphicsDisplayColorPropertyGroup : CtlLibGraphicsDisplayBa
     {
     }
 
-    public override GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.Color;
+    public override GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.DisplayColor;
 
     /// <summary>
     /// The list is built once, on first read, and cached in _properties; later changes to the
@@ -28,9 +28,9 @@ internal class CtlLibGraphicsDisplayColorPropertyGroup : CtlLibGraphicsDisplayBa
 
     public override void ResetAllProperties()
     {
-        // Resetting only sets palette protection state to 1; other writable colour settings keep
+        // Resetting only writes 1 to the colour reset property; other writable colour settings keep
         // their values.
-        Properties.GetWritableProperty(GraphicsPropertyId.Display_PaletteProtectionState).Value = 1;
+        Properties.GetWritableProperty(GraphicsPropertyId.DisplayColor_Reset).Value = 1;
     }
 
     private IReadOnlyList<CtlLibGraphicsDisplayProperty<object>> CreateProperties()

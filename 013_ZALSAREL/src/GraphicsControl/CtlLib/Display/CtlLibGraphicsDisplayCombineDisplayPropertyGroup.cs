@@ -10,7 +10,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Display
     /// </summary>
     internal class CtlLibGraphicsDisplayCombineDisplayPropertyGroup(IZenvonorDisplay display) : CtlLibGraphicsDisplayBaseWritablePropertyGroup(display, display.CombineDisplay)
     {
-        public override GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.CombineDisplay;
+        public override GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.DisplayCombine;
 
         public override IEnumerable<IGraphicsProperty> Properties
         {
@@ -37,10 +37,10 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Display
         }
 
         /// <summary>
-        /// Resetting sets the combine library initialization flags to 1 and touches no other
+        /// Resetting writes 1 to the combine reset property and touches no other
         /// property; it throws if that writable property is not in the list.
         /// </summary>
         public override void ResetAllProperties() =>
-            Properties.GetWritableProperty(GraphicsPropertyId.CombineLibraryInitializationFlags).Value = 1;
+            Properties.GetWritableProperty(GraphicsPropertyId.DisplayCombine_Reset).Value = 1;
     }
 }

@@ -18,7 +18,7 @@ internal class CtlLibGraphicsDisplayGeneralPropertyGroup : CtlLibGraphicsDisplay
     {
     }
 
-    public override GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.General;
+    public override GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.DisplayGeneral;
 
     /// <summary>
     /// The list is built once, on first read, and cached in _properties; later changes to the
@@ -28,9 +28,9 @@ internal class CtlLibGraphicsDisplayGeneralPropertyGroup : CtlLibGraphicsDisplay
 
     public override void ResetAllProperties()
     {
-        // Resetting only sets Windows scaling to 1; other writable general settings keep their
+        // Resetting only writes 1 to the general reset property; other writable general settings keep their
         // values.
-        Properties.GetWritableProperty(GraphicsPropertyId.Adapter_WindowsScalingEnable).Value = 1;
+        Properties.GetWritableProperty(GraphicsPropertyId.DisplayGeneral_Reset).Value = 1;
     }
 
     private IReadOnlyList<CtlLibGraphicsDisplayProperty<object>> CreateProperties()

@@ -17,7 +17,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Display
 
         ZenvonorDisplayInformation Information { get; }
 
-        public GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.Display_PropertyGroup_Display;
+        public GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.DisplayInfo;
 
         IReadOnlyCollection<IGraphicsProperty>? _properties;
 
@@ -34,40 +34,40 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Display
         /// </summary>
         static IEnumerable<IGraphicsProperty> CreateProperties(ZenvonorDisplayInformation information)
         {
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_Id, () => information.Id);
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_Name, () => information.Name);
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_IsActive, () => information.Characteristics.HasFlag(ZenvonorDisplayCharacteristics.Active));
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_IsPrimary, () => information.Characteristics.HasFlag(ZenvonorDisplayCharacteristics.Primary));
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_IsLaptopPanel, () => information.Characteristics.HasFlag(ZenvonorDisplayCharacteristics.LaptopPanel));
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_Id, () => (int)information.Id);
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_Name, () => information.Name);
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_IsActive, () => information.Characteristics.HasFlag(ZenvonorDisplayCharacteristics.Active));
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_IsPrimary, () => information.Characteristics.HasFlag(ZenvonorDisplayCharacteristics.Primary));
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_IsLaptopPanel, () => information.Characteristics.HasFlag(ZenvonorDisplayCharacteristics.LaptopPanel));
             // Interpolation turns the connector enum into its name text, not its number.
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_ConnectorType, () => $"{information.ConnectorType}");
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_IsHdcpSupported, () => GetFeatureSupport(ZenvonorDisplayFeature.Hdcp));
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_IsFourKSupported, () => GetFeatureSupport(ZenvonorDisplayFeature.FourK));
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_HdrState, () => GetFeatureSupport(ZenvonorDisplayFeature.Hdr));
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_CurrentResolutionX, () => information.Width);
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_CurrentResolutionY, () => information.Height);
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_IsCombineDisplaySupported, () => information.IsCombineDisplaySupported);
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_IsDisplayFlipped, () => information.IsDisplayFlipped);
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_IsDisplayPortHdrSupported, () => true);
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_IsCombinedDisplay, () => information.IsCombinedDisplay);
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_ConnectorType, () => $"{information.ConnectorType}");
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_IsHdcpSupported, () => GetFeatureSupport(ZenvonorDisplayFeature.Hdcp));
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_IsFourKSupported, () => GetFeatureSupport(ZenvonorDisplayFeature.FourK));
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_HdrState, () => GetFeatureSupport(ZenvonorDisplayFeature.Hdr));
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_CurrentResolutionX, () => information.Width);
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_CurrentResolutionY, () => information.Height);
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_IsCombineDisplaySupported, () => information.IsCombineDisplaySupported);
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_IsDisplayFlipped, () => information.IsDisplayFlipped);
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_IsIntel, () => true);
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_IsCombined, () => information.IsCombinedDisplay);
             // The rectangle is position then size, for example (1920, 0, 2560, 1440) for a display
             // placed to the right of a 1920-wide one.
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_Rectangle, () => new Rectangle<int>(information.PosX, information.PosY, information.Width, information.Height));
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_AvailableVrrRefreshRateInHz, () => new MinMax<double>(information.AvailableMinVrrRefreshRateInHz, information.AvailableMaxVrrRefreshRateInHz));
-            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.Display_PropertyGroup_Display_Property_CurrentVrrRefreshRateInHz, () => new MinMax<double>(information.CurrentMinVrrRefreshRateInHz, information.CurrentMaxVrrRefreshRateInHz));
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_Dimensions, () => new Rectangle<int>(information.PosX, information.PosY, information.Width, information.Height));
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_VrrAvailableRefreshRates, () => new MinMax<double>(information.AvailableMinVrrRefreshRateInHz, information.AvailableMaxVrrRefreshRateInHz));
+            yield return new CtlLibGraphicsProperty(GraphicsPropertyId.DisplayInfo_VrrCurrentRefreshRates, () => new MinMax<double>(information.CurrentMinVrrRefreshRateInHz, information.CurrentMaxVrrRefreshRateInHz));
 
             // Maps the supported and enabled flags to three states. An unsupported feature reports
-            // NotSupported even if its enabled bit is set.
+            // None even if its enabled bit is set.
             GraphicsFeatureSupport GetFeatureSupport(ZenvonorDisplayFeature feature)
             {
                 if (!information.SupportedFeatures.HasFlag(feature))
                 {
-                    return GraphicsFeatureSupport.NotSupported;
+                    return GraphicsFeatureSupport.None;
                 }
 
                 return information.EnabledFeatures.HasFlag(feature)
                     ? GraphicsFeatureSupport.Enabled
-                    : GraphicsFeatureSupport.Disabled;
+                    : GraphicsFeatureSupport.Supported;
             }
         }
 

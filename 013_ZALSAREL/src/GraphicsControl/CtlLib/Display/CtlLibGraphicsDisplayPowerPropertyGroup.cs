@@ -18,7 +18,7 @@ internal class CtlLibGraphicsDisplayPowerPropertyGroup : CtlLibGraphicsDisplayBa
     {
     }
 
-    public override GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.Power;
+    public override GraphicsPropertyGroupId Id => GraphicsPropertyGroupId.DisplayPower;
 
     /// <summary>
     /// The list is built once, on first read, and cached in _properties; later changes to the
@@ -28,9 +28,9 @@ internal class CtlLibGraphicsDisplayPowerPropertyGroup : CtlLibGraphicsDisplayBa
 
     public override void ResetAllProperties()
     {
-        // Resetting only sets the display-on power source to 1; other writable power settings keep
+        // Resetting only writes 1 to the power reset property; other writable power settings keep
         // their values.
-        Properties.GetWritableProperty(GraphicsPropertyId.Power_PowerConfigurationDisplayOnSource).Value = 1;
+        Properties.GetWritableProperty(GraphicsPropertyId.DisplayPower_Reset).Value = 1;
     }
 
     private IReadOnlyList<CtlLibGraphicsDisplayProperty<object>> CreateProperties()

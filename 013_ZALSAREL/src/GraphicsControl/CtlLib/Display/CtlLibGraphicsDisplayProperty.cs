@@ -22,7 +22,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Display
         /// KeyNotFoundException.
         /// </summary>
         public GraphicsPropertyId Id => _id ??= CtlLibGraphicsDisplayPropertyNames.NameToIds[Property!.Name];
-        public GraphicsUnit Unit => GraphicsUnit.Unspecified;
+        public GraphicsUnit Unit => GraphicsUnit.Undefined;
         public virtual object? Value
         {
             get => Property!.Value;

@@ -1,0 +1,10 @@
+namespace ZALSAREL.GraphicsControl.CtlLib;
+
+internal static class CtlLibGraphicsStringExtensions
+{
+    /// <summary>
+    /// Writes the trademark marks of an adapter name as their symbols, e.g. "Arc(TM)" as "Arc™".
+    /// </summary>
+    public static string FormatSpecialCharacters(this string name)
+        => name.Replace("(R)", "®").Replace("(TM)", "™").Replace("(C)", "©");
+}

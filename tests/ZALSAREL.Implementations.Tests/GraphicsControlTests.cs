@@ -1,0 +1,134 @@
+using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.DeviceControl;
+using ZALSAREL.DeviceControl.GPU;
+using ZALSAREL.GraphicsControl;
+using ZALSAREL.Logging;
+using ZALSAREL.Service.API;
+using ZALSAREL.Platform;
+using ZALSAREL.Settings;
+using ZALSAREL.Threading;
+using IGraphicsControlFactory = ZALSAREL.DeviceControl.GPU.IGraphicsControlFactory;
+using IGraphicsAdapter = ZALSAREL.DeviceControl.GPU.IGraphicsAdapter;
+
+namespace ZALSAREL.Implementations.Tests;
+
+/// <summary>
+/// Graphics control as the app registers it (AddGraphicsControl, AddExtendedLogging), over the
+/// simulated card of stubs/ZenvonorDevice. No service runs, so the client backend falls back to CtlLib.
+/// </summary>
+public class GraphicsControlTests : IDisposable
+{
+    /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
+    private sealed class InlineDispatcher : IDispatcher
+    {
+        public bool HasAccessToCurrentThread => true;
+        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
+        public void Enqueue(Action action) => action();
+        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
+        public void EnqueueAfter(Action action) => action();
+        public void RunInThreadPool(Func<Task> func) => func().Wait();
+        public void RunInThreadPool(Action action) => action();
+        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
+        public void Access(Action action) => action();
+        public TValue Access<TValue>(Func<TValue> func) => func();
+        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
+    }
+
+    /// <summary>The Windows registry, which Linux lacks: values set by the test, nothing else stored.</summary>
+    private sealed class TestRegistry : IRegistry
+    {
+        public Dictionary<string, object> App { get; } = [];
+        public bool TryGetValue<T>(RegistryLocation location, string name, out T value)
+        {
+            var found = location == RegistryLocation.App && App.TryGetValue(name, out var stored);
+            value = found ? (T)App[name] : default!;
+            return found;
+        }
+        public T GetValue<T>(RegistryLocation location, string name) => throw new NotSupportedException();
+        public IEnumerable<T> GetValues<T>(RegistryLocation location, string name) => throw new NotSupportedException();
+        public IEnumerable<(int? index, T value)> GetValuesWithIndex<T>(RegistryLocation location, string name) => throw new NotSupportedException();
+        public bool KeyExists(RegistryLocation location, string name) => throw new NotSupportedException();
+        public bool SetValue(RegistryLocation location, string name, object value) => throw new NotSupportedException();
+        public bool DeleteValue(RegistryLocation location, string name) => throw new NotSupportedException();
+        public IObservable<RegistryLocation> GetLocationObservable(RegistryLocation location) => throw new NotSupportedException();
+    }
+
+    private readonly TestRegistry registry_ = new();
+    private readonly ServiceProvider services_;
+
+    public GraphicsControlTests()
+    {
+        services_ = new ServiceCollection()
+            .AddSingleton<IDispatcher, InlineDispatcher>()
+            .AddExtendedLogging()
+            .AddSingleton<IRegistry>(registry_)
+            .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
+            .AddClientServiceRequests()
+            .AddGraphicsControl()
+            .BuildServiceProvider();
+    }
+
+    public void Dispose() => services_.Dispose();
+
+    private IGraphicsAdapter Adapter => Assert.Single(services_.GetRequiredService<IGraphicsControlFactory>().GraphicsController.Access(gc => gc.Adapters));
+
+    [Fact]
+    public void The_app_lists_the_adapter_and_display_and_changes_a_3d_feature_ecc_and_brightness()
+    {
+        var adapter = Adapter;
+        Assert.False(string.IsNullOrEmpty(adapter.Name));
+        Assert.Equal(DeviceComponentType.GPU, adapter.Id.Type);
+        var display = Assert.Single(adapter.Displays);
+        Assert.True(display.IsActive);
+
+        var frameLimit = adapter.GetPropertyGroup(DevicePropertyGroupId.Feature).GetWritableProperty(DevicePropertyId.Feature_FrameLimit);
+        frameLimit.Value = 60u;
+        Assert.Equal(60u, Adapter.GetProperty(DevicePropertyId.Feature_FrameLimit).Value);
+
+        var eccPending = adapter.GetPropertyGroup(DevicePropertyGroupId.MemoryEcc).GetWritableProperty(DevicePropertyId.MemoryEcc_PendingState);
+        var eccCurrent = adapter.GetProperty(DevicePropertyId.MemoryEcc_CurrentState).ValueAs<bool>();
+        eccPending.Value = !eccCurrent;
+        Assert.Equal(!eccCurrent, eccPending.ValueAs<bool>());
+        Assert.True(adapter.GetProperty(DevicePropertyId.MemoryEcc_CurrentState).IsReadOnly);
+
+        var brightness = display.Color.GetWritableProperty(DevicePropertyId.DisplayColor_BrightnessAll);
+        brightness.Value = 80.0;
+        Assert.Equal(80.0, (double)display.Color.GetProperty(DevicePropertyId.DisplayColor_BrightnessAll).Value!, 3);
+    }
+
+    [Fact]
+    public void The_old_generation_interfaces_reach_the_same_controller()
+    {
+        var factory = services_.GetRequiredService<GraphicsControl.IGraphicsControlFactory>();
+        Assert.Same(factory, services_.GetRequiredService<IGraphicsControlFactory>());
+        Assert.False(services_.GetRequiredService<IGraphicsControlFactory>().IsDriverMismatch);
+
+        var adapter = Assert.Single(factory.GraphicsController!.Access(gc => gc.Adapters));
+        var features = adapter.PropertyGroups.Single(g => g.Id == GraphicsPropertyGroupId.Feature);
+        var frameLimit = features.Properties.OfType<IGraphicsWritableProperty>().Single(p => p.Id == GraphicsPropertyId.Feature_FrameLimit);
+        frameLimit.Value = 30u;
+        Assert.Equal(30u, Adapter.GetProperty(DevicePropertyId.Feature_FrameLimit).Value);
+
+        // Reset puts the features back to their defaults, except the retro scaling one.
+        features.ResetAllProperties();
+        Assert.Equal(frameLimit.DefaultValue, frameLimit.Value);
+        Assert.Equal(DeviceComponentType.Display, Assert.Single(adapter.Displays).ComponentType);
+    }
+
+    [Fact]
+    public void The_feature_setting_picks_the_backend_and_reset_builds_it_again()
+    {
+        var factory = services_.GetRequiredService<IGraphicsControlFactory>();
+        var first = Adapter;
+        factory.Reset();
+        Assert.NotSame(first, Adapter);
+
+        registry_.App[nameof(Feature.GfxControl)] = GraphicsControl.GraphicsControlType.Null;
+        factory.Reset();
+        Assert.Empty(factory.GraphicsController.Access(gc => gc.Adapters));
+
+        registry_.App[nameof(Feature.GfxControl)] = GraphicsControl.GraphicsControlType.CtlLib;
+        factory.Reset();
+        Assert.Single(factory.GraphicsController.Access(gc => gc.Adapters));
+    }
+}
