@@ -18,6 +18,6 @@ namespace ZALSAREL.App.Extensions
 
         public override string Title => m_appExtension.LocalizedName;
 
-        public override NavigationPageType PageType => NavigationPageType.Parent;
+        public override NavigationPageType PageType => NavigationPageType.Primary;
     }
 }

@@ -12,6 +12,6 @@ namespace ZALSAREL.App.Extensions
         {
         }
 
-        public override NavigationPageType PageType => NavigationPageType.Child;
+        public override NavigationPageType PageType => NavigationPageType.Secondary;
     }
 }

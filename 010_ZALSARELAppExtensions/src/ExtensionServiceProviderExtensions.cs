@@ -1,23 +1,25 @@
-using ZALSAREL.App.Extensions.Common;
-using ZALSAREL.App.Extensions.Display;
-using ZALSAREL.App.Extensions.Display.Combined;
-using ZALSAREL.App.Extensions.Display.Individual;
-using ZALSAREL.App.Extensions.Graphics;
+// using ZALSAREL.App.Extensions.Common; // not yet in the build (the PCIe dialog)
+// using ZALSAREL.App.Extensions.Display; // not yet in the build (issue 15)
+// using ZALSAREL.App.Extensions.Display.Combined; // not yet in the build (issue 15)
+// using ZALSAREL.App.Extensions.Display.Individual; // not yet in the build (issue 15)
+// using ZALSAREL.App.Extensions.Graphics; // not yet in the build (issue 14)
 using ZALSAREL.App.Extensions.Home;
 using ZALSAREL.App.Extensions.Home.UnsupportedConfiguration;
 using ZALSAREL.App.Extensions.Notifications;
-using ZALSAREL.App.Extensions.Performance;
-using ZALSAREL.App.Extensions.Performance.Metrics;
-using ZALSAREL.App.Extensions.Performance.MetricOptions;
-using ZALSAREL.App.Extensions.Performance.Tuning;
+// using ZALSAREL.App.Extensions.Performance; // not yet in the build (issue 15)
+// using ZALSAREL.App.Extensions.Performance.Metrics; // not yet in the build (issue 15)
+// using ZALSAREL.App.Extensions.Performance.MetricOptions; // not yet in the build (issue 15)
+// using ZALSAREL.App.Extensions.Performance.Tuning; // not yet in the build (issue 15)
 using ZALSAREL.App.Extensions.Profiles;
 using ZALSAREL.App.Extensions.Settings;
 using ZALSAREL.App.Extensions.Settings.About;
-using ZALSAREL.App.Extensions.Settings.BugReport;
+// using ZALSAREL.App.Extensions.Settings.BugReport; // issue 10
 using ZALSAREL.App.Extensions.Settings.Preferences;
 using ZALSAREL.App.Extensions.Settings.Support;
 using ZALSAREL.App.Extensions.Settings.System;
-using ZALSAREL.App.Extensions.Video;
+using ZALSAREL.App.Extensions.Settings.UnsupportedConfiguration;
+using ZALSAREL.App.Extensions.Settings.UnsupportedConfiguration.Preferences;
+// using ZALSAREL.App.Extensions.Video; // not yet in the build (issue 14)
 using ZALSAREL.Logging;
 using ZALSAREL.Platform;
 using Microsoft.Extensions.DependencyInjection;
@@ -38,7 +40,8 @@ public static class ExtensionServiceProviderExtensions
     /// both results.
     /// </summary>
     public static IServiceCollection AddAppExtensions(this IServiceCollection services)
-        => services.AddSingleton<IDisplayNameProvider, DisplayNameProvider>()
+        => services
+                   // .AddSingleton<IDisplayNameProvider, DisplayNameProvider>() // not yet in the build (issue 15)
                    .AddSingleton<HomeExtension>()
                    .AddTransient<HomePage>()
                    .AddTransient<HomeViewModel>()
@@ -46,38 +49,44 @@ public static class ExtensionServiceProviderExtensions
                    .AddSingleton<UnsupportedHomeExtension>()
                    .AddTransient<UnsupportedHomePage>()
                    .AddTransient<UnsupportedHomeViewModel>()
-                   .AddSingletonWithAlias<IAsyncStartup, IShutdown, GraphicsState>()
-                   .AddSingleton<GraphicsExtension>()
-                   .AddTransient<GraphicsPage>()
-                   .AddTransient<GraphicsViewModel>()
-                   .AddTransient<GraphicsFeaturesSnapshotter>()
-                   .AddTransient<ISnapshotter, GraphicsSnapshotter>()
+                   .AddSingleton<UnsupportedSettingsExtension>()
+                   .AddTransient<UnsupportedSettingsPage>()
+                   .AddTransient<UnsupportedSettingsViewModel>()
+                   .AddTransient<UnsupportedSettingsPreferencesPage>()
+                   .AddTransient<UnsupportedSettingsPreferencesViewModel>()
+                   // .AddSingletonWithAlias<IAsyncStartup, IShutdown, GraphicsState>() // not yet in the build (issue 14)
+                   // .AddSingleton<GraphicsExtension>() // not yet in the build (issue 14)
+                   // .AddTransient<GraphicsPage>() // not yet in the build (issue 14)
+                   // .AddTransient<GraphicsViewModel>() // not yet in the build (issue 14)
+                   // .AddTransient<GraphicsFeaturesSnapshotter>() // not yet in the build (issue 14)
+                   // .AddTransient<ISnapshotter, GraphicsSnapshotter>() // not yet in the build (issue 14)
                    .AddSingleton<ProfilesExtension>()
                    .AddTransient<ProfilesPage>()
                    .AddTransient<ProfilesViewModel>()
                    .AddTransient<ProfilePage>()
                    .AddTransient<ProfileViewModel>()
                    .AddTransient<ISnapshotter, ProfilesSnapshotter>()
-                   .AddSingleton<DisplayExtension>()
-                   .AddTransient<DisplayPage>()
-                   .AddTransient<DisplayViewModel>()
-                   .AddTransient<ISnapshotter, DisplaySnapshotter>()
-                   .AddDisplaySubPages()
-                   .AddSingleton<PerformanceExtension>()
-                   .AddTransient<PerformancePage>()
-                   .AddTransient<PerformanceViewModel>()
-                   .AddPerformanceSubPages()
+                   // .AddSingleton<DisplayExtension>() // not yet in the build (issue 15)
+                   // .AddTransient<DisplayPage>() // not yet in the build (issue 15)
+                   // .AddTransient<DisplayViewModel>() // not yet in the build (issue 15)
+                   // .AddTransient<ISnapshotter, DisplaySnapshotter>() // not yet in the build (issue 15)
+                   // .AddDisplaySubPages() // not yet in the build (issue 15)
+                   // .AddSingleton<PerformanceExtension>() // not yet in the build (issue 15)
+                   // .AddTransient<PerformancePage>() // not yet in the build (issue 15)
+                   // .AddTransient<PerformanceViewModel>() // not yet in the build (issue 15)
+                   // .AddPerformanceSubPages() // not yet in the build (issue 15)
                    .AddSingleton<NotificationsExtension>()
                    .AddTransient<NotificationsPage>()
                    .AddTransient<NotificationsViewModel>()
-                   .AddSingleton<VideoExtension>()
-                   .AddTransient<VideoPage>()
-                   .AddTransient<VideoViewModel>()
+                   // .AddSingleton<VideoExtension>() // not yet in the build (issue 14)
+                   // .AddTransient<VideoPage>() // not yet in the build (issue 14)
+                   // .AddTransient<VideoViewModel>() // not yet in the build (issue 14)
                    .AddSingleton<SettingsExtension>()
                    .AddTransient<SettingsPage>()
                    .AddTransient<SettingsViewModel>()
                    .AddSettingsSubPages();
 
+#if false // not yet in the build (issue 15)
     /// <summary>
     /// LightSensorState gets an IAsyncStartup alias only. It is never resolved as IShutdown here,
     /// so it takes no part in shutdown.
@@ -108,6 +117,7 @@ public static class ExtensionServiceProviderExtensions
                    .AddTransient<ISnapshotter, TuningSnapshotter>()
                    .AddTransient<PerformanceMetricOptionsPage>()
                    .AddTransient<PerformanceMetricOptionsViewModel>();
+#endif
 
     /// <summary>
     /// PciEState is a startup-only singleton. Like LightSensorState, it has no IShutdown alias.
@@ -117,12 +127,13 @@ public static class ExtensionServiceProviderExtensions
                    .AddTransient<SettingsSystemViewModel>()
                    .AddTransient<SettingsPreferencesPage>()
                    .AddTransient<SettingsPreferencesViewModel>()
-                   .AddTransient<ISnapshotter, SettingsPreferencesSnapshotter>()
+                   // .AddTransient<ISnapshotter, SettingsPreferencesSnapshotter>() // not yet in the build (its telemetry events)
                    .AddTransient<SettingsAboutPage>()
                    .AddTransient<SettingsAboutViewModel>()
-                   .AddTransient<SettingsBugReportPage>()
-                   .AddTransient<SettingsBugReportViewModel>()
+                   // .AddTransient<SettingsBugReportPage>() // not yet in the build (issue 10)
+                   // .AddTransient<SettingsBugReportViewModel>() // not yet in the build (issue 10)
                    .AddTransient<SettingsSupportPage>()
                    .AddTransient<SettingsSupportViewModel>()
-                   .AddSingletonWithAlias<IAsyncStartup, PciEState>();
+                   // .AddSingletonWithAlias<IAsyncStartup, PciEState>() // not yet in the build (the PCIe dialog)
+                   ;
 }

@@ -254,7 +254,7 @@ public partial class DriverUpdateStateMachine : Notifier
 
     private void UpdateDriverVersionPanelUI(string driverVersion, string driverDate)
     {
-        var driverTargetSegment = Services.Platform.GetPlatformInfo(ZALSAREL.Platform.PlatformInfo.PlatformName);
+        var driverTargetSegment = Services.Platform.GetPlatformInfo(ZALSAREL.Platform.PlatformInfo.GPUDriverTargetSegment);
         // When the platform name is missing, a generic driver label is used. Otherwise the
         // platform name fills the format placeholder in the resource string.
         InstalledDriverVersion = driverTargetSegment != null 

@@ -1,5 +1,4 @@
 using System;
-using ZALSAREL.Interfaces;
 
 namespace ZALSAREL.App.Extensions.Home
 {
@@ -9,7 +8,7 @@ namespace ZALSAREL.App.Extensions.Home
         /// The string names the settings flag that switches this module on or off; it must match
         /// the flag name exactly.
         /// </summary>
-        public HomeExtension(IServiceProvider services) : base(services, AppExtensionName.HomeView, "IsHomeDriversExtensionEnabled")
+        public HomeExtension(IServiceProvider services) : base(services, AppExtensionName.Home, "IsHomeDriversExtensionEnabled")
         {
         }
 

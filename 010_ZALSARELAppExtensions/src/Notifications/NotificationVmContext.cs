@@ -96,6 +96,7 @@ namespace ZALSAREL.App.Extensions.Notifications
             {
                 case default(NotificationCategory):
                     return default;
+#if false // categories of another version: NotificationCategory has none of them
                 case NotificationCategory.RecordingHighlights:
                     // Matches the full category, so the error subcategory gets its own icon and
                     // other highlights subcategories get the info icon.
@@ -110,6 +111,7 @@ namespace ZALSAREL.App.Extensions.Notifications
                     return Dictionaries.ImageType.HighlightsInfo;
                 case NotificationCategory.QuickCommands:
                     return Dictionaries.ImageType.QuickCommands;
+#endif
                 default:
                     return Dictionaries.ImageType.HighlightsInfo;
             }

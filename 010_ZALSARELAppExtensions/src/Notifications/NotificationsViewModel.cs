@@ -4,18 +4,10 @@ using System.Reactive.Disposables.Fluent;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
-using ZALSAREL.Common;
-using ZALSAREL.Common.UI;
-using ZALSAREL.LinqExtensions;
 using ZALSAREL.Logging;
-using ZALSAREL.App.Extensions.Notifications.Telemetry;
-using ZALSAREL.App.Plugins;
-using ZALSAREL.App.StaticResources;
 using ZALSAREL.Resources;
 using ZALSAREL.Settings;
-using ZALSAREL.Settings.Generated;
 using ZALSAREL.Windowing;
-using ZALSAREL.App.Extensions.Notifications.ViewModels;
 using ZALSAREL.App.Navigation;
 
 namespace ZALSAREL.App.Extensions.Notifications;
@@ -90,11 +82,11 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
                     // category order needs regrouping, so it reloads.
                     switch (SelectedSortOption)
                     {
-                        case NotificationSortOption.NewestFirst:
+                        case NotificationSortOption.MostRecent:
                             _items.Insert(0, new NotificationItemViewModel(_context, newEntry));
                             NotificationsCount = Items.Count;
                             break;
-                        case NotificationSortOption.OldestFirst:
+                        case NotificationSortOption.LeastRecent:
                             _items.Add(new NotificationItemViewModel(_context, newEntry));
                             NotificationsCount = Items.Count;
                             break;
@@ -212,9 +204,9 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
             // the groups by key ascending, and puts the newest first within each group.
             IEnumerable<NotificationItemViewModel>? itemsEnumerable = SelectedSortOption switch
             {
-                NotificationSortOption.NewestFirst => UserSettings.Data.Items.OrderByDescending(x => x.Timestamp).Select(x => new NotificationItemViewModel(_context, x)),
-                NotificationSortOption.OldestFirst => UserSettings.Data.Items.OrderBy(x => x.Timestamp).Select(x => new NotificationItemViewModel(_context, x)),
-                NotificationSortOption.ByCategory => UserSettings.Data.Items.GroupBy(x => x.Category.WithoutSubCategory()).OrderBy(g => g.Key).SelectMany(g => g.OrderByDescending(x => x.Timestamp).Select(x => new NotificationItemViewModel(_context, x))),
+                NotificationSortOption.MostRecent => UserSettings.Data.Items.OrderByDescending(x => x.Timestamp).Select(x => new NotificationItemViewModel(_context, x)),
+                NotificationSortOption.LeastRecent => UserSettings.Data.Items.OrderBy(x => x.Timestamp).Select(x => new NotificationItemViewModel(_context, x)),
+                NotificationSortOption.Category => UserSettings.Data.Items.GroupBy(x => x.Category.WithoutSubCategory()).OrderBy(g => g.Key).SelectMany(g => g.OrderByDescending(x => x.Timestamp).Select(x => new NotificationItemViewModel(_context, x))),
                 _ => null
             };
 
@@ -259,10 +251,10 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
 
         var dialogResult = await Dialog.ShowConfirmAsync(new DialogArgs
         {
-            TitleResourceId = TranslationIds.ClearNotificationsTooltip,
-            ContentResourceId = TranslationIds.ClearAllNotifications,
-            CloseButtonTextResourceId = TranslationIds.Cancel,
-            PrimaryButtonTextResourceId = TranslationIds.ClearNotifcationsTooltip
+            TitleResourceId = TranslationIds.Notifications_ButtonsMenu_ClearNotifications_Label,
+            ContentResourceId = TranslationIds.Notifications_ClearNotificationsConfirm_Text,
+            CloseButtonTextResourceId = TranslationIds.General_Cancel_Text,
+            PrimaryButtonTextResourceId = TranslationIds.Notifications_ButtonsMenu_ClearNotifications_Label
         });
 
         // Any result other than the primary button, including closing the dialog, leaves
@@ -289,9 +281,9 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
     /// </summary>
     public string HeaderNotifsCount => NotificationsCount > 0 ? $"({NotificationsCount})" : string.Empty;
 
-    public string ClearNotificationsButton => Resources.GetString(TranslationIds.ClearNotificationsTooltip);
+    public string ClearNotificationsButton => Resources.GetString(TranslationIds.Notifications_ButtonsMenu_ClearNotifications_Label);
 
-    public string SortNotificationComboBox => Resources.GetString(TranslationIds.SortByFormat, Resources.GetString(TranslationIds.NotificationsSectionHeader));
+    public string SortNotificationComboBox => Resources.GetString(TranslationIds.Notifications_Sort_Text, Resources.GetString(TranslationIds.Notifications_Text));
 
     /// <summary>
     /// The list is rebuilt in the new order, then the choice is persisted so it is restored next
@@ -303,7 +295,7 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
 
         UserSettings.ModifyData(x => x.SortOption = value);
 
-        Telemetry.Write(NotificationTelemetryEvents.NotificationsSortOptionChange, TelemetryStatus.Modified, $"{value}");
+        Telemetry.Write(TelemetryEvent.Notification_Sort, TelemetryStatus.Modified, $"{value}");
     }
 
     partial void OnSelectedSortOptionIndexChanged(int value)

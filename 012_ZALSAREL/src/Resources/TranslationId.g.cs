@@ -589,6 +589,7 @@ namespace ZALSAREL.Resources
         General_ChevronLeft_Text,
         General_ChevronRight_Text,
         General_Close_Text,
+        General_Colon_Text,
         General_ComboBox_Text,
         General_Confirm_Text,
         General_Continue_Text,

@@ -610,6 +610,7 @@ public static class TranslationIdsExtensions
         { TranslationIds.General_ChevronLeft_Text, @"General/ChevronLeft/Text" },
         { TranslationIds.General_ChevronRight_Text, @"General/ChevronRight/Text" },
         { TranslationIds.General_Close_Text, @"General/Close/Text" },
+        { TranslationIds.General_Colon_Text, @"General/Colon/Text" },
         { TranslationIds.General_ComboBox_Text, @"General/ComboBox/Text" },
         { TranslationIds.General_Confirm_Text, @"General/Confirm/Text" },
         { TranslationIds.General_Continue_Text, @"General/Continue/Text" },

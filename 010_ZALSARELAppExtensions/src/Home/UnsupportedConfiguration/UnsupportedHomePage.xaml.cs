@@ -1,4 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
+using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Markup;
 using System;
@@ -34,5 +35,17 @@ namespace ZALSAREL.App.Extensions.Home.UnsupportedConfiguration
             InitializeComponent();
             Extension = extension;
         }
+
+        private void InitializeComponent()
+            => Application.LoadComponent(this, new Uri("ms-appx:///ZALSAREL.App.Extensions/src/Home/UnsupportedConfiguration/UnsupportedHomePage.xaml"));
+
+        /// <summary>
+        /// The page has no named elements or event handlers to connect.
+        /// </summary>
+        public void Connect(int connectionId, object target)
+        {
+        }
+
+        public IComponentConnector GetBindingConnector(int connectionId, object target) => null!;
     }
 }

@@ -2,15 +2,9 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using ZALSAREL.App.Extensions.Settings;
 using ZALSAREL.App.Extensions.Settings.Support;
-using ZALSAREL.App.Navigation.Services;
 using ZALSAREL.DeviceControl;
-using ZALSAREL.Implementations.Extensions.Device;
-using ZALSAREL.Implementations.Services;
-using ZALSAREL.Implementations.Services.Context;
-using ZALSAREL.Interfaces.Services;
 using Microsoft.UI.Xaml.Controls;
 using System;
-using ZALSAREL.App.Extensions.Graphics;
 
 namespace ZALSAREL.App.Extensions.Home.UnsupportedConfiguration;
 public partial class UnsupportedHomeViewModel(IServiceProvider services) : Navigation.NavigationViewModel<UnsupportedHomeViewModel>(services)
@@ -21,6 +15,6 @@ public partial class UnsupportedHomeViewModel(IServiceProvider services) : Navig
     [RelayCommand]
     private void GetSupport()
     {
-        Navigation.Navigate(typeof(SettingsPage), new NavigationSubPageParameter(typeof(SettingsSupportPage), null), NavigationStackAction.New);
+        Navigation.Navigate(typeof(SettingsPage), new NavigationSubPageParameter(typeof(SettingsSupportPage), null), NavigationStackAction.Clear);
     }
 }

@@ -38,7 +38,7 @@ namespace ZALSAREL.App.Extensions.Settings.Common
                 return;
             }
 
-            Telemetry.Write(TelemetryEvent.SettingsPreferencesIsOverlayEnabledTurned, TelemetryStatus.Event, value);
+            Telemetry.Write(TelemetryEvent.SettingsPreferences_OverlayEnabled, TelemetryStatus.Event, value);
             AppSettings.ModifyData(x => x.IsOverlayEnabled = value);
         }
 
@@ -51,7 +51,7 @@ namespace ZALSAREL.App.Extensions.Settings.Common
                 return;
             }
 
-            Telemetry.Write(TelemetryEvent.SettingsPreferencesIsSystemTrayIconEnabledTurned, TelemetryStatus.Event, value);
+            Telemetry.Write(TelemetryEvent.SettingsPreferences_SystemTrayIcon, TelemetryStatus.Event, value);
             AppSettings.Set(nameof(AppSettings.Data.IsSystemTrayIconEnabled), value);
         }
 
@@ -73,7 +73,7 @@ namespace ZALSAREL.App.Extensions.Settings.Common
             AppTheme newTheme = (AppTheme)value;
             ThemeManager.Theme = newTheme;
 
-            Telemetry.Write(TelemetryEvent.SettingsPreferencesApplicationThemeChanged, TelemetryStatus.Event, newTheme);
+            Telemetry.Write(TelemetryEvent.SettingsPreferences_ApplicationTheme, TelemetryStatus.Event, newTheme);
             AppSettings.ModifyData(x => x.Theme = newTheme);
         }
 
@@ -142,10 +142,10 @@ namespace ZALSAREL.App.Extensions.Settings.Common
 
             var dialogArgs = new DialogArgs()
             {
-                TitleResourceId = TranslationIds.SettingsNeedToRestartTitle,
-                ContentResourceId = TranslationIds.SettingsNeedToRestartContent,
-                CloseButtonTextResourceId = TranslationIds.Cancel,
-                PrimaryButtonTextResourceId = TranslationIds.RestartApp,
+                TitleResourceId = TranslationIds.Settings_Preferences_ChangeApplicationPopupTitle_Text,
+                ContentResourceId = TranslationIds.Settings_Preferences_ChangeApplicationPopupContent_Text,
+                CloseButtonTextResourceId = TranslationIds.General_Cancel_Text,
+                PrimaryButtonTextResourceId = TranslationIds.Settings_Preferences_RestartNowButton_Content,
             };
 
             // The continuation may run off the UI thread. task.Result rethrows if the dialog task
@@ -177,7 +177,7 @@ namespace ZALSAREL.App.Extensions.Settings.Common
 
         protected void RestartApplicationWithNewLanguage(AppLanguage language)
         {
-            Telemetry.Write(TelemetryEvent.SettingsPreferencesRestartApp, TelemetryStatus.Event, language);
+            Telemetry.Write(TelemetryEvent.SettingsPreferences_ApplicationLanguage, TelemetryStatus.Event, language);
             // The language is saved before the restart so the new process starts with it.
             AppSettings.ModifyData(x => x.Language = language);
             Services.App.RestartApp(null);
@@ -219,11 +219,11 @@ namespace ZALSAREL.App.Extensions.Settings.Common
                         Value: t))
                     .ToList());
 
-        public string LanguageComboBoxName => Services.Resources.GetString(TranslationIds.SettingsPreferencesLanguages_Legacy);
+        public string LanguageComboBoxName => Services.Resources.GetString(TranslationIds.Settings_Preferences_Language_Label);
 
         protected IResourceTheme ResourceTheme => Services.GetRequiredService<IResourceTheme>();
         protected IThemeManager ThemeManager => Services.GetRequiredService<IThemeManager>();
-        private bool IsLightThemeEnabled => Services.GetRequiredService<IFeatureSettings>().IsFeatureEnabled(Feature.Theming);
+        private bool IsLightThemeEnabled => Services.GetRequiredService<IFeatureSettings>().IsFeatureEnabled(Feature.EnableLightTheme);
         /// <summary>
         /// Theme picking is offered only when the theming feature is on and high contrast is off.
         /// </summary>
@@ -242,7 +242,7 @@ namespace ZALSAREL.App.Extensions.Settings.Common
                 return;
             }
 
-            Telemetry.Write(TelemetryEvent.SettingsPreferencesUseCustomToastTurned, TelemetryStatus.Event, value);
+            Telemetry.Write(TelemetryEvent.SettingsPreferences_CustomizeMenuNotifications, TelemetryStatus.Event, value);
             MenuSettings.Set(nameof(MenuSettings.Data.IsNotificationsExtensionEnabled), value);
         }
     }

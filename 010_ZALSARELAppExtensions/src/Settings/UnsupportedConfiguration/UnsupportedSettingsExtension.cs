@@ -10,11 +10,11 @@ public class UnsupportedSettingsExtension(
         UnsupportedSettingsPage,
         UnsupportedSettingsViewModel>(
             services,
-            AppExtensionName.Unsupported)
+            AppExtensionName.Settings)
 {
 	/// <inheritdoc/>
 	public override bool IsAvailable => true;
 
 	/// <inheritdoc/>
-	public override AppExtensionType ExtensionType => AppExtensionType.MenuOnly;
+	public override AppExtensionType ExtensionType => AppExtensionType.Footer;
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using CommunityToolkit.WinUI;
 using ZALSAREL.App.Extensions.Settings.Common;
 using ZALSAREL.Settings;
 

@@ -18,6 +18,9 @@ namespace ZALSAREL.App.Extensions.Settings.UnsupportedConfiguration.Preferences
             InitializeComponent();
         }
 
-        public override string Title => Services.Resources.GetString(TranslationIds.NotificationsSettingsTitle);
+        private void InitializeComponent()
+            => global::Microsoft.UI.Xaml.Application.LoadComponent(this, new global::System.Uri("ms-appx:///ZALSAREL.App.Extensions/src/Settings/UnsupportedConfiguration/Preferences/UnsupportedSettingsPreferencesPage.xaml"));
+
+        public override string Title => Services.Resources.GetString(TranslationIds.Settings_Preferences_Notifications_Text);
     }
 }
