@@ -133,7 +133,7 @@ namespace ZALSAREL.BugReporter
             _logger = services.GetRequiredService<ILogger<GraphicsCaseDetailsBugReporter>>();
         }
 
-        public async Task<(BugReportResult result, BugReportSubTask subtask)> SendBugReport(BugReportCaseDetails caseDetails, CancellationToken cancellationToken)
+        public async Task<(BugReportResult, BugReportSubTask)> SendBugReport(BugReportCaseDetails caseDetails, CancellationToken cancellationToken)
         {
             var httpClientFactory = _services.GetRequiredService<IHttpClientFactory>();
             // A fresh client per report, so the bearer header set below never carries over into
@@ -151,9 +151,9 @@ namespace ZALSAREL.BugReporter
 
                 if (authToken == null)
                 {
-                    // A missing token is reported against CreateCase because no case request was
+                    // A missing token is reported against CaseCreate because no case request was
                     // attempted.
-                    return (BugReportResult.AuthFailed, BugReportSubTask.CreateCase);
+                    return (BugReportResult.TokenAcquisitionError, BugReportSubTask.CaseCreate);
                 }
 
                 // 2. 配置HTTP客户端
@@ -168,39 +168,39 @@ namespace ZALSAREL.BugReporter
                 // created with FollowUp false to match.
                 if (!createCaseResult.isSuccess || caseDetails.DxReport == null)
                 {
-                    return (MapToResultCode(createCaseResult), BugReportSubTask.CreateCase);
+                    return (MapToResultCode(createCaseResult), BugReportSubTask.CaseCreate);
                 }
 
                 _currentCaseNumber = createCaseResult.SuccessContent?.FirstOrDefault()?.CaseNumber;
                 if (_currentCaseNumber == null)
                 {
-                    // Reported against AttachDxReport because the case exists but cannot be
+                    // Reported against AttachmentUpload because the case exists but cannot be
                     // referenced for the attachment.
-                    return (BugReportResult.GraphicsCaseDetailsReturnedNullCaseNumber, BugReportSubTask.AttachDxReport);
+                    return (BugReportResult.InvalidCaseError, BugReportSubTask.AttachmentUpload);
                 }
 
                 // 4. 附加DX报告
                 var attachDxReportResult = await AttachDxReportAsync(httpClient, caseDetails, cancellationToken);
                 if (cancellationToken.IsCancellationRequested)
                     throw new OperationCanceledException();
-                return (MapToResultCode(attachDxReportResult), BugReportSubTask.AttachDxReport);
+                return (MapToResultCode(attachDxReportResult), BugReportSubTask.AttachmentUpload);
             }
             catch (OperationCanceledException)
             {
                 _logger.LogInformation("Bug report submission was cancelled");
                 // Cancellation is rethrown rather than mapped to a result, so the generic handler
-                // below never turns it into GenericFailure.
+                // below never turns it into UnknownError.
                 throw;
             }
             catch (Exception ex)
             {
                 _logger.LogError("Unexpected error during bug report submission", ex);
-                // Any other failure is attributed to CreateCase, whichever step threw.
-                return (BugReportResult.GenericFailure, BugReportSubTask.CreateCase);
+                // Any other failure is attributed to CaseCreate, whichever step threw.
+                return (BugReportResult.UnknownError, BugReportSubTask.CaseCreate);
             }
         }
 
-        private async Task<GraphicsCaseDetailsCreateCaseResult> CreateCaseAsync(
+        private async Task<SalesforceCreateCaseResult> CreateCaseAsync(
             IHttpClient httpClient,
             BugReportCaseDetails caseDetails,
             CancellationToken cancellationToken)
@@ -208,13 +208,13 @@ namespace ZALSAREL.BugReporter
             var createCaseArgs = BuildCreateCaseArgs(caseDetails);
             string serializedArgs = Serialize(createCaseArgs);
 
-            var result = await SendGraphicsCaseDetailsRequestAsync<GraphicsCaseDetailsCreateCaseResult>(
+            var result = await SendGraphicsCaseDetailsRequestAsync<SalesforceCreateCaseResult>(
                 httpClient, CreateCaseUrl, serializedArgs, cancellationToken);
 
             return result;
         }
 
-        private async Task<GraphicsCaseDetailsAttachDxReportResult> AttachDxReportAsync(
+        private async Task<SalesforceAttachDxReportResult> AttachDxReportAsync(
             IHttpClient httpClient,
             BugReportCaseDetails caseDetails,
             CancellationToken cancellationToken)
@@ -222,19 +222,19 @@ namespace ZALSAREL.BugReporter
             var attachDxReportArgs = BuildAttachDxReportArgs(caseDetails);
             var serializedArgs = Serialize(attachDxReportArgs);
 
-            var result = await SendGraphicsCaseDetailsRequestAsync<GraphicsCaseDetailsAttachDxReportResult>(
+            var result = await SendGraphicsCaseDetailsRequestAsync<SalesforceAttachDxReportResult>(
                 httpClient, AttachUrl, serializedArgs, cancellationToken);
 
             return result;
         }
 
-        private GraphicsCaseDetailsSendCaseArgs BuildCreateCaseArgs(BugReportCaseDetails caseDetails)
+        private SalesforceSendCaseArgs BuildCreateCaseArgs(BugReportCaseDetails caseDetails)
         {
             // Missing user fields fall back to anonymous placeholders and a default country, so
             // the request always carries every field.
-            return new GraphicsCaseDetailsSendCaseArgs
+            return new SalesforceSendCaseArgs
             {
-                CaseDetails = new GraphicsCaseDetailsSendCaseArgs.GraphicsCaseDetailsCreateCaseDetails
+                CaseDetails = new SalesforceSendCaseArgs.SalesforceCreateCaseDetails
                 {
                     Subject = kBugReportSubject,
                     ProductNodeId = kProductNodeId,
@@ -249,16 +249,16 @@ namespace ZALSAREL.BugReporter
             };
         }
 
-        private GraphicsCaseDetailsAttachDxReportArgs BuildAttachDxReportArgs(BugReportCaseDetails caseDetails)
+        private SalesforceAttachDxReportArgs BuildAttachDxReportArgs(BugReportCaseDetails caseDetails)
         {
             // The report text is sent as Base64 of its UTF-8 bytes, so it travels as a JSON string
             // without escaping issues.
             var bytes = System.Text.Encoding.UTF8.GetBytes(caseDetails.DxReport);
             var bodyAsBase64 = Convert.ToBase64String(bytes);
 
-            return new GraphicsCaseDetailsAttachDxReportArgs
+            return new SalesforceAttachDxReportArgs
             {
-                CaseDetails = new GraphicsCaseDetailsAttachDxReportArgs.GraphicsCaseDetailsAttachDxReportCaseDetails
+                CaseDetails = new SalesforceAttachDxReportArgs.SalesforceAttachDxReportCaseDetails
                 {
                     CaseNumber = _currentCaseNumber,
                     Email = caseDetails.EmailAddress ?? string.Empty,
@@ -271,7 +271,7 @@ namespace ZALSAREL.BugReporter
             string url,
             string jsonContent,
             CancellationToken cancellationToken)
-            where T : GraphicsCaseDetailsSendResult, new()
+            where T : SalesforceSendResult, new()
         {
             try
             {
@@ -285,9 +285,9 @@ namespace ZALSAREL.BugReporter
             catch (HttpRequestException httpEx)
             {
                 _logger.LogError($"HTTP request to GraphicsCaseDetails failed for URL: {url}", httpEx);
-                // Transport failures map to ConnectionFailed, other exceptions to GenericFailure;
+                // Transport failures map to NetworkError, other exceptions to UnknownError;
                 // cancellation is rethrown so SendBugReport can log and propagate it.
-                return CreateErrorResult<T>(BugReportResult.ConnectionFailed);
+                return CreateErrorResult<T>(BugReportResult.NetworkError);
             }
             catch (OperationCanceledException)
             {
@@ -297,7 +297,7 @@ namespace ZALSAREL.BugReporter
             catch (Exception ex)
             {
                 _logger.LogError($"Unexpected error during GraphicsCaseDetails request to {url}", ex);
-                return CreateErrorResult<T>(BugReportResult.GenericFailure);
+                return CreateErrorResult<T>(BugReportResult.UnknownError);
             }
         }
 
@@ -321,12 +321,12 @@ namespace ZALSAREL.BugReporter
                 if (!response.IsSuccessStatusCode)
                 {
                     _logger.LogError($"GraphicsCaseDetails authentication failed. Status: {response.StatusCode}");
-                    // Every failure path returns null, which the caller turns into AuthFailed, so
+                    // Every failure path returns null, which the caller turns into TokenAcquisitionError, so
                     // this method never throws to the caller.
                     return null;
                 }
 
-                var tokenResult = await DeserializeAsync<GraphicsCaseDetailsToken>(response.Content, cancellationToken);
+                var tokenResult = await DeserializeAsync<Token>(response.Content, cancellationToken);
 
                 return tokenResult?.access_token;
             }
@@ -347,7 +347,7 @@ namespace ZALSAREL.BugReporter
             }
         }
         private async Task<T> ParseResponseAsync<T>(HttpResponseMessage response)
-            where T : GraphicsCaseDetailsSendResult, new()
+            where T : SalesforceSendResult, new()
         {
             try
             {
@@ -357,7 +357,7 @@ namespace ZALSAREL.BugReporter
                 if (result == null)
                 {
                     _logger.LogWarning("Received null response from GraphicsCaseDetails");
-                    return CreateErrorResult<T>(BugReportResult.GenericFailure);
+                    return CreateErrorResult<T>(BugReportResult.UnknownError);
                 }
 
                 // Code is always overwritten here, so whatever the service put in Code on success
@@ -371,31 +371,31 @@ namespace ZALSAREL.BugReporter
             catch (JsonException jsonEx)
             {
                 _logger.LogError("Failed to parse GraphicsCaseDetails response", jsonEx);
-                return CreateErrorResult<T>(BugReportResult.GenericFailure);
+                return CreateErrorResult<T>(BugReportResult.UnknownError);
             }
         }
 
-        private int ParseErrorCode(GraphicsCaseDetailsErrorInfo errorInfo)
+        private int ParseErrorCode(ErrorInfo errorInfo)
         {
-            // Without an error message the result is GenericFailure even when a code is present.
+            // Without an error message the result is UnknownError even when a code is present.
             if (errorInfo?.ErrorMessage == null)
-                return (int)BugReportResult.GenericFailure;
+                return (int)BugReportResult.UnknownError;
 
             // Only codes that match known BugReportResult values pass through; anything else
-            // collapses to GenericFailure, so MapToResultCode can cast Code back safely.
+            // collapses to UnknownError, so MapToResultCode can cast Code back safely.
             return errorInfo?.Code switch
             {
-                (int)BugReportResult.GraphicsCaseDetailsConnectionFailed => (int)BugReportResult.GraphicsCaseDetailsConnectionFailed,
-                (int)BugReportResult.GraphicsCaseDetailsAuthFailed => (int)BugReportResult.GraphicsCaseDetailsAuthFailed,
-                (int)BugReportResult.GraphicsCaseDetailsJsonParsingFailed => (int)BugReportResult.GraphicsCaseDetailsJsonParsingFailed,
-                (int)BugReportResult.GraphicsCaseDetailsReturnedNullCaseNumber => (int)BugReportResult.GraphicsCaseDetailsReturnedNullCaseNumber,
-                (int)BugReportResult.GraphicsCaseDetailsException => (int)BugReportResult.GraphicsCaseDetailsException,
-                _ => (int)BugReportResult.GenericFailure,
+                (int)BugReportResult.RequiredFieldError => (int)BugReportResult.RequiredFieldError,
+                (int)BugReportResult.NoAccessError => (int)BugReportResult.NoAccessError,
+                (int)BugReportResult.InvalidUserError => (int)BugReportResult.InvalidUserError,
+                (int)BugReportResult.InvalidCaseError => (int)BugReportResult.InvalidCaseError,
+                (int)BugReportResult.InvalidCaseStatusError => (int)BugReportResult.InvalidCaseStatusError,
+                _ => (int)BugReportResult.UnknownError,
             };
         }
 
         private static T CreateErrorResult<T>(BugReportResult errorCode)
-            where T : GraphicsCaseDetailsSendResult, new()
+            where T : SalesforceSendResult, new()
         {
             return new T
             {
@@ -404,7 +404,7 @@ namespace ZALSAREL.BugReporter
             };
         }
 
-        private static BugReportResult MapToResultCode(GraphicsCaseDetailsSendResult result)
+        private static BugReportResult MapToResultCode(SalesforceSendResult result)
         {
             // Relies on Code holding a BugReportResult value, which ParseResponseAsync and
             // CreateErrorResult both ensure.
@@ -414,8 +414,8 @@ namespace ZALSAREL.BugReporter
         private string Serialize<T>(T obj)
         {
             // Uses the source-generated context, so every type passed here must be registered in
-            // GraphicsCaseDetailsJsonSerializerContext.
-            return System.Text.Json.JsonSerializer.Serialize(obj, typeof(T), GraphicsCaseDetailsJsonSerializerContext.Default);
+            // SalesforceJsonSerializerContext.
+            return System.Text.Json.JsonSerializer.Serialize(obj, typeof(T), SalesforceJsonSerializerContext.Default);
         }
 
         private async Task<T> DeserializeAsync<T>(HttpContent content, CancellationToken cancellationToken = default)
@@ -430,7 +430,7 @@ namespace ZALSAREL.BugReporter
         {
             // The "as T" cast makes a JSON null or mismatched root come back as null rather than
             // throwing.
-            return await System.Text.Json.JsonSerializer.DeserializeAsync(stream, typeof(T), GraphicsCaseDetailsJsonSerializerContext.Default) as T;
+            return await System.Text.Json.JsonSerializer.DeserializeAsync(stream, typeof(T), SalesforceJsonSerializerContext.Default) as T;
         }
 
     }

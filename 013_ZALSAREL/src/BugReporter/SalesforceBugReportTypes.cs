@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json.Serialization;
 namespace ZALSAREL.BugReporter
 {
     #region Creating a case
@@ -199,4 +200,14 @@ namespace ZALSAREL.BugReporter
         public string issued_at { get; init; } = string.Empty;
     }
     
+    /// <summary>
+    /// Source-generated JSON metadata for the request and response types above, used by both bug
+    /// reporters. Default naming keeps each property's spelling as the JSON key.
+    /// </summary>
+    [JsonSerializable(typeof(SalesforceSendCaseArgs))]
+    [JsonSerializable(typeof(SalesforceCreateCaseResult))]
+    [JsonSerializable(typeof(SalesforceAttachDxReportArgs))]
+    [JsonSerializable(typeof(SalesforceAttachDxReportResult))]
+    [JsonSerializable(typeof(Token))]
+    internal sealed partial class SalesforceJsonSerializerContext : JsonSerializerContext;
 }

@@ -57,7 +57,7 @@ namespace ZALSAREL.BugReporter
 
         #region IBugReporter Implementation
 
-        public async Task<(BugReportResult resultCode, BugReportSubTask failedSubTask)> SendBugReport(
+        public async Task<(BugReportResult, BugReportSubTask)> SendBugReport(
             BugReportCaseDetails caseDetails,
             CancellationToken cancellationToken)
         {
@@ -76,7 +76,7 @@ namespace ZALSAREL.BugReporter
                 if (cancellationToken.IsCancellationRequested)
                     throw new OperationCanceledException();
                 if (authToken == null)
-                    return (BugReportResult.SalesforceUnhandledAuthenticationError, BugReportSubTask.BugReportAboutToSend);
+                    return (BugReportResult.TokenAcquisitionError, BugReportSubTask.CaseCreate);
 
                 ConfigureHttpClient(httpClient, authToken);
 
@@ -85,14 +85,14 @@ namespace ZALSAREL.BugReporter
                 if (cancellationToken.IsCancellationRequested)
                     throw new OperationCanceledException();
                 // A missing DxReport ends the submission here, so a created case without a report
-                // returns Success paired with BugReportAboutToSend rather than CaseCreated.
+                // returns Success paired with CaseCreate rather than AttachmentUpload.
                 if (!createResult.isSuccess || caseDetails.DxReport == null)
-                    return (MapToResultCode(createResult), BugReportSubTask.BugReportAboutToSend);
+                    return (MapToResultCode(createResult), BugReportSubTask.CaseCreate);
 
                 // Store case number for attachment
                 _currentCaseNumber = createResult.SuccessContent?.FirstOrDefault()?.CaseNumber;
                 if (_currentCaseNumber == null)
-                    return (BugReportResult.SalesforceUnmappedCountry, BugReportSubTask.CaseCreated);
+                    return (BugReportResult.InvalidCaseError, BugReportSubTask.AttachmentUpload);
 
                 // Step 3: Attach DxReport
                 var attachResult = await AttachDxReportAsync(httpClient, caseDetails, cancellationToken);
@@ -100,10 +100,10 @@ namespace ZALSAREL.BugReporter
                     throw new OperationCanceledException();
                 if (!attachResult.isSuccess)
                 {
-                    return (MapToResultCode(attachResult), BugReportSubTask.CaseCreated);
+                    return (MapToResultCode(attachResult), BugReportSubTask.AttachmentUpload);
                 }
 
-                return (BugReportResult.Success, BugReportSubTask.CaseCreated);
+                return (BugReportResult.Success, BugReportSubTask.AttachmentUpload);
             }
             catch (OperationCanceledException)
             {
@@ -113,7 +113,7 @@ namespace ZALSAREL.BugReporter
             catch (Exception ex)
             {
                 _logger.LogError("Unexpected error during bug report submission", ex);
-                return (BugReportResult.Unexpected, BugReportSubTask.BugReportAboutToSend);
+                return (BugReportResult.UnknownError, BugReportSubTask.CaseCreate);
             }
         }
 
@@ -207,7 +207,7 @@ namespace ZALSAREL.BugReporter
             catch (HttpRequestException ex)
             {
                 _logger.LogError($"HTTP request to Salesforce failed for URL: {url}", ex);
-                return CreateErrorResult<T>(BugReportResult.SalesforceHttpRequestError);
+                return CreateErrorResult<T>(BugReportResult.NetworkError);
             }
             catch (OperationCanceledException)
             {
@@ -217,7 +217,7 @@ namespace ZALSAREL.BugReporter
             catch (Exception ex)
             {
                 _logger.LogError($"Unexpected error during Salesforce request to {url}", ex);
-                return CreateErrorResult<T>(BugReportResult.Unexpected);
+                return CreateErrorResult<T>(BugReportResult.UnknownError);
             }
         }
 
@@ -285,7 +285,7 @@ namespace ZALSAREL.BugReporter
                 if (result == null)
                 {
                     _logger.LogWarning("Received null response from Salesforce");
-                    return CreateErrorResult<T>(BugReportResult.Unexpected);
+                    return CreateErrorResult<T>(BugReportResult.UnknownError);
                 }
 
                 // Code becomes 0 on success. Otherwise it holds a BugReportResult value, which
@@ -296,25 +296,25 @@ namespace ZALSAREL.BugReporter
             catch (JsonException ex)
             {
                 _logger.LogError("Failed to parse Salesforce response", ex);
-                return CreateErrorResult<T>(BugReportResult.Unexpected);
+                return CreateErrorResult<T>(BugReportResult.UnknownError);
             }
         }
 
         private int ParseErrorCode(ErrorInfo errorInfo)
         {
-            // An error that has a code but no message still maps to Unexpected.
+            // An error that has a code but no message still maps to UnknownError.
             if (errorInfo?.ErrorMessage == null)
-                return (int)BugReportResult.Unexpected;
+                return (int)BugReportResult.UnknownError;
 
             // Try to parse numeric error code if available
             return errorInfo?.Code switch
             {
-                9002f => (int)BugReportResult.SalesforceProductMismatch,
-                9003f => (int)BugReportResult.SalesforceEpmMismatch,
-                9004f => (int)BugReportResult.SalesforceEpmExpired,
-                9005f => (int)BugReportResult.SalesforceUnmappedCountry,
-                9009f => (int)BugReportResult.SalesforceUnrecognizedProductId,
-                _ => (int)BugReportResult.Unexpected
+                9002f => (int)BugReportResult.RequiredFieldError,
+                9003f => (int)BugReportResult.NoAccessError,
+                9004f => (int)BugReportResult.InvalidUserError,
+                9005f => (int)BugReportResult.InvalidCaseError,
+                9009f => (int)BugReportResult.InvalidCaseStatusError,
+                _ => (int)BugReportResult.UnknownError
             };
         }
 

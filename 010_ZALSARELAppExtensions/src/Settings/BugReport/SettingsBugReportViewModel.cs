@@ -16,7 +16,6 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace ZALSAREL.App.Extensions.Settings.BugReport;
 
-[WinRT.WinRTExposedType( typeof( WinRT.PelveRio_App_ExtensionsVtableClasses.ZALSAREL_App_Extensions_Common_DeviceWritablePropertyViewModel_TValue__TElement__RangedProviderWinRTTypeDetails ) )]
 public sealed partial class SettingsBugReportViewModel : NavigationViewModel<SettingsBugReportViewModel>
 {
     const int kFormContentSaveDelayMs = 900;
@@ -60,10 +59,10 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
 
         Breadcrumbs.Clear();
         Breadcrumbs.Add( new ProfileCrumb(
-            Resources.GetString( TranslationIds.Settings_Title_Text ),
-            new RelayCommand( () => Services.Navigation.Navigate( typeof( SettingsPage ), null, NavigationStackAction.Push ) ),
+            Resources.GetString( TranslationIds.Settings_Support_BugReportRootBreadcrumb_Text ),
+            new RelayCommand( () => Services.Navigation.Navigate( typeof( SettingsPage ), null, NavigationStackAction.None ) ),
             "BugReportBreadcrumb" ) );
-        Breadcrumbs.Add( new ProfileCrumb( Resources.GetString( TranslationIds.Settings_ReportBug_Text ), null, null ) );
+        Breadcrumbs.Add( new ProfileCrumb( Resources.GetString( TranslationIds.Settings_Support_BugReport_Text ), null, null ) );
 
         IsInitialized = true;
     }
@@ -101,9 +100,9 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
     // Helpers for templates to reuse the error icon and messages
     public string ErrorIconSource { get => kErrorIconSource; }
 
-    public string GivenNameErrorMessage => Resources.GetString( TranslationIds.Settings_BugReportForm_GivenNameErrorText );
+    public string GivenNameErrorMessage => Resources.GetString( TranslationIds.Settings_BugReportForm_FirstNameWarning_Text );
 
-    public string SurnameErrorMessage => Resources.GetString( TranslationIds.Settings_BugReportForm_SurnameErrorText );
+    public string SurnameErrorMessage => Resources.GetString( TranslationIds.Settings_BugReportForm_LastNameWarning_Text );
 
     /// <summary>
     /// Empty names pass here so no inline error appears on a blank field; submission uses the
@@ -275,18 +274,18 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
         // short-circuit if device is already known to be offline
         if ( !Services.Platform.IsConnectedToNetwork )
         {
-            SendResultCode = BugReportResult.NetworkUnavailable;
+            SendResultCode = BugReportResult.NetworkError;
             ReportProgress = BugReportProgress.SendError;
             await ShowReportProgressDialogAsync();
             return;
         }
 
-        Services.GetRequiredService<ITelemetry>().Write( TelemetryEvent.Content_BugReport_Submitted, TelemetryStatus.Requested );
+        Services.GetRequiredService<ITelemetry>().Write( TelemetryEvent.SettingsSupport_SendBugReport, TelemetryStatus.Triggered );
 
         // The token source is created before the dialog opens so the Cancel button can reach it;
         // it is disposed and nulled when the flow ends.
         _sendCancellationToken = new CancellationTokenSource();
-        ReportProgress = BugReportProgress.Generating;
+        ReportProgress = BugReportProgress.GeneratingReport;
 
         // Dialog and send run together: the dialog awaits until dismissed while the flow updates
         // ReportProgress, which the dialog binds to.
@@ -300,7 +299,7 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
     {
         try
         {
-            ReportProgress = BugReportProgress.Generating;
+            ReportProgress = BugReportProgress.GeneratingReport;
 
             var dxReporter = Services.GetRequiredService<ISystemDiagnosticReporter>();
             // Report generation runs on a worker thread and honours cancellation; when the toggle
@@ -319,14 +318,14 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
 
             if ( success )
             {
-                ReportProgress = BugReportProgress.Success;
+                ReportProgress = BugReportProgress.Sent;
             }
             else
             {
                 // Failure while creating the attachment gets its own state, which is the only one
                 // that offers Retry.
-                ReportProgress = subTask == BugReportSubTask.CreateAttachment
-                    ? BugReportProgress.AttachmentError
+                ReportProgress = subTask == BugReportSubTask.AttachmentUpload
+                    ? BugReportProgress.AttachError
                     : BugReportProgress.SendError;
             }
 
@@ -410,11 +409,11 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
     [NotifyPropertyChangedFor( nameof( ShowCloseButton ) )]
     public partial BugReportProgress ReportProgress { get; set; }
 
-    public bool IsGeneratingState => ReportProgress == BugReportProgress.Generating;
+    public bool IsGeneratingState => ReportProgress == BugReportProgress.GeneratingReport;
     public bool IsSendingState => ReportProgress == BugReportProgress.Sending;
     public bool IsBusyState => IsGeneratingState || IsSendingState;
-    public bool IsSuccessState => ReportProgress == BugReportProgress.Success;
-    public bool IsAttachErrorState => ReportProgress == BugReportProgress.AttachmentError;
+    public bool IsSuccessState => ReportProgress == BugReportProgress.Sent;
+    public bool IsAttachErrorState => ReportProgress == BugReportProgress.AttachError;
     public bool IsSendErrorState => ReportProgress == BugReportProgress.SendError;
     public bool IsTooManyReportsState => ReportProgress == BugReportProgress.TooManyReports;
     public bool IsErrorState => IsAttachErrorState || IsSendErrorState || IsTooManyReportsState;
@@ -425,12 +424,12 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
 
     public string ReportProgressMessage => ReportProgress switch
     {
-        BugReportProgress.Generating => Resources.GetString( TranslationIds.Settings_BugReportForm_GeneratingReportText ),
-        BugReportProgress.Sending => Resources.GetString( TranslationIds.Settings_BugReportForm_SendingReportMessageText ),
-        BugReportProgress.Success => Resources.GetString( TranslationIds.Settings_BugReportForm_SuccessText ),
-        BugReportProgress.SendError => Resources.GetString( TranslationIds.Settings_BugReportForm_SendErrorText ),
-        BugReportProgress.AttachmentError => Resources.GetString( TranslationIds.Settings_BugReportForm_AttachmentErrorText ),
-        BugReportProgress.TooManyReports => Resources.GetString( TranslationIds.Settings_BugReportForm_TooManyReportsErrorText ),
+        BugReportProgress.GeneratingReport => Resources.GetString( TranslationIds.Settings_BugReportForm_ProgressDialog_GeneratingReport_Text ),
+        BugReportProgress.Sending => Resources.GetString( TranslationIds.Settings_BugReportForm_ProgressDialog_Sending_Text ),
+        BugReportProgress.Sent => Resources.GetString( TranslationIds.Settings_BugReportForm_ProgressDialog_Sent_Text ),
+        BugReportProgress.SendError => Resources.GetString( TranslationIds.Settings_BugReportForm_ProgressDialog_SendError_Text ),
+        BugReportProgress.AttachError => Resources.GetString( TranslationIds.Settings_BugReportForm_ProgressDialog_AttachError_Text ),
+        BugReportProgress.TooManyReports => Resources.GetString( TranslationIds.Settings_BugReportForm_ProgressDialog_TooManyReports_Text ),
         _ => string.Empty
     };
 
@@ -439,20 +438,20 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
     public partial BugReportResult SendResultCode { get; set; }
 
     /// <summary>
-    /// Four authentication, authorization, token and attachment results share one message; other
+    /// The four service results that have no message of their own share the API error message; other
     /// codes look up a resource whose id embeds the code's name.
     /// </summary>
     public string ReportErrorMessage =>
         SendResultCode switch
         {
             BugReportResult.Success => string.Empty,
-            BugReportResult.AuthenticationFailed or BugReportResult.AuthorizationFailed or BugReportResult.TokenAcquisitionFailed or BugReportResult.AttachmentCreationFailed => Resources.GetString( TranslationIds.Settings_BugReportForm_ErrorStatusDescription_9002_Text ),
+            BugReportResult.NoAccessError or BugReportResult.InvalidUserError or BugReportResult.InvalidCaseError or BugReportResult.InvalidCaseStatusError => Resources.GetString( TranslationIds.Settings_BugReportForm_ErrorStatusDescription_ApiError_Text ),
             _ => Resources.GetString( $"Settings_BugReportForm_ErrorStatusDescription_{SendResultCode}_Text".AsTranslationId() )
         };
 
     public bool ShowTooManyReportsError => ReportProgress == BugReportProgress.TooManyReports;
-    public bool SendIsSuccess => ReportProgress == BugReportProgress.Success;
-    public bool SendIsError => ReportProgress == BugReportProgress.SendError || ReportProgress == BugReportProgress.AttachmentError;
+    public bool SendIsSuccess => ReportProgress == BugReportProgress.Sent;
+    public bool SendIsError => ReportProgress == BugReportProgress.SendError || ReportProgress == BugReportProgress.AttachError;
 
     IUserSettings<BugReportUserSettingsData> BugReportSettings => Services.GetUserSettings<BugReportUserSettingsData>();
     BugReportUserSettingsData BugReportSettingsData => BugReportSettings.Data;

@@ -1,0 +1,133 @@
+using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App.Extensions.Settings.BugReport;
+using ZALSAREL.BugReporter;
+using ZALSAREL.Logging;
+using ZALSAREL.Networking;
+using ZALSAREL.Platform;
+using ZALSAREL.Settings;
+using ZALSAREL.Threading;
+
+namespace ZALSAREL.App.Extensions.Tests;
+
+/// <summary>
+/// The bug-report page's view model over the program's services: settings in a temporary app local
+/// folder, the registered reporter over the framework HttpClient.
+/// </summary>
+public sealed class BugReportViewModelTests : IDisposable
+{
+    /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
+    private sealed class InlineDispatcher : IDispatcher
+    {
+        public bool HasAccessToCurrentThread => true;
+        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
+        public void Enqueue(Action action) => action();
+        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
+        public void EnqueueAfter(Action action) => action();
+        public void RunInThreadPool(Func<Task> func) => func().Wait();
+        public void RunInThreadPool(Action action) => action();
+        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
+        public void Access(Action action) => action();
+        public TValue Access<TValue>(Func<TValue> func) => func();
+        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
+    }
+
+    private readonly string _folder = Path.Combine(Path.GetTempPath(), "zalsarel-bugreport-" + Guid.NewGuid().ToString("N"));
+    private readonly ServiceProvider _services;
+
+    public BugReportViewModelTests()
+    {
+        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, _folder);
+        // AddExtendedLogging(), AddUserSettings() and AddDcaTelemetry() are the program's own calls;
+        // the other lines register the same classes the same way as 009's AddPlatform, which the
+        // tests cannot call (internal, and WinUI's dispatcher queue can't be had here).
+        _services = new ServiceCollection()
+            .AddExtendedLogging()
+            .AddUserSettings()
+            .AddDcaTelemetry()
+            .AddSingleton<IDispatcher, InlineDispatcher>()
+            .AddSingleton<IStorage, AppLocalStorage>()
+            .AddSingleton<ICrypto, Crypto>()
+            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
+            .AddSingletonWithAlias<IPlatform, IShutdown, Win32Platform>()
+            .AddSingleton<IBugReporter, GraphicsCaseDetailsBugReporter>()
+            // .AddSingleton<ISystemDiagnosticReporter, SystemDiagnosticReporter>() once it builds
+            .AddSingleton<IHttpClientFactory, HttpClientFactory>()
+            .BuildServiceProvider();
+    }
+
+    public void Dispose()
+    {
+        _services.Dispose();
+        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, null);
+        if (Directory.Exists(_folder)) Directory.Delete(_folder, recursive: true);
+    }
+
+    private SettingsBugReportViewModel FilledForm() => new(_services)
+    {
+        FormContent = "The fan curve resets after sleep.",
+        FormContactMeToggleValue = true,
+        FormGivenName = "Ann",
+        FormSurname = "O'Neil-Smith",
+        FormEmailAddress = "ann@example.test",
+        FormCountrySelectedItem = new CountryItem("Germany", "DEU"),
+        FormIncludeDxReportToggleValue = false,
+        FormAgreeToPoliciesCheckboxValue = true
+    };
+
+    // The view model resolves ISystemDiagnosticReporter on every submission; SystemDiagnosticReporter
+    // joins the build with the graphics-control ids of issue 6, and this test with it.
+    [Fact(Skip = "needs SystemDiagnosticReporter in the 013 build (waits for issue 6)")]
+    public async Task SubmitHandsTheFormToTheReporterWhoseCredentialErrorReachesTheViewModel()
+    {
+        var viewModel = FilledForm();
+        Assert.True(viewModel.IsSendReportEnabled);
+
+        try
+        {
+            await viewModel.SendReportCommand.ExecuteAsync(null);
+        }
+        catch (Exception ex) when (ex is not Xunit.Sdk.XunitException)
+        {
+            // The progress dialog is a WinUI ContentDialog, which can't be created on Linux; the
+            // submission runs beside it all the same.
+        }
+
+        Assert.Equal(BugReportResult.TokenAcquisitionError, viewModel.SendResultCode);
+        Assert.Equal(BugReportProgress.SendError, viewModel.ReportProgress);
+        Assert.True(viewModel.SendIsError);
+        Assert.True(viewModel.ShowCloseButton);
+        // A failed submission keeps the draft and counts no sent report.
+        Assert.Equal("The fan curve resets after sleep.", viewModel.FormContent);
+        Assert.Empty(_services.GetUserSettings<BugReportUserSettingsData>().Data.SentTimes);
+    }
+
+    [Theory]
+    [InlineData("content")]
+    [InlineData("givenName")]
+    [InlineData("email")]
+    [InlineData("agreement")]
+    public void AnEmptyOrInvalidRequiredFieldDisablesSending(string field)
+    {
+        var viewModel = FilledForm();
+        switch (field)
+        {
+            case "content": viewModel.FormContent = ""; break;
+            case "givenName": viewModel.FormGivenName = " "; break;
+            case "email": viewModel.FormEmailAddress = "ann@"; break;
+            case "agreement": viewModel.FormAgreeToPoliciesCheckboxValue = false; break;
+        }
+
+        Assert.False(viewModel.IsSendReportEnabled);
+    }
+
+    [Fact]
+    public void ContactFieldsAreNotRequiredWhenNoContactIsWanted()
+    {
+        var viewModel = FilledForm();
+        viewModel.FormContactMeToggleValue = false;
+        viewModel.FormGivenName = "";
+        viewModel.FormEmailAddress = "";
+
+        Assert.True(viewModel.IsSendReportEnabled);
+    }
+}

@@ -1,0 +1,109 @@
+using Microsoft.Extensions.DependencyInjection;
+using TELVIRIX.Tests;
+using ZALSAREL.App.Extensions.Profiles;
+using ZALSAREL.GameScan;
+using ZALSAREL.Logging;
+using ZALSAREL.Platform;
+using ZALSAREL.Settings;
+using ZALSAREL.Threading;
+
+namespace ZALSAREL.App.Extensions.Tests;
+
+/// <summary>
+/// The Profiles page's view model over the program's game scan: a Steam library and the catalogue
+/// stand-in of a <see cref="GameLibrary"/>, settings in its folder.
+/// </summary>
+public sealed class ProfilesViewModelTests : IDisposable
+{
+    /// <summary>The app's dispatcher is WinUI's; here every action runs at once.</summary>
+    private sealed class InlineDispatcher : IDispatcher
+    {
+        public bool HasAccessToCurrentThread => true;
+        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
+        public void Enqueue(Action action) => action();
+        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
+        public void EnqueueAfter(Action action) => action();
+        public void RunInThreadPool(Func<Task> func) => func().Wait();
+        public void RunInThreadPool(Action action) => action();
+        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
+        public void Access(Action action) => action();
+        public TValue Access<TValue>(Func<TValue> func) => func();
+        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
+    }
+
+    private readonly GameLibrary _library = new();
+
+    public ProfilesViewModelTests()
+    {
+        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, Path.Combine(_library.Root, "settings"));
+        _library.InstallSteamGame(_library.SteamPath, 1001, "Alpha Game", "alpha.exe");
+        _library.SetCatalogue((1, "Alpha", [(2, "1001;alpha.exe", 1)]));
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, null);
+        _library.Dispose();
+    }
+
+    // AddExtendedLogging(), AddUserSettings(), AddDcaTelemetry() and AddAppExtensions() are the
+    // program's own calls; the other lines register the same classes as 009's AddPlatform and
+    // AddGameDetection, which the tests cannot call.
+    private static ServiceProvider CreateServices()
+        => new ServiceCollection()
+            .AddExtendedLogging()
+            .AddUserSettings()
+            .AddDcaTelemetry()
+            .AddAppExtensions()
+            .AddSingleton<IDispatcher, InlineDispatcher>()
+            .AddSingleton<AppShutdownStateTracker>()
+            .AddSingleton<IStorage, AppLocalStorage>()
+            .AddSingleton<ICrypto, Crypto>()
+            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
+            .AddSingleton<IGameScanner, TelvirixGameScanner>()
+            .AddSingletonWithAlias<IProfilesState, IAsyncStartup, ProfilesState>()
+            .BuildServiceProvider();
+
+    [Fact]
+    public async Task ScanListsTheGame_AndHidingItKeepsItOutOfTheListAcrossRestarts()
+    {
+        using (ServiceProvider services = CreateServices())
+        {
+            ProfilesViewModel viewModel = services.GetRequiredService<ProfilesViewModel>();
+            Assert.Empty(viewModel.Profiles);
+
+            await viewModel.ScanCommand.ExecuteAsync(null);
+
+            ProfileItemViewModel alpha = Assert.Single(viewModel.Profiles);
+            Assert.Equal("Alpha", alpha.Name);
+            Assert.True(alpha.IsScannedProfile);
+
+            alpha.IsFavorite = true;
+            alpha.EnableProfileCommand.Execute(null);
+            alpha.HideProfileCommand.Execute(null);
+
+            Assert.Empty(viewModel.Profiles);
+            viewModel.ShowHidden = true;
+            ProfileItemViewModel shown = Assert.Single(viewModel.Profiles);
+            Assert.True(shown.IsHidden);
+        }
+
+        // The next start lists the saved profiles before any scan, with the user's choices.
+        using (ServiceProvider services = CreateServices())
+        {
+            await ((IAsyncStartup)services.GetRequiredService<IProfilesState>()).RunStartupAsync();
+            ProfilesViewModel viewModel = services.GetRequiredService<ProfilesViewModel>();
+
+            Assert.True(viewModel.ShowHidden);
+            ProfileItemViewModel alpha = Assert.Single(viewModel.Profiles);
+            Assert.True(alpha.IsHidden);
+            Assert.True(alpha.IsFavorite);
+            Assert.True(alpha.IsProfileEnabled);
+
+            alpha.ShowProfileCommand.Execute(null);
+            viewModel.ShowHidden = false;
+
+            Assert.False(Assert.Single(viewModel.Profiles).IsHidden);
+        }
+    }
+}
