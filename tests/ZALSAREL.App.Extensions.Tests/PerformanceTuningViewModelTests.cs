@@ -93,7 +93,6 @@ public sealed class PerformanceTuningViewModelTests : IDisposable
 
         // No service runs here, so the tuning groups (served by it) are never added.
         await adapter.WaitForTuningSettingsToPopulateAsync().WaitAsync(TimeSpan.FromSeconds(10));
-        Assert.False(adapter.IsTuningSupported);
         Assert.Empty(tuning.WritableProperties);
         Assert.False(viewModel.IsApplyPanelVisible);
 

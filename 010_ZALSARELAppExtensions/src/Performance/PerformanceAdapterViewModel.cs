@@ -85,8 +85,8 @@ public partial class PerformanceAdapterViewModel : Notifier
         {
             // An adapter without a power state property counts as awake.
             var isDeviceInStandby = GraphicsAdapter
-                                    .GetNullableProperty(DevicePropertyId.PowerState)?
-                                    .ValueAs<DeviceConfigPowerState>() == DeviceConfigPowerState.Standby;
+                                    .GetNullableProperty(DevicePropertyId.Component_PowerState)?
+                                    .ValueAs<DeviceConfigPowerState>() == DeviceConfigPowerState.D3;
 
             // Reading this property refreshes it. A change raises notifications for the dependent
             // properties, IsTuningSupported included, even though that one does not read this

@@ -40,9 +40,9 @@ public class PerformancePropertyGroupViewModel
 
         DevicePropertyViewModel CreateTypedWritable(IDeviceWritableProperty p)
         {
-            // In fan and overclocking groups, every writable property except frequency range and
-            // clock control is flagged as a frequency control property.
-            var isFrequencyControlProperty = isOc && p.Id is not (DevicePropertyId.GPUFrequencyRange or DevicePropertyId.GPUClockControl);
+            // In fan and overclocking groups, every writable property except the waiver and the
+            // reset is flagged as a frequency control property.
+            var isFrequencyControlProperty = isOc && p.Id is not (DevicePropertyId.Overclocking_Waiver or DevicePropertyId.Overclocking_Reset);
 
             return GraphicsPropertyViewModel.CreatedTypedWritable(services, p, isFrequencyControlProperty);
         }
@@ -56,6 +56,9 @@ public class PerformancePropertyGroupViewModel
     private IResources Resources { get; }
 
     public DevicePropertyGroupId Id => PropertyGroup.Id;
+
+    /// <summary>True when no property of the group can be changed.</summary>
+    public bool IsReadOnly => this.All(p => p.IsReadOnly);
 
     /// <summary>
     /// The resolved name is cached after the first lookup. A group ID other than Fan, Overclocking

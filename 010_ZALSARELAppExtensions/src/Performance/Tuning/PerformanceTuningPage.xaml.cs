@@ -1,3 +1,4 @@
+using Microsoft.UI.Xaml;
 using ZALSAREL.Resources;
 using System;
 
@@ -20,11 +21,14 @@ namespace ZALSAREL.App.Extensions.Performance.Tuning
             InitializeComponent();
         }
 
+        private void InitializeComponent()
+            => Application.LoadComponent(this, new Uri("ms-appx:///ZALSAREL.App.Extensions/src/Performance/Tuning/PerformanceTuningPage.xaml"));
+
         /// <summary>
         /// Looked up through the resource service on every read rather than stored, so the page
         /// title always reflects whatever string the resources return for this translation id at
         /// that moment.
         /// </summary>
-        public override string Title => Services.Resources.GetString(TranslationIds.S_PerformanceTuning);
+        public override string Title => Services.Resources.GetString(TranslationIds.Performance_Tuning_Text);
     }
 }

@@ -9,8 +9,8 @@ namespace ZALSAREL.App.Extensions.Performance.Tuning
     /// </summary>
     public class PerformanceTuningTypes
     {
-        public Settings.TuningType GpuTuningType { get; set; }
-        public Settings.TuningType VramTuningType { get; set; }
-        public Settings.TuningType FanTuningType { get; set; }
+        public ZALSAREL.Settings.TuningType GpuTuningType { get; set; }
+        public ZALSAREL.Settings.TuningType VramTuningType { get; set; }
+        public ZALSAREL.Settings.TuningType FanTuningType { get; set; }
     }
 }
