@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using ZALSAREL.GraphicsControl;
 using ZALSAREL.Logging;
 using ZALSAREL.Processes;
 using ZALSAREL.Service.API;
@@ -41,7 +42,9 @@ public static class Program
            .AddExtendedLogging()
            .AddSingleton<IPipeAuthenticator, Win32PipeAuthenticator>()
            .AddSingleton<IProcessUtilization, ProcessUtilization>()
+           .AddGraphicsControllerAsLocked()
            .AddSingleton<IRequestHandler, ControlRequestHandler>()
+           .AddSingleton<IRequestHandler, GraphicsControlRequestHandler>()
            .AddSingleton<IRequestHandler, ProcessRequestHandler>()
            .AddSingleton<IRequestHandler, RegistryRequestHandler>()
            .AddSingleton<IRequestHandler, SystemRequestHandler>()

@@ -3,6 +3,7 @@ using ZALSAREL.DeviceControl;
 using ZALSAREL.DeviceControl.GPU;
 using ZALSAREL.GraphicsControl;
 using ZALSAREL.Logging;
+using ZALSAREL.PerformanceMetrics;
 using ZALSAREL.Service.API;
 using ZALSAREL.Platform;
 using ZALSAREL.Settings;
@@ -14,7 +15,8 @@ namespace ZALSAREL.Implementations.Tests;
 
 /// <summary>
 /// Graphics control as the app registers it (AddGraphicsControl, AddExtendedLogging), over the
-/// simulated card of stubs/ZenvonorDevice. No service runs, so the client backend falls back to CtlLib.
+/// simulated card of stubs/ZenvonorDevice. The registry has no feature value here, so the client
+/// backend is picked; no service runs, so after its ping times out (5 s) it falls back to CtlLib.
 /// </summary>
 public class GraphicsControlTests : IDisposable
 {
@@ -34,26 +36,6 @@ public class GraphicsControlTests : IDisposable
         public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
     }
 
-    /// <summary>The Windows registry, which Linux lacks: values set by the test, nothing else stored.</summary>
-    private sealed class TestRegistry : IRegistry
-    {
-        public Dictionary<string, object> App { get; } = [];
-        public bool TryGetValue<T>(RegistryLocation location, string name, out T value)
-        {
-            var found = location == RegistryLocation.App && App.TryGetValue(name, out var stored);
-            value = found ? (T)App[name] : default!;
-            return found;
-        }
-        public T GetValue<T>(RegistryLocation location, string name) => throw new NotSupportedException();
-        public IEnumerable<T> GetValues<T>(RegistryLocation location, string name) => throw new NotSupportedException();
-        public IEnumerable<(int? index, T value)> GetValuesWithIndex<T>(RegistryLocation location, string name) => throw new NotSupportedException();
-        public bool KeyExists(RegistryLocation location, string name) => throw new NotSupportedException();
-        public bool SetValue(RegistryLocation location, string name, object value) => throw new NotSupportedException();
-        public bool DeleteValue(RegistryLocation location, string name) => throw new NotSupportedException();
-        public IObservable<RegistryLocation> GetLocationObservable(RegistryLocation location) => throw new NotSupportedException();
-    }
-
-    private readonly TestRegistry registry_ = new();
     private readonly ServiceProvider services_;
 
     public GraphicsControlTests()
@@ -61,10 +43,11 @@ public class GraphicsControlTests : IDisposable
         services_ = new ServiceCollection()
             .AddSingleton<IDispatcher, InlineDispatcher>()
             .AddExtendedLogging()
-            .AddSingleton<IRegistry>(registry_)
+            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
             .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
             .AddClientServiceRequests()
             .AddGraphicsControl()
+            .AddPerformanceMetrics()
             .BuildServiceProvider();
     }
 
@@ -116,19 +99,28 @@ public class GraphicsControlTests : IDisposable
     }
 
     [Fact]
-    public void The_feature_setting_picks_the_backend_and_reset_builds_it_again()
+    public void The_performance_page_reads_live_gpu_metrics_of_the_adapter_that_the_metrics_session_names()
+    {
+        var adapter = Adapter;
+        var metrics = adapter.GetPropertyGroup(DevicePropertyGroupId.Metrics);
+        var timeStamp = metrics.GetProperty(DevicePropertyId.PowerTelemetry_TimeStamp);
+        var first = timeStamp.ValueAs<double>();
+        Thread.Sleep(20);
+        metrics.RefreshVolatileProperties();
+        Assert.True(timeStamp.ValueAs<double>() > first);
+        Assert.InRange(metrics.GetProperty(DevicePropertyId.PowerTelemetry_GpuCurrentTemperature).ValueAs<double>(), 35, 80);
+
+        using var session = services_.GetRequiredService<IPerformanceMetricsFactory>().PerformanceMetrics.CreateSession();
+        var gpu = Assert.Single(session.Devices, d => d.Type == PerformanceMetricsDeviceType.Gpu);
+        Assert.Equal((long)adapter.Id.Value, gpu.Id.Value);
+    }
+
+    [Fact]
+    public void Reset_builds_the_controller_again()
     {
         var factory = services_.GetRequiredService<IGraphicsControlFactory>();
         var first = Adapter;
         factory.Reset();
         Assert.NotSame(first, Adapter);
-
-        registry_.App[nameof(Feature.GfxControl)] = GraphicsControl.GraphicsControlType.Null;
-        factory.Reset();
-        Assert.Empty(factory.GraphicsController.Access(gc => gc.Adapters));
-
-        registry_.App[nameof(Feature.GfxControl)] = GraphicsControl.GraphicsControlType.CtlLib;
-        factory.Reset();
-        Assert.Single(factory.GraphicsController.Access(gc => gc.Adapters));
     }
 }

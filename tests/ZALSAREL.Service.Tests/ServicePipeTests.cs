@@ -1,6 +1,7 @@
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
 using ZALSAREL.GraphicsControl;
+using ZALSAREL.Logging;
 using ZALSAREL.Platform;
 using ZALSAREL.Service.API;
 using ZALSAREL.Service.API.Control;
@@ -65,6 +66,56 @@ public class ServicePipeTests(RunningService service) : IClassFixture<RunningSer
                                                                     new() { Type = RegistryRequestType.WriteValue, Location = RegistryLocation.App, Name = "AppType" }));
 
         Assert.Equal(ServiceResult.Failed_AccessDenied, e.Result);
+    }
+
+    /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
+    private sealed class InlineDispatcher : Threading.IDispatcher
+    {
+        public bool HasAccessToCurrentThread => true;
+        public Threading.IDispatcherTimer CreateTimer() => throw new NotSupportedException();
+        public void Enqueue(Action action) => action();
+        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
+        public void EnqueueAfter(Action action) => action();
+        public void RunInThreadPool(Func<Task> func) => func().Wait();
+        public void RunInThreadPool(Action action) => action();
+        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
+        public void Access(Action action) => action();
+        public TValue Access<TValue>(Func<TValue> func) => func();
+        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
+    }
+
+    [Fact]
+    public void Graphics_property_is_queried_read_and_written_through_the_pipe()
+    {
+        // The app's graphics control: with the service running, the factory picks the client backend.
+        using var app = new ServiceCollection()
+            .AddSingleton<Threading.IDispatcher, InlineDispatcher>()
+            .AddExtendedLogging()
+            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
+            .AddSingleton<Settings.IFeatureSettings, Settings.RegistryStoredFeatureSettings>()
+            .AddClientServiceRequests()
+            .AddGraphicsControl()
+            .BuildServiceProvider();
+        var adapter = Assert.Single(app.GetRequiredService<IGraphicsControlFactory>().GraphicsController!.Access(gc => gc.Adapters));
+        Assert.Equal("ClientGraphicsAdapter", adapter.GetType().Name);
+
+        var graphics = service.Client.GetRequiredService<GraphicsClientServiceRequest>();
+        var query = graphics.SendPropertyQuery(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Feature_FrameLimit);
+        Assert.True(query.IsSupported);
+        Assert.False(query.IsReadOnly);
+        Assert.Equal(45u, graphics.SendPropertyWriteValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Feature_FrameLimit, 45u).Value);
+        Assert.Equal(45u, graphics.SendPropertyReadValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Feature_FrameLimit).Value);
+
+        // The app's admin-only property (low latency) is a client property that writes through the same pipe.
+        var lowLatency = adapter.PropertyGroups.Single(g => g.Id == GraphicsPropertyGroupId.Feature)
+                                .Properties.OfType<IGraphicsWritableProperty>().Single(p => p.Id == GraphicsPropertyId.Feature_LowLatencyMode);
+        Assert.Equal("ClientGraphicsWritableProperty", lowLatency.GetType().Name);
+        lowLatency.Value = lowLatency.MaxValue;
+        Assert.Equal(lowLatency.MaxValue, graphics.SendPropertyReadValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Feature_LowLatencyMode).Value);
+        Assert.Equal(lowLatency.MaxValue, lowLatency.Value);
+
+        var e = Assert.Throws<ServiceException>(() => graphics.SendPropertyReadValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Invalid));
+        Assert.Equal(ServiceResult.Failed_InvalidParameter, e.Result);
     }
 
     [Fact]

@@ -8,6 +8,9 @@ namespace ZALSAREL.GraphicsControl
     {
         partial class AggregatedGraphicsProperty : IGraphicsProperty
         {
+            private readonly IReadOnlyList<IGraphicsProperty> _properties;
+            private readonly IGraphicsProperty _primaryProperty;
+
             public AggregatedGraphicsProperty( IReadOnlyList<IGraphicsProperty> properties )
             {
                 _properties = properties;
@@ -60,6 +63,17 @@ namespace ZALSAREL.GraphicsControl
 
         partial class AggregatedGraphicsWritableProperty : AggregatedGraphicsProperty, IGraphicsWritableProperty
         {
+            private new readonly IReadOnlyList<IGraphicsWritableProperty> _properties;
+            private new readonly IGraphicsWritableProperty _primaryProperty;
+            private IReadOnlyDictionary<GraphicsPropertyValueName, object?>? _allowedValues;
+
+            public AggregatedGraphicsWritableProperty( IReadOnlyList<IGraphicsWritableProperty> properties )
+                : base( properties )
+            {
+                _properties = properties;
+                _primaryProperty = properties[0];
+            }
+
             public bool IsRelative => _primaryProperty.IsRelative;
 
             public object? DefaultValue => _primaryProperty.DefaultValue;

@@ -41,6 +41,11 @@ public class Win32Registry : IRegistry, IShutdown
         {
             throw new RegistryLocationIsInvalidException(location.ToString());
         }
+        // Only Windows has a registry: elsewhere every key counts as absent.
+        if (!OperatingSystem.IsWindows())
+        {
+            return null;
+        }
         using var hive = RegistryKey.OpenBaseKey(key.Hive, RegistryView.Registry64);
         return writable ? hive.CreateSubKey(key.Path, true) : hive.OpenSubKey(key.Path);
     }
@@ -106,8 +111,8 @@ public class Win32Registry : IRegistry, IShutdown
         try
         {
             using var key = OpenKey(location, writable: true);
-            key!.SetValue(name, value);
-            return true;
+            key?.SetValue(name, value);
+            return key is not null;
         }
         catch (Exception e) when (e is UnauthorizedAccessException or System.Security.SecurityException or System.IO.IOException)
         {
@@ -120,8 +125,8 @@ public class Win32Registry : IRegistry, IShutdown
         try
         {
             using var key = OpenKey(location, writable: true);
-            key!.DeleteValue(name, throwOnMissingValue: false);
-            return true;
+            key?.DeleteValue(name, throwOnMissingValue: false);
+            return key is not null;
         }
         catch (Exception e) when (e is UnauthorizedAccessException or System.Security.SecurityException or System.IO.IOException)
         {
@@ -142,7 +147,11 @@ public class Win32Registry : IRegistry, IShutdown
     public IObservable<RegistryLocation> GetLocationObservable(RegistryLocation location)
         => Observable.Create<RegistryLocation>(observer =>
         {
-            var key = OpenKey(location, writable: true)!;
+            var key = OpenKey(location, writable: true);
+            if (key is null)
+            {
+                return System.Reactive.Disposables.Disposable.Empty;
+            }
             var changed = new AutoResetEvent(false);
             var stop = new ManualResetEvent(false);
             var thread = new Thread(() =>

@@ -487,6 +487,21 @@ namespace ZALSAREL.GraphicsControl
         /// </summary>
         Bps,
 
+        // The units the native library reports (CtlLibGraphicsExtensions.ToGraphicsUnit).
+        Unit_21AB,
+        Milliseconds,
+        Megabits,
+        Decibel,
+        KilobitsPerSecond,
+        MegabitsPerSecond,
+        FramesPerSecond,
+        Hertz,
+        Degrees,
+        Microseconds,
+        Megabytes,
+        Unit_21AD,
+        NA,
+
         /// <summary>
         /// Unitless multiple - a value expressed as how many times a reference value,
         /// such as a default or base value

@@ -11,12 +11,14 @@ namespace ZALSAREL.Service.Handlers;
 internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) : IRequestHandler
 {
     /// <summary>
-    /// Writing LowPowerPropertyId or LowPowerValvesPropertyId in the D3D12 group first sets this
-    /// waiver property to true.
+    /// Writing LowPowerPropertyId or LowPowerValvesPropertyId in the overclocking group (D3D12 in
+    /// an older numbering, whose ids 0xC000, 0xC003 and 0xC006 are these) first sets this waiver
+    /// property to true.
     /// </summary>
-    private const GraphicsPropertyId LowPowerWaiverPropertyId = (GraphicsPropertyId)0xC000;
-    private const GraphicsPropertyId LowPowerPropertyId       = (GraphicsPropertyId)0xC003;
-    private const GraphicsPropertyId LowPowerValvesPropertyId = (GraphicsPropertyId)0xC006;
+    private const GraphicsPropertyGroupId D3D12 = GraphicsPropertyGroupId.Overclocking;
+    private const GraphicsPropertyId LowPowerWaiverPropertyId = GraphicsPropertyId.Overclocking_Waiver;
+    private const GraphicsPropertyId LowPowerPropertyId       = GraphicsPropertyId.Overclocking_GpuVoltageOffset;
+    private const GraphicsPropertyId LowPowerValvesPropertyId = GraphicsPropertyId.Overclocking_GpuVoltageFrequencyCurve;
 
     internal IServiceProvider ServiceProvider { get; } = serviceProvider;
     /// <summary>
@@ -204,7 +206,7 @@ internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) :
 
             void WriteWaiverIncaseLowPower(IGraphicsWritableProperty writableProperty)
             {
-                if (request.PropertyGroupId != GraphicsPropertyGroupId.D3D12)
+                if (request.PropertyGroupId != D3D12)
                     return;
 
                 var isLowPowerFlag = request.PropertyId == LowPowerPropertyId ||
@@ -213,7 +215,7 @@ internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) :
                 if (!isLowPowerFlag)
                     return;
 
-                if (GetProperty(gc, request.AdapterId, GraphicsPropertyGroupId.D3D12, LowPowerWaiverPropertyId) is not IGraphicsWritableProperty waiverProperty)
+                if (GetProperty(gc, request.AdapterId, D3D12, LowPowerWaiverPropertyId) is not IGraphicsWritableProperty waiverProperty)
                 {
                     Logger.BuildLog("Failed to get waiver property")
                           .LogError();

@@ -37,10 +37,16 @@ internal class CtlLibGraphicsAdapter : IGraphicsAdapter
         new CtlLibGraphicsAdapterInfoPropertyGroup(Adapter),
         new CtlLibGraphicsFeaturePropertyGroup(Adapter),
         new CtlLibGraphicsEccPropertyGroup(Adapter.ECC),
+        new CtlLibGraphicsOverclockingPropertyGroup(Adapter),
+        new CtlLibGraphicsPowerTelemetryPropertyGroup(Adapter),
+        .. CtlLibGraphicsFanControl.GetPropertyGroups(Adapter),
+        .. CtlLibGraphicsLed.GetPropertyGroups(Adapter),
+        .. CtlLibGraphicsPCI.GetPropertyGroups(Adapter),
     ];
 
     public IEnumerable<IGraphicsDisplay> Displays => _displays ??=
         Adapter.Displays.Select(d => new CtlLibGraphicsDisplay(d, Logger)).ToList();
 
-    public IEnumerable<IGraphicsMemoryModule> MemoryModules => _memoryModules ??= [];
+    public IEnumerable<IGraphicsMemoryModule> MemoryModules => _memoryModules ??=
+        Adapter.MemoryModules.Select(m => new CtlLibGraphicsMemoryModule(m)).ToList();
 }

@@ -73,9 +73,9 @@ internal partial class CtlLibGraphicsProperty : IGraphicsProperty
 
     public virtual bool IsReadOnly => true;
 
-    public virtual GraphicsUnit Unit { get; }
+    public virtual GraphicsUnit Unit { get; init; }
 
-    public virtual bool IsSupported { get; }
+    public virtual bool IsSupported { get; init; }
     #endregion
 
     private string DebuggerDisplay => $"Id = {Id}, Value = {Value}";

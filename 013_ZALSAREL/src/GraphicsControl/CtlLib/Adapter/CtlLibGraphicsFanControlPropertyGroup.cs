@@ -31,6 +31,25 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
 
             public object? ReferenceValue => null;
 
+            protected const int kDefaultSpeedLimit = 100;
+            protected const int kMinSpeedLimit = 0;
+
+            protected IZenvonorWritableProperty Fan { get; }
+
+            public abstract GraphicsPropertyId Id { get; }
+
+            public abstract GraphicsUnit Unit { get; }
+
+            public abstract object? Value { get; set; }
+
+            public abstract object? DefaultValue { get; }
+
+            public virtual object? MinValue => null;
+
+            public virtual object? MaxValue => null;
+
+            public virtual object? Step => null;
+
             protected static ( double temperature, double speed ) ZenvonorFanTableEntryToTuple( ZenvonorFanTableEntry point )
             {
                 // Converts to doubles so the table can be shown as plain (temperature, speed)
@@ -53,7 +72,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
                 {
                     return Id switch
                     {
-                        GraphicsPropertyId.FanTable => GetGraphicsPropertyAllowedValues( name ),
+                        GraphicsPropertyId.Fan_ControlPoints => GetGraphicsPropertyAllowedValues( name ),
                         _ => null
                     };
 
@@ -61,7 +80,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
                     {
                         return name switch
                         {
-                            GraphicsPropertyMetadata.AllowedValuesAndUnits => ( GraphicsUnit.Celsius, GraphicsUnit.Percentage ),
+                            GraphicsPropertyMetadata.Units => ( GraphicsUnit.Celsius, GraphicsUnit.Percent ),
                             _ => null
                         };
                     }
@@ -79,9 +98,9 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
             {
             }
 
-            public override GraphicsPropertyId Id => GraphicsPropertyId.FanSpeed;
+            public override GraphicsPropertyId Id => GraphicsPropertyId.Fan_SpeedLimit;
 
-            public override GraphicsUnit Unit => GraphicsUnit.Percentage;
+            public override GraphicsUnit Unit => GraphicsUnit.Percent;
 
             public override object? Value
             {
@@ -139,9 +158,9 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
             {
             }
 
-            public override GraphicsPropertyId Id => GraphicsPropertyId.FanTable;
+            public override GraphicsPropertyId Id => GraphicsPropertyId.Fan_ControlPoints;
 
-            public override GraphicsUnit Unit => GraphicsUnit.Unitless;
+            public override GraphicsUnit Unit => GraphicsUnit.Undefined;
 
             public override object? Value
             {

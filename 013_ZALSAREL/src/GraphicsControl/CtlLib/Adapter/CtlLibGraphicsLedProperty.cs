@@ -12,8 +12,14 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
             // write.
             Group = group;
             Id = id;
-            Unit = GraphicsUnit.Invalid;
+            Unit = GraphicsUnit.Undefined;
         }
+
+        private CtlLibGraphicsLedPropertyGroup Group { get; }
+
+        public GraphicsPropertyId Id { get; }
+
+        public GraphicsUnit Unit { get; }
 
         public bool IsSupported => true;
 
@@ -40,7 +46,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
             {
                 return Id switch
                 {
-                    GraphicsPropertyId.LedState => Group.State.IsOn,
+                    GraphicsPropertyId.Led_On => Group.State.IsOn,
                     _ => throw new IndexOutOfRangeException( nameof( Id ) )
                 };
             }
@@ -56,7 +62,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
         {
             switch( Id )
             {
-                case GraphicsPropertyId.LedState:
+                case GraphicsPropertyId.Led_On:
                     // The value must be a boxed bool; any other type throws InvalidCastException.
                     state.IsOn = (bool)value;
                     break;

@@ -1,4 +1,3 @@
-using ZALSAREL.GraphicsControl.Interfaces;
 using ZALSAREL.Wrappers.ZENVONOR;
 
 namespace ZALSAREL.GraphicsControl.CtlLib.Adapter;
@@ -27,7 +26,7 @@ internal sealed class CtlLibGraphicsLedPropertyGroup : CtlLibGraphicsPropertyGro
             yield break;
 
         _state = Led.State;
-        yield return new CtlLibGraphicsLedProperty(this, GraphicsPropertyId.LedColor);
+        yield return new CtlLibGraphicsLedProperty(this, GraphicsPropertyId.Led_On);
     }
 
     internal void ModifyLedState(CtlLibGraphicsLedProperty property, object value)

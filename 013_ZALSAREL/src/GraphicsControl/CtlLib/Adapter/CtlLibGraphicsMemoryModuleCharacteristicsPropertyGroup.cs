@@ -1,19 +1,18 @@
-using ZALSAREL.GraphicsControl.Interfaces;
 using ZALSAREL.Wrappers.ZENVONOR;
 
 namespace ZALSAREL.GraphicsControl.CtlLib.Adapter;
 
-internal sealed class CtlLibGraphicsMemoryModuleCharacteristicsPropertyGroup(ZenvonorMemoryModule memoryModule) : CtlLibGraphicsMemoryModulePropertyGroup<ZenvonorMemoryProperties>(memoryModule, GraphicsPropertyGroupId.MemoryModuleCharacteristics, false)
+internal sealed class CtlLibGraphicsMemoryModuleCharacteristicsPropertyGroup(ZenvonorMemoryModule memoryModule) : CtlLibGraphicsMemoryModulePropertyGroup<ZenvonorMemoryProperties>(memoryModule, GraphicsPropertyGroupId.MemoryCharacteristics, false)
 {
     protected override IEnumerable<(GraphicsPropertyId id, GraphicsUnit unit, Func<object> valueMethod)> GetProperties()
     {
         // Each delegate reads the current _propertyStruct field, so a refresh changes what it
         // returns without rebuilding the property.
-        yield return (GraphicsPropertyId.MemoryType, GraphicsUnit.None, () => _propertyStruct.Type);
-        yield return (GraphicsPropertyId.MemoryLocation, GraphicsUnit.None, () => $"{_propertyStruct.Location}");
-        yield return (GraphicsPropertyId.MemoryAvailablePhysicalSize, GraphicsUnit.Bytes, () => _propertyStruct.PhysicalSizeInBytes);
-        yield return (GraphicsPropertyId.MemoryBusWidth, GraphicsUnit.None, () => _propertyStruct.BusWidth);
-        yield return (GraphicsPropertyId.MemoryNumChannels, GraphicsUnit.None, () => _propertyStruct.NumChannels);
+        yield return (GraphicsPropertyId.MemoryCharacteristics_Type, GraphicsUnit.Undefined, () => _propertyStruct.Type);
+        yield return (GraphicsPropertyId.MemoryCharacteristics_Location, GraphicsUnit.Undefined, () => $"{_propertyStruct.Location}");
+        yield return (GraphicsPropertyId.MemoryCharacteristics_PhysicalSize, GraphicsUnit.Bytes, () => _propertyStruct.PhysicalSizeInBytes);
+        yield return (GraphicsPropertyId.MemoryCharacteristics_BusWidth, GraphicsUnit.Undefined, () => _propertyStruct.BusWidth);
+        yield return (GraphicsPropertyId.MemoryCharacteristics_NumChannels, GraphicsUnit.Undefined, () => _propertyStruct.NumChannels);
     }
 
     protected override ZenvonorMemoryProperties RefreshPropertyStruct()

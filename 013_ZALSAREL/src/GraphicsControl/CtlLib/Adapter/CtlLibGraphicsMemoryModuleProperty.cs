@@ -21,6 +21,13 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
             set => throw new NotSupportedException();
         }
 
+        private readonly Func<object?> getValue;
+        private object? _value;
+
+        public GraphicsPropertyId Id { get; }
+
+        public GraphicsUnit Unit { get; }
+
         public bool IsReadOnly => true;
 
         public bool IsSupported => true;

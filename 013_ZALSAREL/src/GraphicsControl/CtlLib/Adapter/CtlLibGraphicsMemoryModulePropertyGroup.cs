@@ -1,4 +1,3 @@
-using ZALSAREL.GraphicsControl.Interfaces;
 using ZALSAREL.Wrappers.ZENVONOR;
 
 namespace ZALSAREL.GraphicsControl.CtlLib.Adapter;

@@ -1,4 +1,3 @@
-using ZALSAREL.GraphicsControl.UI.Models;
 using ZALSAREL.Wrappers.ZENVONOR;
 using System;
 using System.Collections.Generic;
@@ -22,6 +21,10 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
                 Id = id;
                 this.Oc = oc;
             }
+
+            public GraphicsPropertyId Id { get; }
+
+            private ZenvonorOverclockingProperty Oc { get; }
 
             public object Value
             {
@@ -70,8 +73,10 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
                 Oc = oc;
             }
 
-            public GraphicsPropertyId Id => (GraphicsPropertyId)GraphicsPropertyIdCommand_Custom.VfCurves;
-            public GraphicsUnit Unit => GraphicsUnit.MegaHertz;
+            private ZenvonorOverclockingProperty Oc { get; }
+
+            public GraphicsPropertyId Id => GraphicsPropertyId.Overclocking_GpuVoltageFrequencyCurve;
+            public GraphicsUnit Unit => GraphicsUnit.MHz;
             public object Value
             {
                 // If the library value is not an ZenvonorVFPoint array, it reads as an empty array,
@@ -92,7 +97,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
                 // returns null, and writes through the indexer are ignored.
                 get => name switch
                 {
-                    GraphicsPropertyMetadata.Limits => (GraphicsUnit.Volt, default(GraphicsUnit)),
+                    GraphicsPropertyMetadata.Units => (GraphicsUnit.Volts, default(GraphicsUnit)),
                     _ => null
                 };
 

@@ -12,11 +12,11 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
         public static IEnumerable<IGraphicsPropertyGroup> GetPropertyGroups(IZenvonorAdapter adapter)
         {
             // Add Property Group of PCI
-            yield return new CtlLibGraphicsPCIPropertyGroup(GraphicsPropertyGroupId.PCI_Address, PCIAddress());
+            yield return new CtlLibGraphicsPCIPropertyGroup(GraphicsPropertyGroupId.PciAddress, PCIAddress());
             // Add Property Group of PCI RW
-            yield return new CtlLibGraphicsPCIPropertyGroup(GraphicsPropertyGroupId.PCI_MaxSpeed, PCIMaxSpeed());
-            yield return new CtlLibGraphicsPCIPropertyGroup(GraphicsPropertyGroupId.PCI_Speed, PCISpeed());
-            yield return new CtlLibGraphicsPCIPropertyGroup(GraphicsPropertyGroupId.PCI_ReBAR, PCI_ReBAR());
+            yield return new CtlLibGraphicsPCIPropertyGroup(GraphicsPropertyGroupId.PciMaxSpeed, PCIMaxSpeed());
+            yield return new CtlLibGraphicsPCIPropertyGroup(GraphicsPropertyGroupId.PciConfiguredSpeed, PCISpeed());
+            yield return new CtlLibGraphicsPCIPropertyGroup(GraphicsPropertyGroupId.PciReBar, PCI_ReBAR());
             // Add Property Group of PCIe
             yield return new CtlLibGraphicsPciEPropertyGroup(adapter);
 
@@ -27,10 +27,10 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
                 var address = adapter.PCI.Address;
                 // The cast to uint fixes each boxed address part to uint whatever the source type
                 // is. A null address reports all four parts as zero.
-                yield return (GraphicsPropertyId.PCI_Address_Domain, GraphicsUnit.None, (uint)(address?.Domain ?? 0));
-                yield return (GraphicsPropertyId.PCI_Address_Bus, GraphicsUnit.None, (uint)(address?.Bus ?? 0));
-                yield return (GraphicsPropertyId.PCI_Address_Device, GraphicsUnit.None, (uint)(address?.Device ?? 0));
-                yield return (GraphicsPropertyId.PCI_Address_Function, GraphicsUnit.None, (uint)(address?.Function ?? 0));
+                yield return (GraphicsPropertyId.PciAddress_Domain, GraphicsUnit.Undefined, (uint)(address?.Domain ?? 0));
+                yield return (GraphicsPropertyId.PciAddress_Bus, GraphicsUnit.Undefined, (uint)(address?.Bus ?? 0));
+                yield return (GraphicsPropertyId.PciAddress_Device, GraphicsUnit.Undefined, (uint)(address?.Device ?? 0));
+                yield return (GraphicsPropertyId.PciAddress_Function, GraphicsUnit.Undefined, (uint)(address?.Function ?? 0));
             }
             // The PCI speed of the adapter.
             IEnumerable<(GraphicsPropertyId, GraphicsUnit, object?)> PCISpeed()
@@ -38,17 +38,17 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
                 var speed = adapter.PCI.ConfiguredSpeed;
                 // No cast here, so the boxed value's type follows the speed properties' types. A
                 // null speed reports generation, lanes and bandwidth as zero.
-                yield return (GraphicsPropertyId.PCI_Speed_Generation, GraphicsUnit.None, speed?.Generation ?? 0);
-                yield return (GraphicsPropertyId.PCI_Speed_LanesHint, GraphicsUnit.None, speed?.Lanes ?? 0);
-                yield return (GraphicsPropertyId.PCI_Speed_Bandwidth, GraphicsUnit.BYTES_PER_SEC, speed?.MaxBandwidth ?? 0);
+                yield return (GraphicsPropertyId.PciConfiguredSpeed_Generation, GraphicsUnit.Undefined, speed?.Generation ?? 0);
+                yield return (GraphicsPropertyId.PciConfiguredSpeed_Lanes, GraphicsUnit.Undefined, speed?.Lanes ?? 0);
+                yield return (GraphicsPropertyId.PciConfiguredSpeed_MaxBandwidth, GraphicsUnit.Bps, speed?.MaxBandwidth ?? 0);
             }
             // The PCI maximum supported speed of the adapter.
             IEnumerable<(GraphicsPropertyId, GraphicsUnit, object?)> PCIMaxSpeed()
             {
                 var speed = adapter.PCI.MaxSpeed;
-                yield return (GraphicsPropertyId.PCI_MaxSpeed_Generation, GraphicsUnit.None, speed?.Generation ?? 0);
-                yield return (GraphicsPropertyId.PCI_MaxSpeed_LanesHint, GraphicsUnit.None, speed?.Lanes ?? 0);
-                yield return (GraphicsPropertyId.PCI_MaxSpeed_Bandwidth, GraphicsUnit.BYTES_PER_SEC, speed?.MaxBandwidth ?? 0);
+                yield return (GraphicsPropertyId.PciMaxSpeed_Generation, GraphicsUnit.Undefined, speed?.Generation ?? 0);
+                yield return (GraphicsPropertyId.PciMaxSpeed_Lanes, GraphicsUnit.Undefined, speed?.Lanes ?? 0);
+                yield return (GraphicsPropertyId.PciMaxSpeed_MaxBandwidth, GraphicsUnit.Bps, speed?.MaxBandwidth ?? 0);
             }
             // The PCI re-sizable BAR state of the adapter.
             IEnumerable<(GraphicsPropertyId, GraphicsUnit, object?)> PCI_ReBAR()
@@ -56,8 +56,8 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
                 var reBAR = adapter.PCI.ReBAR;
                 // A null ReBAR state reports both flags as false, so "unknown" cannot be told
                 // apart from "unsupported".
-                yield return (GraphicsPropertyId.PCI_ReBAR_Supported, GraphicsUnit.None, reBAR?.Supported ?? false);
-                yield return (GraphicsPropertyId.PCI_ReBAR_Enabled, GraphicsUnit.None, reBAR?.Enabled ?? false);
+                yield return (GraphicsPropertyId.PciReBar_Supported, GraphicsUnit.Undefined, reBAR?.Supported ?? false);
+                yield return (GraphicsPropertyId.PciReBar_Enabled, GraphicsUnit.Undefined, reBAR?.Enabled ?? false);
             }
         }
     }

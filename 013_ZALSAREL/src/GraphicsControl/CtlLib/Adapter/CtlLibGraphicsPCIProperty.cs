@@ -12,6 +12,12 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
             Unit = unit;
         }
 
+        private readonly object? _value;
+
+        public GraphicsPropertyId Id { get; }
+
+        public GraphicsUnit Unit { get; }
+
         public bool IsReadOnly => true;
 
         public bool IsSupported => true;

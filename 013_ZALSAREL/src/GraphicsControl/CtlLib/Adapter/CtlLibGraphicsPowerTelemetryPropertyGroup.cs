@@ -74,9 +74,9 @@ internal class CtlLibGraphicsPowerTelemetryPropertyGroup : CtlLibGraphicsAdapter
 
             if (value is ZenvonorUnitValue unitValue)
             {
-                // The lambda captures unitValue from the first snapshot, so this value stays as it
-                // was when the list was built, even after RefreshVolatileProperties.
-                yield return new CtlLibGraphicsProperty(propertyId, () => unitValue.Value)
+                // Support and unit come from the first snapshot; the value is read from the
+                // current snapshot, so it follows RefreshVolatileProperties.
+                yield return new CtlLibGraphicsProperty(propertyId, () => ((ZenvonorUnitValue)field.GetValue(_telemetry)!).Value)
                 {
                     IsSupported = unitValue.IsSupported,
                     Unit = unitValue.Unit.ToGraphicsUnit()

@@ -39,6 +39,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         ZenvonorPowerTelemetry PowerTelemetry { get; }
         IZenvonorFirmwareProperties Firmware { get; }
         ZenvonorEcc ECC { get; }
+        ZenvonorPciELinkSpeedUpdate LinkSpeedUpdate { get; }
         IZenvonorDisplay[] Displays { get; }
         ZenvonorMemoryModule[] MemoryModules { get; }
     }
