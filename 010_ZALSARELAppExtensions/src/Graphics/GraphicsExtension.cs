@@ -1,8 +1,4 @@
-using ZALSAREL.Core.AppExtensions;
-
-using Microsoft.Extensions.DependencyInjection;
-using Microsoft.UI.Input.Experimental;
-using Microsoft.UI.Xaml;
+using ZALSAREL.Settings;
 using System;
 
 namespace ZALSAREL.App.Extensions.Graphics;
@@ -13,7 +9,7 @@ namespace ZALSAREL.App.Extensions.Graphics;
 /// </summary>
 public class GraphicsExtension : BaseAppExtension<GraphicsExtension, GraphicsPage, GraphicsViewModel>
 {
-    public GraphicsExtension(IServiceProvider services) : base(services, AppExtensionName.Graphics, nameof(GraphicsExtensionUserConfiguration.IsGraphicsExtensionEnabled))
+    public GraphicsExtension(IServiceProvider services) : base(services, AppExtensionName.Graphics, CustomizeMenuFields.kIsGraphicsExtensionEnabled)
     {
     }
 

@@ -1,8 +1,9 @@
 using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
 
 namespace ZALSAREL.App.Extensions.Graphics;
 
-public sealed partial class GraphicsFeaturesPane
+public sealed partial class GraphicsFeaturesPane : UserControl
 {
     public GraphicsFeaturesPane()
     {
@@ -44,12 +45,13 @@ public sealed partial class GraphicsFeaturesPane
         {
             // The same instance means there is nothing to rebind.
             if (_viewModel == value) return;
-            // Detach compiled bindings from the old view model before replacing it, so its change
-            // notifications no longer reach this pane; Update then rebinds everything to the new
-            // one.
-            this.Bindings.StopTracking();
+            // The pane's bindings read the view model as their DataContext, so setting it rebinds
+            // everything to the new one.
             this._viewModel = value;
-            this.Bindings.Update();
+            DataContext = value;
         }
     }
+
+    private void InitializeComponent()
+        => Application.LoadComponent(this, new Uri("ms-appx:///ZALSAREL.App.Extensions/src/Graphics/GraphicsFeaturesPane.xaml"));
 }

@@ -1,4 +1,5 @@
 using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;
 using System;
 
@@ -11,8 +12,13 @@ public sealed partial class GraphicsPage: GraphicsPageT {
     public GraphicsPage(IServiceProvider services, GraphicsExtension extension, GraphicsViewModel viewModel) :
         base(extension, viewModel, services) 
     { 
-        // Must run in the constructor after the base constructor, so x:Bind to ViewModel sees the
-        // view model the base already holds.
+        // Must run in the constructor after the base constructor, so the bindings see the view model
+        // that the base already set as DataContext.
         InitializeComponent();
+        ((TextBlock)FindName("TitleText")).Text = Title;
+        AutomationProperties.SetAutomationId((TextBlock)FindName("TitleText"), Title);
     }
+
+    private void InitializeComponent()
+        => Application.LoadComponent(this, new Uri("ms-appx:///ZALSAREL.App.Extensions/src/Graphics/GraphicsPage.xaml"));
 }

@@ -1,4 +1,5 @@
 using System;
+using ZALSAREL.Settings;
 
 namespace ZALSAREL.App.Extensions.Profiles;
 
@@ -7,7 +8,7 @@ namespace ZALSAREL.App.Extensions.Profiles;
 /// IsProfilesExtensionEnabled setting.
 /// </summary>
 public class ProfilesExtension(IServiceProvider services)
-    : BaseAppExtension<ProfilesExtension, ProfilesPage, ProfilesViewModel>(services, AppExtensionName.Profiles, nameof(IAppSettings.IsProfilesExtensionEnabled))
+    : BaseAppExtension<ProfilesExtension, ProfilesPage, ProfilesViewModel>(services, AppExtensionName.Profiles, CustomizeMenuFields.kIsProfilesExtensionEnabled)
 {
 
     /// <summary>

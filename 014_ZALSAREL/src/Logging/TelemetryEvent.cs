@@ -305,6 +305,7 @@ namespace ZALSAREL.Logging
         /// Snapshot is 13 × 1024. Test is 63 × 1024, the last whole block below 65536.
         /// </summary>
         Snapshot                                     = 13312,
+        SnapshotEnd                                  = 13313,
         Test                                         = 64512
     }
 
@@ -330,5 +331,7 @@ namespace ZALSAREL.Logging
         Value,
         InProgress,
         Completed,
+        Invoked,
+        Success,
     }
 }

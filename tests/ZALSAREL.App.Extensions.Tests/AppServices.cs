@@ -1,0 +1,113 @@
+using System.Net;
+using System.Net.Sockets;
+using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App.Navigation;
+using ZALSAREL.App.Resources;
+using ZALSAREL.DriverUpdate;
+using ZALSAREL.Logging;
+using ZALSAREL.Platform;
+using ZALSAREL.Reactive;
+using ZALSAREL.Settings;
+using ZALSAREL.Threading;
+using ZALSAREL.Windowing;
+using Windows.Foundation;
+
+namespace ZALSAREL.App.Extensions.Tests;
+
+/// <summary>
+/// The app's container as AppCore builds it, as far as Linux allows: the program's own Add…()
+/// calls, and for 009's AddFunctionality / AddPlatform / AddWindowing / AddViewsAndViewModels, which
+/// need WinUI's dispatcher queue here, the same classes registered the same way (only those these
+/// pages use). Settings go to a temporary app local folder.
+/// </summary>
+internal sealed class AppServices : IDisposable
+{
+    /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
+    private sealed class InlineDispatcher : IDispatcher
+    {
+        public bool HasAccessToCurrentThread => true;
+        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
+        public void Enqueue(Action action) => action();
+        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
+        public void EnqueueAfter(Action action) => action();
+        public void RunInThreadPool(Func<Task> func) => func().Wait();
+        public void RunInThreadPool(Action action) => action();
+        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
+        public void Access(Action action) => action();
+        public TValue Access<TValue>(Func<TValue> func) => func();
+        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
+    }
+
+    /// <summary>
+    /// IApp is implemented only by AppCore, a WinUI Application that can't be created on Linux; the
+    /// view models here read its IsStore flag only.
+    /// </summary>
+    private sealed class FlagsApp(bool isStore) : IApp
+    {
+        public bool IsStore => isStore;
+        public bool IsSystemConfigurationSupported => true;
+        public bool IsDriverMismatch => false;
+        public IValueObservable<bool> MainWindowVisible => throw new NotSupportedException();
+        public IObservable<bool> Exiting => throw new NotSupportedException();
+        public string Location => throw new NotSupportedException();
+        public IntPtr HInstance => throw new NotSupportedException();
+        public void RestartApp(string? arguments = null) => throw new NotSupportedException();
+        public void Activate() => throw new NotSupportedException();
+        public void AdjustMainWindowSizeAndPosition() => throw new NotSupportedException();
+        public void RestoreMainWindowState() => throw new NotSupportedException();
+        public INativeWindow CreateWindow(string text, object? content, NativeWindowStyle style, bool isOverlay) => throw new NotSupportedException();
+        public IValueObservable<bool> IsNarrowState => throw new NotSupportedException();
+        public IValueObservable<Size> WindowSizeChanged => throw new NotSupportedException();
+        public void QuitApp() => throw new NotSupportedException();
+    }
+
+    public string Folder { get; } = Path.Combine(Path.GetTempPath(), "zalsarel-pages-" + Guid.NewGuid().ToString("N"));
+
+    public AppServices() => Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, Folder);
+
+    public static IServiceCollection Registrations(bool isStore = false)
+        => new ServiceCollection()
+            .AddSingleton<IApp>(new FlagsApp(isStore))
+            .AddExtendedLogging()
+            .AddResources()
+            .AddUserSettings()
+            // AddFunctionality
+            .AddSingleton<IDispatcher, InlineDispatcher>()
+            .AddSingleton<AppShutdownStateTracker>()
+            .AddSingleton<ICommonServices, CommonServices>()
+            .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
+            .AddResourceServices()
+            // AddPlatform
+            .AddSingletonWithAlias<IAsyncStartup, IThemeManager, ThemeManager>()
+            .AddSingleton<DriverUpdateManager>()
+            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
+            .AddSingletonWithAlias<IPlatform, IShutdown, Win32Platform>()
+            .AddSingleton<IStorage, AppLocalStorage>()
+            .AddSingleton<IDriverUpdate, DsaDriverUpdate>()
+            .AddSingleton<ICrypto, Crypto>()
+            // AddWindowing
+            .AddNotification()
+            // AddViewsAndViewModels
+            .AddSingleton<IPageCache, PageCache>()
+            .AddSingletonWithAlias<INavigation, IAsyncStartup, Navigation.Navigation>()
+            .AddAppExtensions()
+            .AddDcaTelemetry();
+
+    /// <summary>A new container over the same folder: the app's next start.</summary>
+    public ServiceProvider Start(bool isStore = false) => Registrations(isStore).BuildServiceProviderWithSelf();
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, null);
+        if (Directory.Exists(Folder)) Directory.Delete(Folder, recursive: true);
+    }
+
+    public static int FreePort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+}

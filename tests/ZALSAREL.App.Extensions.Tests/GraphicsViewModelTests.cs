@@ -1,0 +1,109 @@
+using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App.Extensions.Graphics;
+using ZALSAREL.DeviceControl;
+using ZALSAREL.DeviceControl.GPU;
+using ZALSAREL.GraphicsControl;
+using ZALSAREL.Logging;
+using ZALSAREL.Platform;
+using ZALSAREL.Service.API;
+using ZALSAREL.Settings;
+using ZALSAREL.Threading;
+using IGraphicsControlFactory = ZALSAREL.DeviceControl.GPU.IGraphicsControlFactory;
+using IGraphicsAdapter = ZALSAREL.DeviceControl.GPU.IGraphicsAdapter;
+
+namespace ZALSAREL.App.Extensions.Tests;
+
+/// <summary>
+/// The Graphics page's view models over the program's graphics control and the simulated card of
+/// stubs/ZenvonorDevice (no service runs: the client backend's ping times out and CtlLib is used).
+/// </summary>
+public sealed class GraphicsViewModelTests : IDisposable
+{
+    /// <summary>The app's dispatcher is WinUI's; here every action runs at once.</summary>
+    private sealed class InlineDispatcher : IDispatcher
+    {
+        public bool HasAccessToCurrentThread => true;
+        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
+        public void Enqueue(Action action) => action();
+        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
+        public void EnqueueAfter(Action action) => action();
+        public void RunInThreadPool(Func<Task> func) => func().Wait();
+        public void RunInThreadPool(Action action) => action();
+        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
+        public void Access(Action action) => action();
+        public TValue Access<TValue>(Func<TValue> func) => func();
+        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
+    }
+
+    private readonly string _folder = Path.Combine(Path.GetTempPath(), "zalsarel-graphics-" + Guid.NewGuid().ToString("N"));
+    private readonly ServiceProvider _services;
+
+    public GraphicsViewModelTests()
+    {
+        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, _folder);
+        // AddExtendedLogging(), AddUserSettings(), AddDcaTelemetry(), AddClientServiceRequests(),
+        // AddGraphicsControl() and AddAppExtensions() are the program's own calls; the other lines
+        // register the same classes as 009's AddPlatform, which the tests cannot call.
+        _services = new ServiceCollection()
+            .AddExtendedLogging()
+            .AddUserSettings()
+            .AddDcaTelemetry()
+            .AddClientServiceRequests()
+            .AddGraphicsControl()
+            .AddAppExtensions()
+            .AddSingleton<IDispatcher, InlineDispatcher>()
+            .AddSingleton<IStorage, AppLocalStorage>()
+            .AddSingleton<ICrypto, Crypto>()
+            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
+            .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
+            .BuildServiceProvider();
+    }
+
+    public void Dispose()
+    {
+        _services.Dispose();
+        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, null);
+        if (Directory.Exists(_folder)) Directory.Delete(_folder, recursive: true);
+    }
+
+    private IGraphicsAdapter Adapter
+        => Assert.Single(_services.GetRequiredService<IGraphicsControlFactory>().GraphicsController.Access(gc => gc.Adapters));
+
+    [Fact]
+    public void EccAndAGameFeatureReachTheCard_EccAsksForARestart_AndResetRestoresTheDefaults()
+    {
+        GraphicsFeaturesViewModel features = _services.GetRequiredService<GraphicsViewModel>().Features;
+        Assert.Single(features.EccDevices);
+        Assert.True(features.IsEccSingleSwitchVisible);
+        Assert.True(features.HasSupportedFeatures);
+        Assert.False(features.IsAppRestartRequired);
+
+        features.EccMainSwitch = true;
+        features.AnisotropicFiltering!.Value = 16u;
+
+        Assert.True(Adapter.GetProperty(DevicePropertyId.MemoryEcc_PendingState).ValueAs<bool>());
+        Assert.Equal(16u, Adapter.GetProperty(DevicePropertyId.Feature_AnisotropicFiltering).Value);
+        Assert.True(features.EccMainSwitch);
+        Assert.True(features.IsAppRestartRequired);
+        Assert.True(features.IsEccInteractable);
+
+        features.ResetSettingsCommand.Execute(null);
+
+        Assert.False(Adapter.GetProperty(DevicePropertyId.MemoryEcc_PendingState).ValueAs<bool>());
+        Assert.Equal(0u, Adapter.GetProperty(DevicePropertyId.Feature_AnisotropicFiltering).Value);
+        Assert.Equal(0u, features.AnisotropicFiltering.Value);
+        Assert.False(features.IsAppRestartRequired);
+    }
+
+    [Fact]
+    public void SwitchingEccBackBeforeARestartNeedsNoRestart()
+    {
+        GraphicsFeaturesViewModel features = _services.GetRequiredService<GraphicsViewModel>().Features;
+
+        features.EccMainSwitch = true;
+        features.EccMainSwitch = false;
+
+        Assert.False(features.IsAppRestartRequired);
+        Assert.False(_services.GetUserSettings<GraphicsUserSettingsData>().Data.EccState.Single().Value.EccEffectiveState);
+    }
+}
