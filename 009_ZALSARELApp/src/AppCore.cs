@@ -18,8 +18,9 @@ using ZALSAREL.Windowing;
 using Extensions;
 using Extensions.Notifications;
 using WinRT.Interop;
-using Dispatcher = Threading.IDispatcher;
+using IDispatcher = Threading.IDispatcher;
 using Platform;
+using ZALSAREL.App.Resources;
 
 /// <summary>
 /// Base application: one registered instance per key, a tray icon that keeps the process alive
@@ -104,7 +105,7 @@ public abstract class AppCore : Application, IApp
             }
         }
         UpdateTelemetryCollectionState();
-        telemetry?.Write(TelemetryEvent.Startup, TelemetryStatus.Started);
+        telemetry?.Write(TelemetryEvent.App_Process, TelemetryStatus.Started);
         UpdateAppVersionAndTypeInRegistry();
 
         // local functions
@@ -125,8 +126,8 @@ public abstract class AppCore : Application, IApp
                 string appType = IsStore ? "Store" : "Desktop";
 
                 // update the registry with the app version and type
-                registryRequest.SetValue(RegistryLocation.HKCU, "AppVersion", version);
-                registryRequest.SetValue(RegistryLocation.HKCU, "AppType", appType);
+                registryRequest.SetValue(RegistryLocation.CurrentUserApp, "AppVersion", version);
+                registryRequest.SetValue(RegistryLocation.CurrentUserApp, "AppType", appType);
             }
             catch (Exception ex)
             {
@@ -142,7 +143,7 @@ public abstract class AppCore : Application, IApp
     private void OnProcessExit(object? e, EventArgs _)
     {
         var telemetry = Services.GetService<ITelemetry>();
-        telemetry?.Write(TelemetryEvent.Startup, TelemetryStatus.Completed);
+        telemetry?.Write(TelemetryEvent.App_Process, TelemetryStatus.Completed);
 
         ReleaseResources(true);
     }
@@ -215,10 +216,10 @@ public abstract class AppCore : Application, IApp
     public IObservable<bool> Exiting => _exiting.AsObservable();
 
     internal ILogger Logger => _logger ??= Services.GetRequiredService<ILogger<AppCore>>();
-    internal Dispatcher Dispatcher => _dispatcher ??= Services.GetRequiredService<Dispatcher>();
+    internal IDispatcher Dispatcher => _dispatcher ??= Services.GetRequiredService<IDispatcher>();
 
     private ILogger? _logger;
-    private Dispatcher? _dispatcher;
+    private IDispatcher? _dispatcher;
 
     public IntPtr HInstance => Process.GetCurrentProcess().Handle;
 
@@ -356,6 +357,9 @@ public abstract class AppCore : Application, IApp
             // is created, which happens in CreateMainWindow.
             global::ZALSAREL.App.Resources.AppLogoImageSource.Services = Services;
             Resources["Resources"] = Services.GetRequiredService<IResources>();
+            // The converters that the XAML names by key, and the language that UpdateLanguageFromSettings sets.
+            Resources.MergedDictionaries.Add(new Converters.ConverterResources());
+            Resources["Language"] = new Themes.LanguageTheme();
 
             Markup.AppMarkupExtension.SetServices(Services);
         }
@@ -380,7 +384,7 @@ public abstract class AppCore : Application, IApp
         {
             var language = settings.Data.Language;
             // System is resolved to a concrete language before looking up its resource code.
-            if (language == AppLanguage.System)
+            if (language == AppLanguage.UseSystemDefault)
             {
                 language = AppLanguageExtensions.GetCurrentSystemLanguage();
             }
@@ -528,7 +532,7 @@ public abstract class AppCore : Application, IApp
         // activation (instance redirect) messages may be processed on a thread pool thread,
         // so we must ensure any UI creation/manipulation is marshaled onto the UI thread.
 
-        Dispatcher dispatcher = Services.Dispatcher;
+        IDispatcher dispatcher = Services.Dispatcher;
         dispatcher.Enqueue(() =>
         {
             // In hidden mode no window is created; the splash callback is kept until the window is
@@ -647,7 +651,7 @@ public abstract class AppCore : Application, IApp
         // keep the app running
 
         var telemetry = Services.GetService<ITelemetry>();
-        telemetry?.Write(TelemetryEvent.MainWindow, TelemetryStatus.Completed);
+        telemetry?.Write(TelemetryEvent.App_MainWindow, TelemetryStatus.Completed);
     }
 
     private void MainWindow_SizeChanged(object sender, WindowSizeChangedEventArgs e)
@@ -667,7 +671,7 @@ public abstract class AppCore : Application, IApp
 
         // send telemetry event
         var telemetry = Services.GetService<ITelemetry>();
-        telemetry?.Write(TelemetryEvent.MainWindow, TelemetryStatus.Started);
+        telemetry?.Write(TelemetryEvent.App_MainWindow, TelemetryStatus.Started);
     }
 
     private void DestroyMainWindow()

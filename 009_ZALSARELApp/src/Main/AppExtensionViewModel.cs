@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using ZALSAREL.App.Extensions;
 using Windows.Foundation;

@@ -67,7 +67,7 @@ internal sealed partial class MainView : UserControl
     {
         // Next always counts as toward the content. Otherwise the content lies to the right, or to
         // the left under right-to-left flow.
-        static bool IsDirectionTowardsContent(FocusNavigationDirection direction, UIElement navigationView)
+        static bool IsDirectionTowardsContent(FocusNavigationDirection direction, FrameworkElement navigationView)
         {
             if (direction == FocusNavigationDirection.Next)
             {

@@ -13,8 +13,6 @@ using ZALSAREL.App.Extensions.Home.UnsupportedConfiguration;
 using ZALSAREL.App.Navigation;
 using ZALSAREL.Logging;
 using ZALSAREL.Settings;
-using ZALSAREL.Win32;
-using ZALSAREL.Win32.Graphics;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace ZALSAREL.App.Main;
@@ -159,6 +157,12 @@ internal sealed partial class MainViewModel : NavigationViewModel<MainViewModel>
     }
 
     private IReadOnlyList<AppExtensionViewModel> _allExtensions;
+    /// <summary>
+    /// One entry per extension of the set that IApp's flags select, standard and footer alike,
+    /// created once from the registered extension instances.
+    /// </summary>
+    internal IReadOnlyList<AppExtensionViewModel> AllExtensions => _allExtensions ??=
+        [.. GetExtensionTypes().Select(type => CreateAppExtensionVm((IAppExtension)Services.GetRequiredService(type)))];
     private IReadOnlyList<AppExtensionViewModel> _extensions;
     /// <summary>
     /// Built once on first access; later visibility changes refresh the existing entries instead of

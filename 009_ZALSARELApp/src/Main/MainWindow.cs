@@ -305,7 +305,7 @@ namespace ZALSAREL.App.Main
             }
         } = Visibility.Collapsed;
 
-        public string AppNavigationMenuText => Services.Resources.GetString(TranslationIds.MenuNavigationButton);
+        public string AppNavigationMenuText => Services.Resources.GetString(TranslationIds.App_NavigationMenu_Text);
 
         private void OnPropertyChanged([CallerMemberName] string propertyName = "")
         {
@@ -345,7 +345,7 @@ namespace ZALSAREL.App.Main
             this.AppWindow.TitleBar.ButtonPressedBackgroundColor = hoverBackgroundColor;
             this.AppWindow.TitleBar.ButtonPressedForegroundColor = hoverForegroundColor;
 
-            this.AppWindow.Title = Services.Resources.GetString(TranslationIds.AppName);
+            this.AppWindow.Title = Services.Resources.GetString(TranslationIds.App_Name_Text);
             ExtendsContentIntoTitleBar = true;
             this.SetWindowCaptionBarColor(services.GetRequiredService<IThemeManager>().GetBackgroundColor());
             this.SetWindowBorderColor(WindowStyling.BorderColor.Main);
@@ -373,8 +373,8 @@ namespace ZALSAREL.App.Main
                 var hWnd = (nint)Hwnd;
                 // Read-modify-write, so the other extended styles survive. The RTL layout flag
                 // mirrors the native window as well as its content.
-                var dwExStyle = (PInvoke.User32.SetWindowLongFlags)Externs.GetWindowLong(hWnd, PInvoke.User32.WindowLongIndexFlags.GWL_EXSTYLE);
-                Externs.SetWindowLong(hWnd, PInvoke.User32.WindowLongIndexFlags.GWL_EXSTYLE, dwExStyle | PInvoke.User32.SetWindowLongFlags.WS_EX_LAYOUTRTL);
+                var dwExStyle = Externs.GetWindowLong(hWnd, Externs.GWL_EXSTYLE);
+                Externs.SetWindowLong(hWnd, Externs.GWL_EXSTYLE, dwExStyle | Externs.WS_EX_LAYOUTRTL);
             }
 
             // True when the system language's direction and the platform direction disagree, for

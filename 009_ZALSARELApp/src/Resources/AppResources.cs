@@ -26,7 +26,23 @@ internal sealed class AppResources : IResources
         }
     });
 
-    private static ResourceDictionary? XamlResources => Application.Current?.Resources;
+    /// <summary>
+    /// Null without a running WinUI application, like the string loader above.
+    /// </summary>
+    private static ResourceDictionary? XamlResources
+    {
+        get
+        {
+            try
+            {
+                return Application.Current?.Resources;
+            }
+            catch (Exception e) when (e is System.Runtime.InteropServices.COMException or DllNotFoundException or TypeInitializationException)
+            {
+                return null;
+            }
+        }
+    }
 
     public T Get<T>(string resource) where T : class
         => TryGet<T>(resource, out var value) ? value! : throw new ResourcesNotFoundException(resource);

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using ZALSAREL.App.Extensions.Home;
-using ZALSAREL.App.Extensions.Performance.Metrics;
+// using ZALSAREL.App.Extensions.Performance.Metrics; // not yet in the build (issue 15)
 using ZALSAREL.App.Extensions.Profiles;
 using ZALSAREL.App.Extensions.Settings.BugReport;
 using ZALSAREL.App.Navigation;
@@ -11,8 +11,10 @@ using ZALSAREL.DeviceControl.CPU;
 using ZALSAREL.DeviceControl.GPU;
 using ZALSAREL.DriverUpdate;
 using ZALSAREL.GameScan;
+using ZALSAREL.GraphicsControl;
 using ZALSAREL.Memory;
 using ZALSAREL.App;
+using ZALSAREL.App.Resources;
 using ZALSAREL.Logging;
 using ZALSAREL.Networking;
 using ZALSAREL.PerformanceMetrics;
@@ -76,8 +78,8 @@ namespace ZALSAREL.App
                 .AddSingletonWithAlias<IPlatform, IShutdown, Win32Platform>()
                 .AddSingleton<IManagementObject, Win32ManagementObject>()
                 .AddSingletonWithAlias<IAsyncStartup, Win32ManagementObjectCache>()
-                .AddSingletonWithAlias<IAsyncStartup, IShutdown, IPerformanceMetricsOverlayManager, PerformanceMetricsOverlayManager>()
-                .AddSingletonWithAlias<IAsyncStartup, IShutdown, PerformanceMetricsOverlayState>()
+                // .AddSingletonWithAlias<IAsyncStartup, IShutdown, IPerformanceMetricsOverlayManager, PerformanceMetricsOverlayManager>() // not yet in the build (issue 16)
+                // .AddSingletonWithAlias<IAsyncStartup, IShutdown, PerformanceMetricsOverlayState>() // not yet in the build (issue 15)
                 .AddSingletonWithAlias<IDirectoryWatcher, IShutdown, DirectoryWatcher>()
                 .AddSingleton<IStorage, AppLocalStorage>()
                 .AddSingleton<IDriverUpdate, DsaDriverUpdate>()
@@ -91,7 +93,7 @@ namespace ZALSAREL.App
                 .AddSingleton<IHttpClientFactory, HttpClientFactory>()
                 .AddSingleton<IProcessClient, ProcessClient>()
                 .AddSingletonWithAlias<IAsyncStartup, IShutdown, BugReportSubmissionInformationCleaner>()
-                .AddSingleton<IDeviceConfigFactory, DeviceConfigFactory>()
+                // .AddSingleton<IDeviceConfigFactory, DeviceConfigFactory>() // not yet in the build (issue 6)
                 .AddSingleton<IShutdown, BugReportSubmissionInformationCleaner>()
                 .AddSingletonWithAlias<INotificationEventManager, IShutdown, NotificationEventManager>();
         }
@@ -100,7 +102,7 @@ namespace ZALSAREL.App
         {
             return services.AddSingleton<BackgroundWindow>()
                 .AddSingleton<IDialog, WinUIDialog>()
-                .AddSingleton<IFileDialog, Win32FileDialog>()
+                // .AddSingleton<IFileDialog, Win32FileDialog>() // not yet in the build (issue 12: Win32FileDialog needs the WPF file dialogs)
                 .AddSingleton<IToastNotification, WinRtToastNotification>()
                 .AddSingletonWithAlias<IHotkeyManager, IAsyncStartup, HotkeyManager>()
                 .AddNotification();

@@ -1,0 +1,6 @@
+using System.Runtime.CompilerServices;
+
+// The build sets GenerateAssemblyInfo to false, so <InternalsVisibleTo> items in the project file
+// generate nothing; the pages' tests build the app's container from 009's internal registrations.
+[assembly: InternalsVisibleTo("ZALSAREL.App.Extensions.Tests")]
+[assembly: InternalsVisibleTo("ZALSAREL.App.Tests")]
