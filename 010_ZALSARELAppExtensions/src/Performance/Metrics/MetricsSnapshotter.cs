@@ -29,10 +29,10 @@ public class MetricsSnapshotter : Snapshotter
     ///<inheritdoc/>
     public override void TakeSnapshot()
     {
-        Telemetry.Snapshot(TelemetryEvent.PerformanceMetrics, TelemetryStatus.Begin);
+        Telemetry.Snapshot(TelemetryEvent.Metrics, TelemetryStatus.Started);
         // One Metric event per configured metric, keyed by its id, carrying enabled, statistic and
         // graph flags as string attributes; an empty list yields just the Begin/End pair.
-        UserSettings.Data.Metrics.ForEach((m) => Telemetry.Snapshot(TelemetryEvent.Metric, TelemetryStatus.Data, $"{m.MetricId}", [("isEnabled", $"{m.IsEnabled}"), ("statistic", $"{m.MetricStatistic}"), ("isGraphEnabled", $"{m.IsGraphEnabled}")]));
-        Telemetry.Snapshot(TelemetryEvent.PerformanceMetrics, TelemetryStatus.End);
+        UserSettings.Data.Metrics.ForEach((m) => Telemetry.Snapshot(TelemetryEvent.MetricsSelect_Metric, TelemetryStatus.Value, $"{m.MetricId}", [("isEnabled", $"{m.IsEnabled}"), ("statistic", $"{m.MetricStatistic}"), ("isGraphEnabled", $"{m.IsGraphEnabled}")]));
+        Telemetry.Snapshot(TelemetryEvent.Metrics, TelemetryStatus.Completed);
     }
 }

@@ -1,6 +1,4 @@
 using ZALSAREL.App.Extensions.Common;
-using ZALSAREL.Common;
-using ZALSAREL.Extensions;
 using ZALSAREL.GenericCollections;
 using ZALSAREL.PerformanceMetrics;
 using ZALSAREL.Resources;
@@ -213,27 +211,23 @@ public abstract class PerformanceMetricsElementViewModel : BaseViewModel
     private TranslationIds? GetUnitNameId(PerformanceMetricsUnit unit)
     {
         // Metric-specific units take priority over the unit type, for example frame-time metrics
-        // show milliseconds even though MiliSeconds alone maps to no label.
+        // show milliseconds even though Time alone maps to no label.
         return unitSpecialName() ?? format(unit);
 
 
         // A null result means the value is shown without a unit suffix.
         static TranslationIds? format(PerformanceMetricsUnit unit) => unit switch
         {
-            PerformanceMetricsUnit.NoUnit => null,
-            PerformanceMetricsUnit.MiliSeconds => null,
-            PerformanceMetricsUnit.Percentage => TranslationIds.Units_Percentage_Text,
-            PerformanceMetricsUnit.Celsius => TranslationIds.Units_Celsius_Text,
-            PerformanceMetricsUnit.MHz => null,
-            PerformanceMetricsUnit.RPM => TranslationIds.Units_RPM_Text,
+            PerformanceMetricsUnit.None => null,
+            PerformanceMetricsUnit.Time => null,
+            PerformanceMetricsUnit.Percent => TranslationIds.Units_Percent_Text,
+            PerformanceMetricsUnit.Temperature => TranslationIds.Units_Celsius_Text,
+            PerformanceMetricsUnit.Frequency => null,
+            PerformanceMetricsUnit.Rpm => TranslationIds.Units_Rpm_Text,
             PerformanceMetricsUnit.Volts => TranslationIds.Units_Volts_Text,
-            PerformanceMetricsUnit.MilliVolts => TranslationIds.Units_MilliVolts_Text,
-            PerformanceMetricsUnit.Watts => TranslationIds.Units_Watts_Text,
+            PerformanceMetricsUnit.Power => TranslationIds.Units_Watts_Text,
             PerformanceMetricsUnit.Bytes => TranslationIds.Units_Bytes_Text,
-            PerformanceMetricsUnit.Mebibyte => TranslationIds.Units_MiB_Text,
-            PerformanceMetricsUnit.Kibibyte => TranslationIds.Units_KiB_Text,
             PerformanceMetricsUnit.Count => null,
-            PerformanceMetricsUnit.PerSecond => TranslationIds.Units_Per_Second_Text,
             _ => null
         };
 
@@ -241,38 +235,30 @@ public abstract class PerformanceMetricsElementViewModel : BaseViewModel
         {
             switch (QueryElement.MetricId)
             {
-                case PerformanceMetricsId.CurrentFps:
-                    return TranslationIds.Units_PerSecondAbbrev_Text;
-                case PerformanceMetricsId.AverageFps1PercentLow:
-                    return TranslationIds.Units_PerSecondAbbrev_Text;
-                case PerformanceMetricsId.AverageFps0point1PercentLow:
-                    return TranslationIds.Units_PerSecondAbbrev_Text;
-                case PerformanceMetricsId.AverageFps1PercentFps:
+                case PerformanceMetricsId.DisplayedFps:
                     return TranslationIds.Units_Fps_Text;
-                case PerformanceMetricsId.AverageFpsPercentageOf144:
+                case PerformanceMetricsId.PresentedFps:
                     return TranslationIds.Units_Fps_Text;
-                case PerformanceMetricsId.SystemPowerPlanEffectiveMode:
-                    return TranslationIds.Units_Error_MissingTranslation_Text;
-                case PerformanceMetricsId.AverageFrameLatency:
-                    return TranslationIds.Units_Milliseconds_Text;
-                case PerformanceMetricsId.FrameTimeMax:
-                    return TranslationIds.Units_Milliseconds_Text;
-                case PerformanceMetricsId.FrameTimeLast:
-                    return TranslationIds.Units_Milliseconds_Text;
-                case PerformanceMetricsId.FrameTimeMin:
-                    return TranslationIds.Units_Milliseconds_Text;
-                case PerformanceMetricsId.FrameTimeP98:
-                    return TranslationIds.Units_Milliseconds_Text;
-                case PerformanceMetricsId.FrameTimeP94:
-                    return TranslationIds.Units_Milliseconds_Text;
-                case PerformanceMetricsId.FrameTimeP90:
-                    return TranslationIds.Units_Milliseconds_Text;
-                case PerformanceMetricsId.FrameTimeP75:
-                    return TranslationIds.Units_Milliseconds_Text;
-                case PerformanceMetricsId.FrameTimeP50:
-                    return TranslationIds.Units_Milliseconds_Text;
-                case PerformanceMetricsId.FrameTimeUnsmoothness:
-                    return TranslationIds.Units_Milliseconds_Text;
+                case PerformanceMetricsId.DisplayLatency:
+                    return TranslationIds.Units_MilliSeconds_Text;
+                case PerformanceMetricsId.MsBetweenPresents:
+                    return TranslationIds.Units_MilliSeconds_Text;
+                case PerformanceMetricsId.CpuFrameTime:
+                    return TranslationIds.Units_MilliSeconds_Text;
+                case PerformanceMetricsId.GpuTime:
+                    return TranslationIds.Units_MilliSeconds_Text;
+                case PerformanceMetricsId.CpuBusy:
+                    return TranslationIds.Units_MilliSeconds_Text;
+                case PerformanceMetricsId.CpuWait:
+                    return TranslationIds.Units_MilliSeconds_Text;
+                case PerformanceMetricsId.GpuBusy:
+                    return TranslationIds.Units_MilliSeconds_Text;
+                case PerformanceMetricsId.GpuWait:
+                    return TranslationIds.Units_MilliSeconds_Text;
+                case PerformanceMetricsId.DisplayedTime:
+                    return TranslationIds.Units_MilliSeconds_Text;
+                case PerformanceMetricsId.GpuLatency:
+                    return TranslationIds.Units_MilliSeconds_Text;
             }
             return null;
         }
@@ -374,7 +360,7 @@ public class PerformanceMetricsElementUnavailableViewModel(PerformanceMetricsId 
     private static string? _value;
     protected override string GetUnitName() => string.Empty;
     protected override string GetExtendedUnitName() => string.Empty;
-    public override string Value => _value ??= Resources.GetString(TranslationIds.Performance_Metric_Value_Unavailable_Text);
+    public override string Value => _value ??= Resources.GetString(TranslationIds.General_Unavailable_Text);
 }
 
 public abstract class PerformanceMetricsElementViewModelT<T>(PerformanceMetricsElementSampler elementSampler, IResources resources, T defaultValue, bool isUseFullNamesEnabled, bool isShowGraphEnabled)
@@ -434,4 +420,13 @@ public class PerformanceMetricsElementEnumViewModel<T>(PerformanceMetricsElement
     /// </summary>
     public override string Value => TypedValueStrings[(T)ElementSampler.Value];
     public override string ValueTooltipString => Value;
+}
+
+/// <summary>
+/// An element shown as a named enum reading: each possible value with its display text.
+/// </summary>
+public abstract class PerformanceMetricsElementEnumViewModel(PerformanceMetricsElementSampler elementSampler, IResources resources, bool isUseFullNamesEnabled, bool isShowGraphEnabled)
+    : PerformanceMetricsElementViewModel(elementSampler, resources, isUseFullNamesEnabled, isShowGraphEnabled)
+{
+    public abstract IDictionary<object, string> ValueStrings { get; }
 }

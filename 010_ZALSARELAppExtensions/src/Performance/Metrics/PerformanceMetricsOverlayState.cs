@@ -71,11 +71,11 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
         }
 
         /// <summary>
-        /// Display state is refreshed only on a change to an interactive logged-on session.
+        /// Display state is refreshed only on a change to an active session.
         /// </summary>
         private void OnSessionStateChanged(PlatformSessionState state)
         {
-            if (state != PlatformSessionState.InteractiveLoggedOn)
+            if (state != PlatformSessionState.Active)
                 return;
 
             UpdateGraphicsSettings();
@@ -91,7 +91,7 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
             }
 
             IsOverlayEnabled = !IsOverlayEnabled;
-            _telemetry.Write(TelemetryEvent.OverlayToggleHotkey, TelemetryStatus.Hotkey, ("key", ToggleKey.Key), ("modifiers", $"{ToggleKey.Modifiers}"));
+            _telemetry.Write(TelemetryEvent.PerformanceMetricsOverlay_HotkeyInvoked, TelemetryStatus.Invoked, ("key", ToggleKey.Key), ("modifiers", $"{ToggleKey.Modifiers}"));
         }
 
         public void UpdateGraphicsSettings()
@@ -309,7 +309,7 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
 
                 // Starts the overlay only when it is turned on; turning it off just saves the
                 // setting.
-                ModifySettingsAndRaisePropertyChanged(x => x.IsOverlayEnabled = value, TelemetryEvent.OverlayToggle, value);
+                ModifySettingsAndRaisePropertyChanged(x => x.IsOverlayEnabled = value, TelemetryEvent.PerformanceMetricsOverlay_IsOverlayEnabled, value);
 
                 if (IsOverlayEnabled)
                     OverlayManager.StartOverlay(true);
@@ -319,49 +319,49 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
         public bool IsShowOnlyInGameOrAppEnabled
         {
             get => OverlaySettingsData.IsShowOnlyInGameOrAppEnabled;
-            set => ModifySettingsAndRaisePropertyChanged(x => x.IsShowOnlyInGameOrAppEnabled = value, TelemetryEvent.OverlayToggleIsShowOnlyInGameOrApp, value);
+            set => ModifySettingsAndRaisePropertyChanged(x => x.IsShowOnlyInGameOrAppEnabled = value, TelemetryEvent.PerformanceMetricsOverlay_IsShowOnlyInGameOrAppEnabled, value);
         }
 
         public OverlayStyle Style
         {
             get => OverlaySettingsData.Style;
-            set => ModifySettingsAndRaisePropertyChanged(x => x.Style = value, TelemetryEvent.OverlayStyle, value);
+            set => ModifySettingsAndRaisePropertyChanged(x => x.Style = value, TelemetryEvent.PerformanceMetricsOverlay_Style, value);
         }
 
         public OverlayPosition Position
         {
             get => OverlaySettingsData.Position;
-            set => ModifySettingsAndRaisePropertyChanged(x => x.Position = value, TelemetryEvent.OverlayPosition, value);
+            set => ModifySettingsAndRaisePropertyChanged(x => x.Position = value, TelemetryEvent.PerformanceMetricsOverlay_Position, value);
         }
 
         public double Transparency
         {
             get => OverlaySettingsData.Transparency;
-            set => ModifySettingsAndRaisePropertyChanged(x => x.Transparency = value, TelemetryEvent.OverlayTransparency, value);
+            set => ModifySettingsAndRaisePropertyChanged(x => x.Transparency = value, TelemetryEvent.PerformanceMetricsOverlay_Transparency, value);
         }
 
         public double ScaleFactor
         {
             get => OverlaySettingsData.ScaleFactor;
-            set => ModifySettingsAndRaisePropertyChanged(x => x.ScaleFactor = value, TelemetryEvent.OverlayScaleFactor, value);
+            set => ModifySettingsAndRaisePropertyChanged(x => x.ScaleFactor = value, TelemetryEvent.PerformanceMetricsOverlay_ScaleFactor, value);
         }
 
         public ulong TargetAdapterPersistentId
         {
             get => OverlaySettingsData.TargetAdapterPersistentId;
-            set => ModifySettingsAndRaisePropertyChanged(x => x.TargetAdapterPersistentId = value, TelemetryEvent.OverlayAdapterPersistentId, null);
+            set => ModifySettingsAndRaisePropertyChanged(x => x.TargetAdapterPersistentId = value, TelemetryEvent.PerformanceMetricsOverlay_TargetAdapterPersistentId, null);
         }
 
         public uint TargetDisplayId
         {
             get => OverlaySettingsData.TargetDisplayId;
-            set => ModifySettingsAndRaisePropertyChanged(x => x.TargetDisplayId = value, TelemetryEvent.OverlayTargetDisplayId, null);
+            set => ModifySettingsAndRaisePropertyChanged(x => x.TargetDisplayId = value, TelemetryEvent.PerformanceMetricsOverlay_TargetDisplayId, null);
         }
 
         public long AdapterId
         {
             get => OverlaySettingsData.AdapterId;
-            set => ModifySettingsAndRaisePropertyChanged(x => x.AdapterId = value, TelemetryEvent.OverlayAdapterId, null);
+            set => ModifySettingsAndRaisePropertyChanged(x => x.AdapterId = value, TelemetryEvent.PerformanceMetricsOverlay_AdapterId, null);
         }
 
         public KeypressInfo ToggleKey
@@ -377,7 +377,7 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
                     x.ToggleKey.Modifiers = value.Modifiers;
                     x.ToggleKey.ScanCode = value.ScanCode;
                 },
-                TelemetryEvent.OverlayToggleKey, value);
+                TelemetryEvent.PerformanceMetricsOverlay_ToggleKey, value);
 
                 // The hotkey is registered again after the key is saved, so the new combination
                 // takes effect.
@@ -390,12 +390,12 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
             get => OverlaySettingsData.GetActiveStyleOptions().IsShowHeaderAndFooterEnabled;
             set
             {
-                // The per-element options can be changed only in the ClassicVertical style; for
+                // The per-element options can be changed only in the Custom style; for
                 // other styles the setter is ignored, while the getter reads the active style's
                 // options.
-                if (Style != OverlayStyle.ClassicVertical)
+                if (Style != OverlayStyle.Custom)
                     return;
-                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowHeaderAndFooterEnabled = value, TelemetryEvent.OverlayToggleIsShowHeaderAndFooter, value);
+                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowHeaderAndFooterEnabled = value, TelemetryEvent.PerformanceMetricsOverlay_IsShowHeaderAndFooterEnabled, value);
             }
         }
 
@@ -404,9 +404,9 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
             get => OverlaySettingsData.GetActiveStyleOptions().IsShowCpuEnabled;
             set
             {
-                if (Style != OverlayStyle.ClassicVertical)
+                if (Style != OverlayStyle.Custom)
                     return;
-                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowCpuEnabled = value, TelemetryEvent.OverlayToggleIsShowCpu, value
+                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowCpuEnabled = value, TelemetryEvent.PerformanceMetricsOverlay_IsShowCpuEnabled, value
                     );
             }
         }
@@ -416,9 +416,9 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
             get => OverlaySettingsData.GetActiveStyleOptions().IsShowGpuEnabled;
             set
             {
-                if (Style != OverlayStyle.ClassicVertical)
+                if (Style != OverlayStyle.Custom)
                     return;
-                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowGpuEnabled = value, TelemetryEvent.OverlayToggleIsShowGpu, value);
+                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowGpuEnabled = value, TelemetryEvent.PerformanceMetricsOverlay_IsShowGpuEnabled, value);
             }
         }
 
@@ -427,9 +427,9 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
             get => OverlaySettingsData.GetActiveStyleOptions().IsShowProcessEnabled;
             set
             {
-                if (Style != OverlayStyle.ClassicVertical)
+                if (Style != OverlayStyle.Custom)
                     return;
-                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowProcessEnabled = value, TelemetryEvent.OverlayToggleIsShowProcess, value);
+                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowProcessEnabled = value, TelemetryEvent.PerformanceMetricsOverlay_IsShowProcessEnabled, value);
             }
         }
 
@@ -438,9 +438,9 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
             get => OverlaySettingsData.GetActiveStyleOptions().IsShowGraphsEnabled;
             set
             {
-                if (Style != OverlayStyle.ClassicVertical)
+                if (Style != OverlayStyle.Custom)
                     return;
-                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowGraphsEnabled = value, TelemetryEvent.OverlayToggleIsShowGraphs, value);
+                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsShowGraphsEnabled = value, TelemetryEvent.PerformanceMetricsOverlay_IsShowGraphsEnabled, value);
             }
         }
 
@@ -449,9 +449,9 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
             get => OverlaySettingsData.GetActiveStyleOptions().IsUseFullNamesEnabled;
             set
             {
-                if (Style != OverlayStyle.ClassicVertical)
+                if (Style != OverlayStyle.Custom)
                     return;
-                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsUseFullNamesEnabled = value, TelemetryEvent.OverlayToggleIsUseFullNames, value);
+                ModifySettingsAndRaisePropertyChanged(x => x.StyleOptions.IsUseFullNamesEnabled = value, TelemetryEvent.PerformanceMetricsOverlay_IsUseFullNamesEnabled, value);
             }
         }
 
@@ -481,22 +481,22 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
             // string for null.
             switch (tEvent)
             {
-                case TelemetryEvent.OverlayToggleKey:
+                case TelemetryEvent.PerformanceMetricsOverlay_ToggleKey:
                     if (value is KeypressInfo keyInfo)
                     {
-                        _telemetry.Write(tEvent, value: ("key", keyInfo.Key), args: ("modifiers", $"{keyInfo.Modifiers}"));
+                        _telemetry.Write(tEvent, TelemetryStatus.Set, value: ("key", keyInfo.Key), args: ("modifiers", $"{keyInfo.Modifiers}"));
                     }
                     else
                     {
-                        _telemetry.Write(tEvent);
+                        _telemetry.Write(tEvent, TelemetryStatus.Set);
                     }
                     return;
-                case TelemetryEvent.OverlayAdapterPersistentId:
-                case TelemetryEvent.OverlayTargetDisplayId:
-                    _telemetry.Write(tEvent);
+                case TelemetryEvent.PerformanceMetricsOverlay_TargetAdapterPersistentId:
+                case TelemetryEvent.PerformanceMetricsOverlay_TargetDisplayId:
+                    _telemetry.Write(tEvent, TelemetryStatus.Set);
                     return;
                 default:
-                    _telemetry.Write(tEvent, value ?? String.Empty);
+                    _telemetry.Write(tEvent, TelemetryStatus.Set, value ?? String.Empty);
                     return;
             }
         }

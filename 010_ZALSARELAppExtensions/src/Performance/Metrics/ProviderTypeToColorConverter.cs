@@ -22,13 +22,13 @@ public sealed class ProviderTypeToColorConverter : ValueConverter<PerformanceMet
         // is hidden instead of the binding failing.
         return value switch
         {
-            PerformanceMetricsProviderType.GraphsApp => Theme?.GraphAppLineColor,
-            PerformanceMetricsProviderType.GraphsCpu => Theme?.GraphCpuLineColor,
-            PerformanceMetricsProviderType.GraphsCpuMemory => Theme?.GraphCpuMemoryLineColor,
-            PerformanceMetricsProviderType.GraphsGpu => Theme?.GraphGpuLineColor,
-            PerformanceMetricsProviderType.GraphsGpuMemory => Theme?.GraphGpuMemoryLineColor,
-            PerformanceMetricsProviderType.GraphsGpuRender => Theme?.GraphGpuRenderLineColor,
-            PerformanceMetricsProviderType.GraphsGpuMedia => Theme?.GraphGpuMediaLineColor,
+            PerformanceMetricsProviderType.App => Theme?.GraphAppLineColor,
+            PerformanceMetricsProviderType.Cpu => Theme?.GraphCpuLineColor,
+            PerformanceMetricsProviderType.CpuMemory => Theme?.GraphCpuMemoryLineColor,
+            PerformanceMetricsProviderType.Gpu => Theme?.GraphGpuLineColor,
+            PerformanceMetricsProviderType.GpuMemory => Theme?.GraphGpuMemoryLineColor,
+            PerformanceMetricsProviderType.GpuComputeRender => Theme?.GraphGpuRenderLineColor,
+            PerformanceMetricsProviderType.GpuMedia => Theme?.GraphGpuMediaLineColor,
             _ => Colors.Transparent
         } ?? Colors.Transparent;
     }

@@ -21,16 +21,16 @@ public sealed class ProviderTypeToGraphFillBrushConverter : ValueConverter<Perfo
 
     protected override Brush? Convert(PerformanceMetricsProviderType value, string parameter)
     {
-        // GraphsApp falls through to null along with unknown types, so the app graph is never
+        // App falls through to null along with unknown types, so the app graph is never
         // filled. Adding an app fill means adding both a property and a case here.
         return value switch
         {
-            PerformanceMetricsProviderType.GraphsCpu => GraphCpuFillBrush,
-            PerformanceMetricsProviderType.GraphsCpuMemory => GraphCpuMemoryFillBrush,
-            PerformanceMetricsProviderType.GraphsGpu => GraphGpuFillBrush,
-            PerformanceMetricsProviderType.GraphsGpuMemory => GraphGpuMemoryFillBrush,
-            PerformanceMetricsProviderType.GraphsGpuRender => GraphGpuRenderFillBrush,
-            PerformanceMetricsProviderType.GraphsGpuMedia => GraphGpuMediaFillBrush,
+            PerformanceMetricsProviderType.Cpu => GraphCpuFillBrush,
+            PerformanceMetricsProviderType.CpuMemory => GraphCpuMemoryFillBrush,
+            PerformanceMetricsProviderType.Gpu => GraphGpuFillBrush,
+            PerformanceMetricsProviderType.GpuMemory => GraphGpuMemoryFillBrush,
+            PerformanceMetricsProviderType.GpuComputeRender => GraphGpuRenderFillBrush,
+            PerformanceMetricsProviderType.GpuMedia => GraphGpuMediaFillBrush,
             _ => null
         };
     }

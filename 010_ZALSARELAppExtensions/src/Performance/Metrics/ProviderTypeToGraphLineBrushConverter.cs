@@ -27,13 +27,13 @@ public sealed class ProviderTypeToGraphLineBrushConverter : ValueConverter<Perfo
         // applied.
         return value switch
         {
-            PerformanceMetricsProviderType.GraphsApp => GraphAppLineBrush,
-            PerformanceMetricsProviderType.GraphsCpu => GraphCpuLineBrush,
-            PerformanceMetricsProviderType.GraphsCpuMemory => GraphCpuMemoryLineBrush,
-            PerformanceMetricsProviderType.GraphsGpu => GraphGpuLineBrush,
-            PerformanceMetricsProviderType.GraphsGpuMemory => GraphGpuMemoryLineBrush,
-            PerformanceMetricsProviderType.GraphsGpuRender => GraphGpuRenderLineBrush,
-            PerformanceMetricsProviderType.GraphsGpuMedia => GraphGpuMediaLineBrush,
+            PerformanceMetricsProviderType.App => GraphAppLineBrush,
+            PerformanceMetricsProviderType.Cpu => GraphCpuLineBrush,
+            PerformanceMetricsProviderType.CpuMemory => GraphCpuMemoryLineBrush,
+            PerformanceMetricsProviderType.Gpu => GraphGpuLineBrush,
+            PerformanceMetricsProviderType.GpuMemory => GraphGpuMemoryLineBrush,
+            PerformanceMetricsProviderType.GpuComputeRender => GraphGpuRenderLineBrush,
+            PerformanceMetricsProviderType.GpuMedia => GraphGpuMediaLineBrush,
             _ => null
         };
     }
