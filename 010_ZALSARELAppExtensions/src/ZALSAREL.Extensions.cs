@@ -1,13 +1,13 @@
 using System.Collections.Generic;
-// using ZALSAREL.App.Extensions.Display; // issue 15
-// using ZALSAREL.App.Extensions.Graphics; // issue 14
+using ZALSAREL.App.Extensions.Display;
+using ZALSAREL.App.Extensions.Graphics;
 using ZALSAREL.App.Extensions.Home;
 using ZALSAREL.App.Extensions.Home.UnsupportedConfiguration;
 using ZALSAREL.App.Extensions.Notifications;
-// using ZALSAREL.App.Extensions.Performance; // issue 15
+using ZALSAREL.App.Extensions.Performance;
 using ZALSAREL.App.Extensions.Profiles;
 using ZALSAREL.App.Extensions.Settings;
-// using ZALSAREL.App.Extensions.Video; // issue 14
+using ZALSAREL.App.Extensions.Video;
 
 
 namespace ZALSAREL.App.Extensions
@@ -28,12 +28,12 @@ namespace ZALSAREL.App.Extensions
             {
                 yield return typeof(HomeExtension);
                 yield return typeof(ProfilesExtension);
-                // yield return typeof(GraphicsExtension); // not yet in the build (issue 14)
-                // yield return typeof(DisplayExtension); // not yet in the build (issue 15)
-                // yield return typeof(PerformanceExtension); // not yet in the build (issue 15)
+                yield return typeof(GraphicsExtension);
+                yield return typeof(DisplayExtension);
+                yield return typeof(PerformanceExtension);
                 yield return typeof(NotificationsExtension);
                 yield return typeof(SettingsExtension);
-                // yield return typeof(VideoExtension); // not yet in the build (issue 14)
+                yield return typeof(VideoExtension);
             }
         }
 

@@ -1,9 +1,7 @@
 using System.Net;
 using System.Net.Sockets;
 using Microsoft.Extensions.DependencyInjection;
-using ZALSAREL.App.Navigation;
 using ZALSAREL.App.Resources;
-using ZALSAREL.DriverUpdate;
 using ZALSAREL.Logging;
 using ZALSAREL.Platform;
 using ZALSAREL.Reactive;
@@ -15,10 +13,9 @@ using Windows.Foundation;
 namespace ZALSAREL.App.Extensions.Tests;
 
 /// <summary>
-/// The app's container as AppCore builds it, as far as Linux allows: the program's own Add…()
-/// calls, and for 009's AddFunctionality / AddPlatform / AddWindowing / AddViewsAndViewModels, which
-/// need WinUI's dispatcher queue here, the same classes registered the same way (only those these
-/// pages use). Settings go to a temporary app local folder.
+/// The app's container as AppCore builds it, with the program's own Add…() calls; of
+/// AddFunctionality, which takes WinUI's dispatcher queue (not on Linux), the calls and lines these
+/// pages need. Settings go to a temporary app local folder.
 /// </summary>
 internal sealed class AppServices : IDisposable
 {
@@ -71,25 +68,15 @@ internal sealed class AppServices : IDisposable
             .AddExtendedLogging()
             .AddResources()
             .AddUserSettings()
-            // AddFunctionality
+            // AddFunctionality, less what needs WinUI's dispatcher queue and the graphics card
             .AddSingleton<IDispatcher, InlineDispatcher>()
             .AddSingleton<AppShutdownStateTracker>()
             .AddSingleton<ICommonServices, CommonServices>()
-            .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
+            .AddPlatform()
+            .AddSettings()
+            .AddWindowing()
             .AddResourceServices()
-            // AddPlatform
-            .AddSingletonWithAlias<IAsyncStartup, IThemeManager, ThemeManager>()
-            .AddSingleton<DriverUpdateManager>()
-            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
-            .AddSingletonWithAlias<IPlatform, IShutdown, Win32Platform>()
-            .AddSingleton<IStorage, AppLocalStorage>()
-            .AddSingleton<IDriverUpdate, DsaDriverUpdate>()
-            .AddSingleton<ICrypto, Crypto>()
-            // AddWindowing
-            .AddNotification()
-            // AddViewsAndViewModels
-            .AddSingleton<IPageCache, PageCache>()
-            .AddSingletonWithAlias<INavigation, IAsyncStartup, Navigation.Navigation>()
+            .AddViewsAndViewModels()
             .AddAppExtensions()
             .AddDcaTelemetry();
 

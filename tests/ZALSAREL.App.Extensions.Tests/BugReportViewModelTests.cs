@@ -1,11 +1,15 @@
 using Microsoft.Extensions.DependencyInjection;
 using ZALSAREL.App.Extensions.Settings.BugReport;
 using ZALSAREL.BugReporter;
+using ZALSAREL.DeviceControl.CPU;
+using ZALSAREL.GraphicsControl;
 using ZALSAREL.Logging;
 using ZALSAREL.Networking;
 using ZALSAREL.Platform;
+using ZALSAREL.Service.API;
 using ZALSAREL.Settings;
 using ZALSAREL.Threading;
+using ZALSAREL.Wrappers.GraphicsAPIs;
 
 namespace ZALSAREL.App.Extensions.Tests;
 
@@ -50,8 +54,18 @@ public sealed class BugReportViewModelTests : IDisposable
             .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
             .AddSingletonWithAlias<IPlatform, IShutdown, Win32Platform>()
             .AddSingleton<IBugReporter, GraphicsCaseDetailsBugReporter>()
-            // .AddSingleton<ISystemDiagnosticReporter, SystemDiagnosticReporter>() once it builds
+            .AddSingleton<ISystemDiagnosticReporter, SystemDiagnosticReporter>()
             .AddSingleton<IHttpClientFactory, HttpClientFactory>()
+            // What the diagnostics report reads, registered as AddFunctionality and AddPlatform do.
+            .AddSingleton<IManagementObject, Win32ManagementObject>()
+            .AddCPUControl()
+            .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
+            .AddClientServiceRequests()
+            .AddGraphicsControl()
+            .AddSingleton<IBatteryManager, BatteryManager>()
+            .AddSingleton<IBattery, WinRtAggregateBattery>()
+            .AddSingleton<IDisplayManager, WindowsDisplayManagerWrapper>()
+            .AddSingleton<IGraphicsApisWrapper, GraphicsApisWrapper>()
             .BuildServiceProvider();
     }
 
@@ -74,12 +88,13 @@ public sealed class BugReportViewModelTests : IDisposable
         FormAgreeToPoliciesCheckboxValue = true
     };
 
-    // The view model resolves ISystemDiagnosticReporter on every submission; SystemDiagnosticReporter
-    // joins the build with the graphics-control ids of issue 6, and this test with it.
-    [Fact(Skip = "needs SystemDiagnosticReporter in the 013 build (waits for issue 6)")]
+    // The diagnostics report is gathered first (over the simulated card; no graphics service runs,
+    // so the controller falls back after its 5 s ping); a failure there would leave no result code.
+    [Fact]
     public async Task SubmitHandsTheFormToTheReporterWhoseCredentialErrorReachesTheViewModel()
     {
         var viewModel = FilledForm();
+        viewModel.FormIncludeDxReportToggleValue = true;
         Assert.True(viewModel.IsSendReportEnabled);
 
         try

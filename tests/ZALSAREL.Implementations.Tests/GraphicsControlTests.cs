@@ -21,7 +21,7 @@ namespace ZALSAREL.Implementations.Tests;
 public class GraphicsControlTests : IDisposable
 {
     /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
-    private sealed class InlineDispatcher : IDispatcher
+    internal sealed class InlineDispatcher : IDispatcher
     {
         public bool HasAccessToCurrentThread => true;
         public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
@@ -48,6 +48,8 @@ public class GraphicsControlTests : IDisposable
             .AddClientServiceRequests()
             .AddGraphicsControl()
             .AddPerformanceMetrics()
+            .AddSingleton<ICommonServices, CommonServices>()
+            .AddSettingsReset()
             .BuildServiceProvider();
     }
 
@@ -63,6 +65,7 @@ public class GraphicsControlTests : IDisposable
         Assert.Equal(DeviceComponentType.GPU, adapter.Id.Type);
         var display = Assert.Single(adapter.Displays);
         Assert.True(display.IsActive);
+        Assert.False(adapter.Type.IsIntegrated);
 
         var frameLimit = adapter.GetPropertyGroup(DevicePropertyGroupId.Feature).GetWritableProperty(DevicePropertyId.Feature_FrameLimit);
         frameLimit.Value = 60u;
@@ -113,6 +116,18 @@ public class GraphicsControlTests : IDisposable
         using var session = services_.GetRequiredService<IPerformanceMetricsFactory>().PerformanceMetrics.CreateSession();
         var gpu = Assert.Single(session.Devices, d => d.Type == PerformanceMetricsDeviceType.Gpu);
         Assert.Equal((long)adapter.Id.Value, gpu.Id.Value);
+    }
+
+    [Fact]
+    public void Resetting_all_settings_puts_the_3d_features_back_to_their_defaults()
+    {
+        var frameLimit = Adapter.GetPropertyGroup(DevicePropertyGroupId.Feature).GetWritableProperty(DevicePropertyId.Feature_FrameLimit);
+        var defaultValue = frameLimit.DefaultValue;
+        frameLimit.Value = (uint)defaultValue! + 7u;
+
+        services_.GetRequiredService<ISettingsResetController>().ResetAllSettings();
+
+        Assert.Equal(defaultValue, Adapter.GetProperty(DevicePropertyId.Feature_FrameLimit).Value);
     }
 
     [Fact]

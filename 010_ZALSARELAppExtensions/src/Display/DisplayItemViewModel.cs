@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Input;
-using Windows.Foundation.Collections;
 using ZALSAREL.App.Extensions.Common;
 using ZALSAREL.DeviceControl;
 using ZALSAREL.DeviceControl.GPU;
@@ -152,7 +151,7 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
 
     private void OnBrightnessModeChanged(DisplayConstants.ColorMode _)
     {
-        WriteDisplayColorTelemetry(DevicePropertyId.Brightness.GetTelemetryEvent(), CurrentSettings.Color.Brightness);
+        WriteDisplayColorTelemetry(DevicePropertyId.DisplayColor_BrightnessMode.GetTelemetryEvent(), CurrentSettings.Color.Brightness);
     }
 
     /// <summary>
@@ -208,7 +207,7 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
 
     private void OnContrastModeChanged(DisplayConstants.ColorMode value)
     {
-        WriteDisplayColorTelemetry(DevicePropertyId.Contrast.GetTelemetryEvent(), CurrentSettings.Color.Contrast);
+        WriteDisplayColorTelemetry(DevicePropertyId.DisplayColor_ContrastMode.GetTelemetryEvent(), CurrentSettings.Color.Contrast);
     }
 
     /// <summary>
@@ -221,27 +220,27 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
         _colorDepthUIIndexItems.Clear();
         // An unsupported display is treated as having no depth flags, so both paths end in the
         // single "not supported" entry.
-        var supportedColorDepth = IsColorDepthSupported ? GraphicsDisplay.Color.GetProperty(DevicePropertyId.ColorDepthSupport).ValueAs<DisplayConstants.ColorDepthFlags>() : 0;
+        var supportedColorDepth = IsColorDepthSupported ? GraphicsDisplay.Color.GetProperty(DevicePropertyId.DisplayColor_ColorDepthSupportedFlags).ValueAs<DisplayConstants.ColorDepthFlags>() : 0;
         var resourceItems = new List<TranslationIds>();
 
         // If there is no color depth support then block comboxbox
         if (supportedColorDepth.Equals((DisplayConstants.ColorDepthFlags)0))
         {
             // The placeholder entry gets no mapping, so the index map stays empty in this case.
-            resourceItems.Add(TranslationIds.ColorNotSupported);
+            resourceItems.Add(TranslationIds.General_NotSupported_Text);
             return resourceItems;
         }
 
 
         // The order of these calls sets the combo box order. For example, if only 8 and 10 bpc are
         // supported, index 0 maps to 8 bpc and index 1 maps to 10 bpc.
-        addColorDepthHelper(TranslationIds.ColorDepth6Bpc, DisplayConstants.ColorDepthFlags.Col667,
+        addColorDepthHelper(TranslationIds.Display_ColorDepth_BPC6_Text, DisplayConstants.ColorDepthFlags.Col667,
             DisplayConstants.UIColorDepth.ColorDepth6Bpc, ref resourceItems);
-        addColorDepthHelper(TranslationIds.ColorDepth8Bpc, DisplayConstants.ColorDepthFlags.Col888,
+        addColorDepthHelper(TranslationIds.Display_ColorDepth_BPC8_Text, DisplayConstants.ColorDepthFlags.Col888,
             DisplayConstants.UIColorDepth.ColorDepth8Bpc, ref resourceItems);
-        addColorDepthHelper(TranslationIds.ColorDepth10Bpc, DisplayConstants.ColorDepthFlags.Col101010,
+        addColorDepthHelper(TranslationIds.Display_ColorDepth_BPC10_Text, DisplayConstants.ColorDepthFlags.Col101010,
             DisplayConstants.UIColorDepth.ColorDepth10Bpc, ref resourceItems);
-        addColorDepthHelper(TranslationIds.ColorDepth12Bpc, DisplayConstants.ColorDepthFlags.Col121212,
+        addColorDepthHelper(TranslationIds.Display_ColorDepth_BPC12_Text, DisplayConstants.ColorDepthFlags.Col121212,
             DisplayConstants.UIColorDepth.ColorDepth12Bpc, ref resourceItems);
 
         return resourceItems;
@@ -271,18 +270,18 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
         if (!IsPixelFormatSupported)
         {
             // As with color depth, the placeholder leaves _pixelFormatUIIndexItems empty.
-            resourceItems.Add(TranslationIds.ColorNotSupported);
+            resourceItems.Add(TranslationIds.General_NotSupported_Text);
             return resourceItems;
         }
 
-        var supportedPixelFormat = GraphicsDisplay.Color.GetProperty(DevicePropertyId.PixelFormatSupport).ValueAs<DisplayConstants.PixelFormatFlags>();
-        addPixelFormatHelper(TranslationIds.PixelFormatRgb, DisplayConstants.PixelFormatFlags.Pixel_RGB,
+        var supportedPixelFormat = GraphicsDisplay.Color.GetProperty(DevicePropertyId.DisplayColor_PixelFormatSupportedFlags).ValueAs<DisplayConstants.PixelFormatFlags>();
+        addPixelFormatHelper(TranslationIds.Display_PixelFormat_RGB_Text, DisplayConstants.PixelFormatFlags.Pixel_RGB,
             DisplayConstants.UIPixelFormat.PixelRGB, ref resourceItems, ref supportedPixelFormat);
-        addPixelFormatHelper(TranslationIds.PixelFormatRgb420, DisplayConstants.PixelFormatFlags.Pixel_RGB_420,
+        addPixelFormatHelper(TranslationIds.Display_PixelFormat_RGB_420_Text, DisplayConstants.PixelFormatFlags.Pixel_RGB_420,
             DisplayConstants.UIPixelFormat.PixelRGB420, ref resourceItems, ref supportedPixelFormat);
-        addPixelFormatHelper(TranslationIds.PixelFormatYcbcr444, DisplayConstants.PixelFormatFlags.Pixel_YCbCr444,
+        addPixelFormatHelper(TranslationIds.Display_PixelFormat_YCBCR_444_Text, DisplayConstants.PixelFormatFlags.Pixel_YCbCr444,
             DisplayConstants.UIPixelFormat.PixelYCbCr444, ref resourceItems, ref supportedPixelFormat);
-        addPixelFormatHelper(TranslationIds.PixelFormatYcbcr420, DisplayConstants.PixelFormatFlags.Pixel_YCbCr_420,
+        addPixelFormatHelper(TranslationIds.Display_PixelFormat_YCBCR_420_Text, DisplayConstants.PixelFormatFlags.Pixel_YCbCr_420,
             DisplayConstants.UIPixelFormat.PixelYCbCr420, ref resourceItems, ref supportedPixelFormat);
 
 
@@ -333,9 +332,9 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
         var resourceItems = new List<TranslationIds>();
 
         // These UI items will be always be present for combined displays.
-        addDisplayArrangementHelper(TranslationIds.Clone, true, DisplayConstants.CombinedDisplayArrangement.Clone, ref resourceItems);
-        addDisplayArrangementHelper(TranslationIds.Extended, true, DisplayConstants.CombinedDisplayArrangement.Extended, ref resourceItems);
-        addDisplayArrangementHelper(TranslationIds.Square, SquareArrangementSupported, DisplayConstants.CombinedDisplayArrangement.Square, ref resourceItems);
+        addDisplayArrangementHelper(TranslationIds.Display_CloneDisplays_Text, true, DisplayConstants.CombinedDisplayArrangement.Clone, ref resourceItems);
+        addDisplayArrangementHelper(TranslationIds.Display_CombinedDisplay_Mode_Extended_Text, true, DisplayConstants.CombinedDisplayArrangement.Extended, ref resourceItems);
+        addDisplayArrangementHelper(TranslationIds.Display_CombinedDisplay_Mode_Square_Text, SquareArrangementSupported, DisplayConstants.CombinedDisplayArrangement.Square, ref resourceItems);
 
         // Runs after the list has been built and requires DisplayArrangement and its value to be
         // non-null.
@@ -402,7 +401,7 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
     /// </summary>
     private bool getInterpretedScalingMode()
     {
-        var scalingModeFlags = GraphicsDisplay.General.GetProperty(DevicePropertyId.ScalingType).ValueAs<DisplayConstants.ScalingTypeFlags>();
+        var scalingModeFlags = GraphicsDisplay.General.GetProperty(DevicePropertyId.DisplayGeneral_ScalingTypeSupportedFlags).ValueAs<DisplayConstants.ScalingTypeFlags>();
 
         // Reset identity flag if identity scaling is not supported
         if (!scalingModeFlags.HasFlag(DisplayConstants.ScalingTypeFlags.Scaling_Maintain_Display_Scaling))
@@ -426,12 +425,12 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
             return resourceItems;
         }
 
-        var scalingModeFlags = GraphicsDisplay.General.GetProperty(DevicePropertyId.ScalingType).ValueAs<DisplayConstants.ScalingTypeFlags>();
+        var scalingModeFlags = GraphicsDisplay.General.GetProperty(DevicePropertyId.DisplayGeneral_ScalingTypeSupportedFlags).ValueAs<DisplayConstants.ScalingTypeFlags>();
 
         // GPU scaling is always present.
         resourceItems.Add(new ScalingModeItemRecord(
             ScalingModeItem.GpuScaling,
-            Resources.GetString(TranslationIds.GpuScaling),
+            Resources.GetString(TranslationIds.Display_Scaling_GPUScaling_Text),
             true));
 
         // Display scaling is offered when either the maintain flag or the custom flag is
@@ -442,7 +441,7 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
         {
             resourceItems.Add(new ScalingModeItemRecord(
                 ScalingModeItem.DisplayScaling,
-                Resources.GetString(TranslationIds.DisplayScaling),
+                Resources.GetString(TranslationIds.Display_Scaling_DisplayScaling_Text),
                 true));
         }
 
@@ -456,7 +455,7 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
         {
             resourceItems.Add(new ScalingModeItemRecord(
                 ScalingModeItem.RetroScaling,
-                Resources.GetString(TranslationIds.RetroScaling),
+                Resources.GetString(TranslationIds.Display_Scaling_RetroScaling_Text),
                 true));
         }
         // The selected index is updated only after the final list is complete, so it refers to the
@@ -479,7 +478,7 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
             return resourceItems;
         }
 
-        var scalingModeFlags = GraphicsDisplay.General.GetProperty(DevicePropertyId.ScalingType).ValueAs<DisplayConstants.ScalingTypeFlags>();
+        var scalingModeFlags = GraphicsDisplay.General.GetProperty(DevicePropertyId.DisplayGeneral_ScalingTypeSupportedFlags).ValueAs<DisplayConstants.ScalingTypeFlags>();
         // An index outside ScalingModeItems gives null here, and that leads to an empty method
         // list.
         ScalingModeItemRecord? scalingMode = ScalingModeItems!.ElementAtOrDefault(scalingModeIndex);
@@ -507,17 +506,17 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
         ref List<ScalingMethodItemRecord> resourceItems)
     {
         var centeredSelectable = addMethodIfSelectable(ScalingTypeGpuItem.Centered,
-            TranslationIds.GpuScalingCentered,
+            TranslationIds.Display_Scaling_Centered_Text,
             DisplayConstants.ScalingTypeFlags.Scaling_Centered,
             scalingModeFlags,
             ref resourceItems);
         var stretchSelectable = addMethodIfSelectable(ScalingTypeGpuItem.Stretch,
-            TranslationIds.GpuScalingStretched,
+            TranslationIds.Display_Scaling_Stretch_Text,
             DisplayConstants.ScalingTypeFlags.Scaling_Stretched,
             scalingModeFlags,
             ref resourceItems);
         var aspectRatioSelectable = addMethodIfSelectable(ScalingTypeGpuItem.PreserveAspectRatio,
-            TranslationIds.GpuScalingPreserveAspectRatio,
+            TranslationIds.Display_Scaling_PreserveAspectRatio_Text,
             DisplayConstants.ScalingTypeFlags.Scaling_Maintain_Aspect_Ratio,
             scalingModeFlags,
             ref resourceItems);
@@ -554,12 +553,12 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
         ref List<ScalingMethodItemRecord> resourceItems)
     {
         var maintainSelectable = addMethodIfSelectable(ScalingTypeDisplayItem.MaintainDisplayScaling,
-            TranslationIds.DisplayScalingIdentity,
+            TranslationIds.Display_Scaling_MaintainDisplayScaling_Text,
             DisplayConstants.ScalingTypeFlags.Scaling_Maintain_Display_Scaling,
             scalingModeFlags,
             ref resourceItems);
         var customSelectable = addMethodIfSelectable(ScalingTypeDisplayItem.Custom,
-            TranslationIds.DisplayScalingCustom,
+            TranslationIds.Display_Scaling_Custom_Text,
             DisplayConstants.ScalingTypeFlags.Scaling_Custom,
             scalingModeFlags,
             ref resourceItems);
@@ -589,10 +588,10 @@ public sealed partial class DisplayItemViewModel : BaseViewModel
     {
         // Both retro methods are always listed, with Integer first.
         addMethod(ScalingTypeRetroItem.Integer,
-            TranslationIds.RetroScalingInteger,
+            TranslationIds.Display_Scaling_Integer_Text,
             ref resourceItems);
         addMethod(ScalingTypeRetroItem.NearestNeighbour,
-            TranslationIds.RetroScalingNearNeighbour,
+            TranslationIds.Display_Scaling_NearestNeighbor_Text,
             ref resourceItems);
 
 

@@ -1,7 +1,4 @@
-using ZALSAREL.App.Extensions.DataModel.Abstracts;
-using Microsoft.InteractiveExperiences.Projection;
 using Microsoft.UI.Xaml.Controls;
-using WinRT;
 
 namespace ZALSAREL.App.Extensions.Display;
 

@@ -4,7 +4,6 @@ namespace ZALSAREL.App.Extensions.Display;
 
 
 
-using ZALSAREL.Models.Application.Services;
 
 
 /// <summary>

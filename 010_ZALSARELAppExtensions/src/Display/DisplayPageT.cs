@@ -1,9 +1,5 @@
 using System;
 using System.Reactive.Linq;
-using CommunityToolkit.Mvvm.DependencyInjection;
-using ZALSAREL.Core;
-using ZALSAREL.Core.ControlPanel.Client;
-using ZALSAREL.UI.Services;
 using Microsoft.UI.Dispatching;
 
 namespace ZALSAREL.App.Extensions.Display

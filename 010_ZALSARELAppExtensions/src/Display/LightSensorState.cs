@@ -16,7 +16,7 @@ public partial class LightSensorState(IServiceProvider services) : Notifier, IAs
         var platform = services.GetRequiredService<IPlatform>();
         // Only a case-insensitive "true" turns the sensor on; null, an empty string or any other
         // value leaves it false.
-        IsLightSensorAvailable = string.Equals(platform.GetPlatformInfo(PlatformInfo.IsLightSensorAvailable), "true", StringComparison.OrdinalIgnoreCase);
+        IsLightSensorAvailable = string.Equals(platform.GetPlatformInfo(PlatformInfo.LightSensor), "true", StringComparison.OrdinalIgnoreCase);
         return Task.CompletedTask;
     }
 

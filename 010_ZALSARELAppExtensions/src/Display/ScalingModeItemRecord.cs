@@ -1,5 +1,3 @@
-using PelveRio.Interfaces.Exceptions;
-using PelveRio.Service.API.Model;
 
 namespace ZALSAREL.App.Extensions.Display
 {

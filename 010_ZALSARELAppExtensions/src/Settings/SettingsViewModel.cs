@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using ZALSAREL.App.Extensions.Settings.About;
+using ZALSAREL.App.Extensions.Settings.BugReport;
 using ZALSAREL.App.Extensions.Settings.Preferences;
 using ZALSAREL.App.Extensions.Settings.Support;
 using ZALSAREL.App.Extensions.Settings.System;
@@ -40,10 +41,8 @@ public sealed partial class SettingsViewModel(IServiceProvider services) : Navig
     [RelayCommand]
     private Task OpenSupport() => Navigation.Navigate(typeof(SettingsSupportPage));
 
-#if false // not yet in the build (issue 10)
     [RelayCommand]
     private Task ReportBug() => Navigation.Navigate(typeof(SettingsBugReportPage));
-#endif
 
     [RelayCommand]
     private Task OpenAbout() => Navigation.Navigate(typeof(SettingsAboutPage));

@@ -358,6 +358,7 @@ namespace ZALSAREL.Resources
         Display_CombinedDisplay_Edit_Text,
         Display_CombinedDisplay_Instability_Text,
         Display_CombinedDisplay_Mode_Disable_Text,
+        Display_CombinedDisplay_Mode_Extended_Text,
         Display_CombinedDisplay_Mode_Horizontal_Text,
         Display_CombinedDisplay_Mode_Square_Text,
         Display_CombinedDisplay_Mode_Vertical_Text,
@@ -498,6 +499,7 @@ namespace ZALSAREL.Resources
         Display_Pipelock_Status_Label,
         Display_Pipelock_Support_Label,
         Display_PixelFormat_RGB_Text,
+        Display_PixelFormat_RGB_420_Text,
         Display_PixelFormat_YCBCR_420_Text,
         Display_PixelFormat_YCBCR_422_Text,
         Display_PixelFormat_YCBCR_444_Text,
@@ -1025,6 +1027,7 @@ namespace ZALSAREL.Resources
         Overlay_Footer_ShortcutHotKeyLeft_Text,
         Overlay_Footer_ShortcutHotKeyRight_Text,
         Overlay_NoMetrics_Text,
+        OverlayTitle,
         Performance_Metric_Id_AllInputToPhotonLatency_Short_Text,
         Performance_Metric_Id_AllInputToPhotonLatency_Text,
         Performance_Metric_Id_AllowsTearing_Text,
@@ -1658,5 +1661,6 @@ namespace ZALSAREL.Resources
         Video_RealTimePreviewInfoBar_Title,
         Video_ResetSettingsDescription,
         Video_Text,
+        ZALSAREL_SplashScreen_Text,
     }
 }

@@ -379,6 +379,7 @@ public static class TranslationIdsExtensions
         { TranslationIds.Display_CombinedDisplay_Edit_Text, @"Display/CombinedDisplay/Edit/Text" },
         { TranslationIds.Display_CombinedDisplay_Instability_Text, @"Display/CombinedDisplay/Instability/Text" },
         { TranslationIds.Display_CombinedDisplay_Mode_Disable_Text, @"Display/CombinedDisplay/Mode/Disable/Text" },
+        { TranslationIds.Display_CombinedDisplay_Mode_Extended_Text, @"Display/CombinedDisplay/Mode/Extended/Text" },
         { TranslationIds.Display_CombinedDisplay_Mode_Horizontal_Text, @"Display/CombinedDisplay/Mode/Horizontal/Text" },
         { TranslationIds.Display_CombinedDisplay_Mode_Square_Text, @"Display/CombinedDisplay/Mode/Square/Text" },
         { TranslationIds.Display_CombinedDisplay_Mode_Vertical_Text, @"Display/CombinedDisplay/Mode/Vertical/Text" },
@@ -519,6 +520,7 @@ public static class TranslationIdsExtensions
         { TranslationIds.Display_Pipelock_Status_Label, @"Display/Pipelock/Status/Label" },
         { TranslationIds.Display_Pipelock_Support_Label, @"Display/Pipelock/Support/Label" },
         { TranslationIds.Display_PixelFormat_RGB_Text, @"Display/PixelFormat/RGB/Text" },
+        { TranslationIds.Display_PixelFormat_RGB_420_Text, @"Display/PixelFormat/RGB/420/Text" },
         { TranslationIds.Display_PixelFormat_YCBCR_420_Text, @"Display/PixelFormat/YCBCR_420/Text" },
         { TranslationIds.Display_PixelFormat_YCBCR_422_Text, @"Display/PixelFormat/YCBCR_422/Text" },
         { TranslationIds.Display_PixelFormat_YCBCR_444_Text, @"Display/PixelFormat/YCBCR_444/Text" },
@@ -1046,6 +1048,7 @@ public static class TranslationIdsExtensions
         { TranslationIds.Overlay_Footer_ShortcutHotKeyLeft_Text, @"Overlay/Footer/ShortcutHotKeyLeft/Text" },
         { TranslationIds.Overlay_Footer_ShortcutHotKeyRight_Text, @"Overlay/Footer/ShortcutHotKeyRight/Text" },
         { TranslationIds.Overlay_NoMetrics_Text, @"Overlay/NoMetrics/Text" },
+        { TranslationIds.OverlayTitle, @"OverlayTitle" },
         { TranslationIds.Performance_Metric_Id_AllInputToPhotonLatency_Short_Text, @"Performance/Metric/Id/AllInputToPhotonLatency/Short/Text" },
         { TranslationIds.Performance_Metric_Id_AllInputToPhotonLatency_Text, @"Performance/Metric/Id/AllInputToPhotonLatency/Text" },
         { TranslationIds.Performance_Metric_Id_AllowsTearing_Text, @"Performance/Metric/Id/AllowsTearing/Text" },
@@ -1679,6 +1682,7 @@ public static class TranslationIdsExtensions
         { TranslationIds.Video_RealTimePreviewInfoBar_Title, @"Video/RealTimePreviewInfoBar/Title" },
         { TranslationIds.Video_ResetSettingsDescription, @"Video/ResetSettingsDescription" },
         { TranslationIds.Video_Text, @"Video/Text" },
+        { TranslationIds.ZALSAREL_SplashScreen_Text, @"ZALSAREL/SplashScreen/Text" },
     };
 
     /// <summary>

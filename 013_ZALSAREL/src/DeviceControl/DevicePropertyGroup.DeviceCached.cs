@@ -18,7 +18,7 @@ namespace ZALSAREL.DeviceControl
         /// <param name="id">Property group ID.</param>
         /// <param name="properties">Properties to be included in the group.</param>
         public DeviceCachedPropertyGroup(DevicePropertyGroupId id, IEnumerable<(DevicePropertyId propertyId, object? value)> properties) :
-            this(id, properties.Select(p => (p.propertyId, p.value, DeviceUnit.None)))
+            this(id, properties.Select(p => (p.propertyId, p.value, DeviceUnit.Undefined)))
         {
         }
 

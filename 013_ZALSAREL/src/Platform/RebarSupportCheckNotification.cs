@@ -24,17 +24,17 @@ namespace ZALSAREL.Platform
         {
             try
             {
-                // DevicePropertyGroupId.GraphicsBarDecodableFlags = 0xA4
-                // DevicePropertyId.GraphicsIsBarDecodableFlagsSupported = 0xA4000
-                // DevicePropertyId.GraphicsIsBarDecodableFlagsSet       = 0xA4000 | 1
-                var pg = adapter.PropertyGroups.GetNullablePropertyGroup( DevicePropertyGroupId.GraphicsBarDecodableFlags );
+                // DevicePropertyGroupId.PciReBar = 0xA4
+                // DevicePropertyId.PciReBar_Supported = 0xA4000
+                // DevicePropertyId.PciReBar_Enabled   = 0xA4000 | 1
+                var pg = adapter.PropertyGroups.GetNullablePropertyGroup( DevicePropertyGroupId.PciReBar );
                 if ( pg?.Properties == null )
                 {
                     return false;
                 }
 
-                var supported = pg.Properties.GetProperty( DevicePropertyId.GraphicsIsBarDecodableFlagsSupported ).ValueAs<bool>();
-                var deviceSet = pg.Properties.GetProperty( DevicePropertyId.GraphicsIsBarDecodableFlagsSet ).ValueAs<bool>();
+                var supported = pg.Properties.GetProperty( DevicePropertyId.PciReBar_Supported ).ValueAs<bool>();
+                var deviceSet = pg.Properties.GetProperty( DevicePropertyId.PciReBar_Enabled ).ValueAs<bool>();
 
                 // if supported, must be set
                 return ( supported && !deviceSet );
@@ -65,7 +65,7 @@ namespace ZALSAREL.Platform
             {
                 _serviceProvider
                     .GetRequiredService<INotification>()
-                    .Send( NotificationType.ClearWarning, NotificationCategory.MissingReSizeableBarSupport );
+                    .Send( NotificationType.AppToast, NotificationCategory.RebarSupportAvailable );
             }
 
             return Task.CompletedTask;

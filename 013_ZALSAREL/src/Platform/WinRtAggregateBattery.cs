@@ -23,7 +23,8 @@ public class WinRtAggregateBattery : IBattery
 
     public int? RemainingCapacityInMilliwattHours => Aggregate.GetReport().RemainingCapacityInMilliwattHours;
 
-    public BatteryState? Status => Aggregate.GetReport().Status switch
+    // Off Windows there is no aggregate battery to ask: the state is unknown.
+    public BatteryState? Status => !OperatingSystem.IsWindows() ? null : Aggregate.GetReport().Status switch
     {
         Windows.System.Power.BatteryStatus.NotPresent => BatteryState.NotPresent,
         Windows.System.Power.BatteryStatus.Discharging => BatteryState.Discharging,

@@ -52,7 +52,8 @@ namespace ZALSAREL.Platform
         {
             DCPathInfo[] paths = [];
             DCModeInfo[] modes = [];
-            if (GetWindowsDisplayConfig(QueryDisplayFlags.OnlyActivePaths, ref paths, ref modes) != WinError.Success)
+            // Off Windows there is no display configuration to query: no display is reported.
+            if (!OperatingSystem.IsWindows() || GetWindowsDisplayConfig(QueryDisplayFlags.OnlyActivePaths, ref paths, ref modes) != WinError.Success)
             {
                 return [];
             }

@@ -65,5 +65,6 @@ public class SettingsResetController(IServiceProvider services) : ISettingsReset
 public static class SettingsResetServiceCollectionExtensions
 {
     public static IServiceCollection AddSettingsReset(this IServiceCollection services)
-        => services.AddSingleton<ISettingsResetController, SettingsResetController>();
+        => services.AddSingleton<ISettingsResetController, SettingsResetController>()
+            .AddSingleton<ISettingsReset, GraphicsSettingsReset>();
 }

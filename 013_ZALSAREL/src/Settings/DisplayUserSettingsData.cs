@@ -8,16 +8,47 @@ namespace ZALSAREL.Settings;
 [Serializable]
 public partial class DisplayUserSettingsData
 {
+    /// <summary>
+    /// The display's colour settings as the display page keeps them; a reset puts back the defaults.
+    /// </summary>
     [Serializable]
-    public class DisplayColor
+    public class DisplayColor : DisplayColorSettings
     {
-        public void Reset() { }
+        public void Reset()
+        {
+            Brightness = new();
+            Contrast = new();
+            Gamma = new();
+            Hue = 0;
+            Saturation = 0;
+            PixelFormat = default;
+            ColorDepth = default;
+        }
     }
 
     [Serializable]
     public class DisplayScaling
     {
-        public void Reset() { }
+        /// <summary>1 while the display keeps its own scaling (display scaling, maintain).</summary>
+        public int IdentityScaling { get; set; }
+        public bool RetroScaling { get; set; }
+        public DisplayConstants.UIScalingType ScalingType { get; set; }
+
+        public void Reset()
+        {
+            IdentityScaling = 0;
+            RetroScaling = false;
+            ScalingType = default;
+        }
+    }
+
+    /// <summary>
+    /// An on / off display setting (text content) as telemetry reports it.
+    /// </summary>
+    [Serializable]
+    public class TextContent
+    {
+        public bool Enable { get; set; }
     }
 
     [Serializable]
@@ -60,6 +91,12 @@ public class AllDisplaysUserSettingsData : BaseUserSettingsData
     /// Keyed by adapter id.
     /// </summary>
     public Dictionary<ulong, DisplayAdapterUserSettingsData> AllDisplaysSettings { get; init; } = new();
+
+    /// <summary>
+    /// The settings kept for a display of an adapter, or null when none are kept.
+    /// </summary>
+    public DisplayUserSettingsData? GetDisplayUserSettingsData(ulong adapterId, int displayId)
+        => AllDisplaysSettings.TryGetValue(adapterId, out var adapter) && adapter.Displays.TryGetValue(displayId, out var display) ? display : null;
 
     public override void Reset()
     {

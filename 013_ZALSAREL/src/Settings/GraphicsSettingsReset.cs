@@ -11,13 +11,13 @@ public class GraphicsSettingsReset : BaseSettingsReset
 	}
 
 	/// <summary>
-	/// Resets only the read-only property group of every adapter; the list is rebuilt on each read
-	/// through the controller's Access call.
+	/// Resets only the 3D feature group of every adapter, as the Graphics page's own reset does; the
+	/// list is rebuilt on each read through the controller's Access call.
 	/// </summary>
 	public override IEnumerable<IGraphicsPropertyGroup> PropertyGroups => Services
 		.GetRequiredService<IGraphicsControlFactory>().GraphicsController.Access(gc => gc.Adapters
 			.SelectMany(a => a.PropertyGroups, (_, pg) => pg)
-			.Where(pg => pg.Id == GraphicsPropertyGroupId.ReadOnly));
+			.Where(pg => pg.Id == GraphicsPropertyGroupId.Feature));
 	/// <summary>
 	/// No user settings take part in this reset.
 	/// </summary>

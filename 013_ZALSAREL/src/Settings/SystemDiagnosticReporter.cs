@@ -94,7 +94,7 @@ namespace ZALSAREL.Settings
             void GenerateSystemSection()
             {
                 AppendMajorHeader("IGS and OS");
-                AppendLine($"IGS Version: {platform.GetPlatformInfo(PlatformInfo.ServiceVersion)}");
+                AppendLine($"IGS Version: {platform.GetPlatformInfo(PlatformInfo.ControlPanelVersion)}");
                 AppendLine($"OS Version: {Environment.OSVersion.VersionString}");
                 AppendLine($"Language: {AppLanguageExtensions.GetCurrentSystemLanguageString()}");   
             }
@@ -130,17 +130,17 @@ namespace ZALSAREL.Settings
                         // With the adapter group absent, the name, firmware and ID lines are
                         // skipped, and so is the driver version even though that comes from the
                         // adapter itself.
-                        IDevicePropertyGroup? props = adapter.PropertyGroups.GetNullablePropertyGroup(DevicePropertyGroupId.Adapter);
+                        IDevicePropertyGroup? props = adapter.PropertyGroups.GetNullablePropertyGroup(DevicePropertyGroupId.GPU);
 
                         if (props != null)
                         {
-                            AppendLine($"Adapter Name: {props.Properties.GetProperty(DevicePropertyId.Name).Value}"); //Graphics adapter name
+                            AppendLine($"Adapter Name: {props.Properties.GetProperty(DevicePropertyId.GPU_DeviceName).Value}"); //Graphics adapter name
                             AppendLine($"Driver Version: {adapter.DriverVersion}"); //Driver version
-                            AppendLine($"Firmware Version: {props.Properties.GetProperty(DevicePropertyId.DeviceVersionInformation).Value}");
+                            AppendLine($"Firmware Version: {props.Properties.GetProperty(DevicePropertyId.GPU_FirmwareVersion).Value}");
 
-                            AppendLine($"Vendor ID: {props.Properties.GetProperty(DevicePropertyId.VendorId).Value}"); //Vendor ID
-                            AppendLine($"Device ID: {props.Properties.GetProperty(DevicePropertyId.DeviceId).Value}"); //Device ID
-                            AppendLine($"Device Revision: {props.Properties.GetProperty(DevicePropertyId.DeviceRevision).Value}");
+                            AppendLine($"Vendor ID: {props.Properties.GetProperty(DevicePropertyId.GPU_PCIVendorID).Value}"); //Vendor ID
+                            AppendLine($"Device ID: {props.Properties.GetProperty(DevicePropertyId.GPU_PCIDeviceID).Value}"); //Device ID
+                            AppendLine($"Device Revision: {props.Properties.GetProperty(DevicePropertyId.GPU_PCIRevisionID).Value}");
                         }
 
                         AppendMicroHeader("Memory Information");
@@ -150,27 +150,27 @@ namespace ZALSAREL.Settings
                         AppendLineItems(adapter.MemoryModules,
                             (mm, _) =>
                             {
-                                IDevicePropertyGroup? mmProps = mm.PropertyGroups.GetNullablePropertyGroup(DevicePropertyGroupId.MemoryModuleType);
+                                IDevicePropertyGroup? mmProps = mm.PropertyGroups.GetNullablePropertyGroup(DevicePropertyGroupId.MemoryCharacteristics);
 
                                 if (mmProps != null)
                                 {
-                                    AppendLine($"Memory Type: {mmProps.Properties.GetProperty(DevicePropertyId.DeviceType).Value}");
-                                    AppendLine($"Bus Width: {mmProps.Properties.GetProperty(DevicePropertyId.BusWidth).Value}");
-                                    AppendLine($"Physical Size: {mmProps.Properties.GetProperty(DevicePropertyId.MemoryModuleType).Value}");
+                                    AppendLine($"Memory Type: {mmProps.Properties.GetProperty(DevicePropertyId.MemoryCharacteristics_Type).Value}");
+                                    AppendLine($"Bus Width: {mmProps.Properties.GetProperty(DevicePropertyId.MemoryCharacteristics_BusWidth).Value}");
+                                    AppendLine($"Physical Size: {mmProps.Properties.GetProperty(DevicePropertyId.MemoryCharacteristics_PhysicalSize).Value}");
                                 }
 
-                                IDevicePropertyGroup? amProps = mm.PropertyGroups.GetNullablePropertyGroup(DevicePropertyGroupId.MemoryModuleAmount);
+                                IDevicePropertyGroup? amProps = mm.PropertyGroups.GetNullablePropertyGroup(DevicePropertyGroupId.MemorySize);
 
                                 if (amProps != null)
                                 {
-                                    AppendLine($"Total Size: {amProps.Properties.GetProperty(DevicePropertyId.MemoryModuleSize).Value}");
+                                    AppendLine($"Total Size: {amProps.Properties.GetProperty(DevicePropertyId.MemorySize_Total).Value}");
                                 }
 
-                                IDevicePropertyGroup? bwProps = mm.PropertyGroups.GetNullablePropertyGroup(DevicePropertyGroupId.MemoryModuleBandwidth);
+                                IDevicePropertyGroup? bwProps = mm.PropertyGroups.GetNullablePropertyGroup(DevicePropertyGroupId.MemoryBandwidth);
 
                                 if (bwProps != null)
                                 {
-                                    AppendLine($"Max Bandwidth: {bwProps.Properties.GetProperty(DevicePropertyId.MemoryModuleBandwidth).Value}");
+                                    AppendLine($"Max Bandwidth: {bwProps.Properties.GetProperty(DevicePropertyId.MemoryBandwidth_MaxBandwidth).Value}");
                                 }
                             });
 
@@ -239,18 +239,18 @@ namespace ZALSAREL.Settings
                     AppendLine($"Is Active: {display.IsActive}");
                     AppendLine($"Is Primary: {display.IsPrimary}");
 
-                    AppendLine($"Is Internal: {display.Information.Properties.GetProperty(DevicePropertyId.IsInternalGraphicsDisplay).Value}");
-                    AppendLine($"Connector Type: {display.Information.Properties.GetProperty(DevicePropertyId.ConnectorType).Value}");
+                    AppendLine($"Is Internal: {display.Information.Properties.GetProperty(DevicePropertyId.DisplayInfo_IsLaptopPanel).Value}");
+                    AppendLine($"Connector Type: {display.Information.Properties.GetProperty(DevicePropertyId.DisplayInfo_ConnectorType).Value}");
 
-                    AppendLine($"HDCP Supported: {display.Information.Properties.GetProperty(DevicePropertyId.HDCP).IsFeatureSupported()}");
-                    AppendLine($"Supports 4K: {display.Information.Properties.GetProperty(DevicePropertyId.DirectDrive4K).IsFeatureSupported()}");
+                    AppendLine($"HDCP Supported: {display.Information.Properties.GetProperty(DevicePropertyId.DisplayInfo_IsHdcpSupported).IsFeatureSupported()}");
+                    AppendLine($"Supports 4K: {display.Information.Properties.GetProperty(DevicePropertyId.DisplayInfo_IsFourKSupported).IsFeatureSupported()}");
 
-                    IDeviceProperty hdrProp = display.Information.Properties.GetProperty(DevicePropertyId.HDR);
+                    IDeviceProperty hdrProp = display.Information.Properties.GetProperty(DevicePropertyId.DisplayInfo_HdrState);
 
                     AppendLine($"HDR Supported: {hdrProp.IsFeatureSupported()}");
                     // HDR counts as enabled only when the feature value is at or above
-                    // EnabledAndSupported.
-                    AppendLine($"HDR Enabled: {hdrProp.ValueAs<DeviceFeatureSupport>() >= DeviceFeatureSupport.EnabledAndSupported}");
+                    // Enabled.
+                    AppendLine($"HDR Enabled: {hdrProp.ValueAs<DeviceFeatureSupport>() >= DeviceFeatureSupport.Enabled}");
                     AppendLine($"Current Resolution: {display.Dimensions.Size.Width}x{display.Dimensions.Size.Height}");
                 }
 

@@ -40,8 +40,7 @@ namespace ZALSAREL.Settings
     [JsonSerializable(typeof(ProcessingPageExpanderStateData))]
     [JsonSerializable(typeof(ProfilesUserSettingsData))]
     [JsonSerializable(typeof(SettingsPageExpanderStateData))]
-    // Out until ProfileSettings builds (it needs the video profile defaults VideoConstants.VideoProfile of the ZENVONOR wrapper):
-    // [JsonSerializable(typeof(VideoPageUserSettingsData))]
+    [JsonSerializable(typeof(VideoPageUserSettingsData))]
     [JsonSerializable(typeof(TestUserSettingsData))]
     [JsonSerializable(typeof(PcieUserSettingsData))]
     [JsonSerializable(typeof(BugReportUserSettingsData))]

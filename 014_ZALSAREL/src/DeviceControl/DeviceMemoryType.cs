@@ -23,4 +23,6 @@ public enum DeviceMemoryType
     GDDR6 = 14,
     GDDR6X = 15,
     GDDR7 = 16,
+    DDR2 = 17,
+    DDR2_FBDIMM = 18,
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.Json.Serialization;
 using System;
 
@@ -73,6 +74,11 @@ namespace ZALSAREL.GraphicsControl
         IEnumerable<DeviceControl.GPU.IGraphicsDisplay> DeviceControl.GPU.IGraphicsAdapter.Displays => Displays;
         IEnumerable<DeviceControl.GPU.IGraphicsMemoryModule> DeviceControl.GPU.IGraphicsAdapter.MemoryModules => MemoryModules;
 
+        // This generation keeps the adapter type in the Adapter group; the DeviceControl generation
+        // reads it (GPU_Type) from the GPU group, so there the type joins that group.
+        IEnumerable<DeviceControl.IDevicePropertyGroup> DeviceControl.IDeviceComponent.PropertyGroups => PropertyGroups
+            .Select(pg => pg.Id == GraphicsPropertyGroupId.Info ? new GraphicsInfoDeviceGroup(pg, this) : (DeviceControl.IDevicePropertyGroup)pg);
+
         /// <summary>
         /// All displays owned by this adapter
         /// </summary>
@@ -98,6 +104,18 @@ namespace ZALSAREL.GraphicsControl
     public interface IGraphicsMemoryModule : IGraphicsComponent, DeviceControl.GPU.IGraphicsMemoryModule
     {
         DeviceControl.DeviceComponentType DeviceControl.IDeviceComponent.ComponentType => DeviceControl.DeviceComponentType.Memory;
+    }
+
+    /// <summary>
+    /// The Info group with the adapter type, as the DeviceControl generation's GPU group.
+    /// </summary>
+    internal sealed class GraphicsInfoDeviceGroup(IGraphicsPropertyGroup info, IGraphicsAdapter adapter) : DeviceControl.IDevicePropertyGroup
+    {
+        public DeviceControl.DevicePropertyGroupId Id => DeviceControl.DevicePropertyGroupId.GPU;
+        public IEnumerable<DeviceControl.IDeviceProperty> Properties => info.Properties.Concat(adapter.PropertyGroups
+            .Where(pg => pg.Id == GraphicsPropertyGroupId.Adapter).SelectMany(pg => pg.Properties).Where(p => p.Id == GraphicsPropertyId.Adapter_Type));
+        public void RefreshVolatileProperties() => info.RefreshVolatileProperties();
+        public void ResetAllProperties() => info.ResetAllProperties();
     }
 
     #endregion

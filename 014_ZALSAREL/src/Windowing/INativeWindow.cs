@@ -6,6 +6,7 @@ public enum NativeWindowStyle
 {
 	Popup,
 	Overlapped,
+	ToolWindow,
 }
 
 /// <summary>

@@ -111,23 +111,19 @@ namespace ZALSAREL.App.Extensions.Display.Combined
         /// <summary>
         /// Gets the localized string for the graphics adapter combobox label.
         /// </summary>
-        public string GraphicsAdapterName => Resources.GetString(
-            TranslationIds.CreateCombinedDisplayDialog_GraphicsAdapterName,
-            Resources.GetString(TranslationIds.Common_IntelGraphicsAdapter));
+        public string GraphicsAdapterName => Resources.GetString(TranslationIds.Display_InformationPane_GraphicsAdapter_Label);
 
         /// <summary>
         /// Gets the localized string for the combined display textbox label.
         /// </summary>
         public string CombinedDisplayTextBoxName => Resources.GetString(
-            TranslationIds.CombinedDisplayTextBox_Name,
-            Resources.GetString(TranslationIds.CombinedDisplayDialog_PrimaryName));
+            TranslationIds.Display_CombinedDisplay_Name_Text,
+            Resources.GetString(TranslationIds.Display_CombinedDisplay_DefaultName));
 
         /// <summary>
         /// Gets the localized string for the display arrangement combobox label.
         /// </summary>
-        public string DisplayArrangementComboBoxName => Resources.GetString(
-            TranslationIds.CreateCombinedDisplayDialog_GraphicsAdapterName,
-            Resources.GetString(TranslationIds.DisplayArrangementComboBox_Name));
+        public string DisplayArrangementComboBoxName => Resources.GetString(TranslationIds.Display_CombinedDisplay_Arrangement_Text);
 
         /// <summary>
         /// Gets whether the display arrangement combobox is visible or not.
@@ -221,7 +217,7 @@ namespace ZALSAREL.App.Extensions.Display.Combined
         /// <summary>
         /// Gets the name validation error message.
         /// </summary>
-        public string NameErrorMessage => Resources.GetString(TranslationIds.CombinedDisplayErrorText);
+        public string NameErrorMessage => Resources.GetString(TranslationIds.Display_CombineDisplay_CreateCombineDisplay_Warning_Text);
 
         /// <summary>
         /// Gets whether at least two displays are selected and the selected displays can be combined.

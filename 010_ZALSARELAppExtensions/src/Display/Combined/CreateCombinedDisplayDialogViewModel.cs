@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 using System.Reactive.Disposables;
 using static ZALSAREL.DeviceControl.GPU.GraphicsAdapterExtensions;
 
-using static ZALSAREL.App.Extensions.Display.DisplayConstants;
+using static DisplayConstants.CombinedDisplayArrangement;
 
 namespace ZALSAREL.App.Extensions.Display.Combined
 {
@@ -18,7 +18,7 @@ namespace ZALSAREL.App.Extensions.Display.Combined
         #region properties
 
         public override string DialogTitle =>
-            Resources.GetString(TranslationIds.CreateCombinedDisplay_DialogTitle);
+            Resources.GetString(TranslationIds.Display_CombineDisplay_CreateCombineDisplay_Text);
 
         /// <summary>
         /// Gets whether the combined display dialog has an editable
@@ -37,7 +37,7 @@ namespace ZALSAREL.App.Extensions.Display.Combined
         /// None when no arrangement items exist, because SelectedDisplayArrangement falls back to
         /// it.
         /// </summary>
-        public CombinedDisplayArrangement DisplayArrangement => SelectedDisplayArrangement.Value;
+        public DisplayConstants.CombinedDisplayArrangement DisplayArrangement => SelectedDisplayArrangement.Value;
 
         private ObservableCollection<DisplayArrangementOption>? _displayArrangementItems;
         /// <summary>
@@ -67,7 +67,7 @@ namespace ZALSAREL.App.Extensions.Display.Combined
         /// </summary>
         private ObservableCollection<DisplayArrangementOption> CreateArrangementItems()
             => [
-                DisplayArrangementOption.Create(CombinedDisplayArrangement.OnePrimary, Resources),
-                DisplayArrangementOption.Create(CombinedDisplayArrangement.OneSecondary, Resources)];
+                DisplayArrangementOption.Create(OnePrimary, Resources),
+                DisplayArrangementOption.Create(OneSecondary, Resources)];
     }
 }

@@ -27,14 +27,14 @@ public record DisplayArrangementOption(DisplayConstants.CombinedDisplayArrangeme
     {
         // Any value outside the three named members, such as an integer cast to the enum, gets the
         // "not combined" label, so Create never throws.
-        TranslationIds OutOfRange() => _COMBINED_DISPLAY_OPTION_NOT_COMBINED;
+        TranslationIds OutOfRange() => Display_CombinedDisplay_Mode_Disable_Text;
         // Undefined also gets the "not combined" label here, so Create(Undefined, ...) is not
         // equal to None, whose label is empty.
         var stringId = arrangement switch
         {
-            DisplayConstants.CombinedDisplayArrangement.Undefined => _COMBINED_DISPLAY_OPTION_NOT_COMBINED,
-            DisplayConstants.CombinedDisplayArrangement.Clone => _COMBINED_DISPLAY_OPTION_CLONE,
-            DisplayConstants.CombinedDisplayArrangement.Extended => _COMBINED_DISPLAY_OPTION_EXTENDED,
+            DisplayConstants.CombinedDisplayArrangement.Undefined => Display_CombinedDisplay_Mode_Disable_Text,
+            DisplayConstants.CombinedDisplayArrangement.Clone => Display_CloneDisplays_Text,
+            DisplayConstants.CombinedDisplayArrangement.Extended => Display_CombinedDisplay_Mode_Extended_Text,
             _ => OutOfRange()
         };
         // The original arrangement is kept as Value even when its label fell back. The label is

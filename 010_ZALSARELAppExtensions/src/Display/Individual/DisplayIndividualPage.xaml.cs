@@ -13,8 +13,11 @@ public sealed partial class DisplayIndividualPage : DisplayIndividualPageT
 		InitializeComponent();
 	}
 
+	private void InitializeComponent()
+		=> Microsoft.UI.Xaml.Application.LoadComponent(this, new Uri("ms-appx:///ZALSAREL.App.Extensions/src/Display/Individual/DisplayIndividualPage.xaml"));
+
 	/// <summary>
 	/// Recomputed on every read, so each access repeats the resource lookup.
 	/// </summary>
-	public override string Title => Services.Resources.GetString(TranslationIds.GeneralIndividualDisplays);
+	public override string Title => Services.Resources.GetString(TranslationIds.Display_Individual_Text);
 }

@@ -255,7 +255,7 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
 
     readonly SuppressionObject _suppressSettingsModify = new();
 
-    public ObservableCollection<ProfileCrumb> Breadcrumbs = new();
+    public ObservableCollection<ProfileCrumb> Breadcrumbs { get; } = new();
 
     readonly SuppressionObject _suppressFormContentSave = new();
 

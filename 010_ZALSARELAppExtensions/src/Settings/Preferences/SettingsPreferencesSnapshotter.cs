@@ -23,32 +23,32 @@ public sealed class SettingsPreferencesSnapshotter : Snapshotter
     {
         // The InProgress and Completed events bracket every value event of this snapshot, so the
         // three sections must stay between them.
-        Telemetry.Snapshot(TelemetryEvent.Settings_Preferences, TelemetryStatus.InProgress);
+        Telemetry.Snapshot(TelemetryEvent.SettingsPreferences, TelemetryStatus.InProgress);
 
         SnapshotApplicationSettings();
         SnapshotMenuCustomization();
         SnapshotAnalyticsConsent();
 
-        Telemetry.Snapshot(TelemetryEvent.Settings_Preferences, TelemetryStatus.Completed);
+        Telemetry.Snapshot(TelemetryEvent.SettingsPreferences, TelemetryStatus.Completed);
     }
 
     private void SnapshotMenuCustomization()
     {
         var data = MenuSettings.Data;
 
-        SnapshotBool(TelemetryEvent.SettingsMenuCustomization_HomeDrivers,   data.IsHomeDriversExtensionEnabled, true);
-        SnapshotBool(TelemetryEvent.SettingsMenuCustomization_Profiles,      data.IsProfilesExtensionEnabled,    true);
-        SnapshotBool(TelemetryEvent.SettingsMenuCustomization_Graphics,      data.IsGraphicsExtensionEnabled,    true);
-        SnapshotBool(TelemetryEvent.SettingsMenuCustomization_Display,       data.IsDisplayExtensionEnabled,     true);
-        SnapshotBool(TelemetryEvent.SettingsMenuCustomization_Performance,   data.IsPerformanceExtensionEnabled, true);
+        SnapshotBool(TelemetryEvent.SettingsPreferences_CustomizeMenuDrivers,   data.IsHomeDriversExtensionEnabled, true);
+        SnapshotBool(TelemetryEvent.SettingsPreferences_CustomizeMenuProfiles,      data.IsProfilesExtensionEnabled,    true);
+        SnapshotBool(TelemetryEvent.SettingsPreferences_CustomizeMenuGraphics,      data.IsGraphicsExtensionEnabled,    true);
+        SnapshotBool(TelemetryEvent.SettingsPreferences_CustomizeMenuDisplay,       data.IsDisplayExtensionEnabled,     true);
+        SnapshotBool(TelemetryEvent.SettingsPreferences_CustomizeMenuPerformance,   data.IsPerformanceExtensionEnabled, true);
 
-        var isVideoSupported = FeatureSettings.IsFeatureEnabled(Feature.Video);
+        var isVideoSupported = FeatureSettings.IsFeatureEnabled(Feature.EnableVideoPage);
         // The video entry carries IsEnabled from the Video feature flag, so it records the saved
         // choice even where video is unsupported and lets the two be told apart; every other
         // section always reports IsEnabled true.
-        SnapshotBool(TelemetryEvent.SettingsMenuCustomization_Video, data.IsVideoExtensionEnabled, isVideoSupported);
+        SnapshotBool(TelemetryEvent.SettingsPreferences_CustomizeMenuVideo, data.IsVideoExtensionEnabled, isVideoSupported);
 
-        SnapshotBool(TelemetryEvent.SettingsMenuCustomization_Notifications, data.IsNotificationsExtensionEnabled, true);
+        SnapshotBool(TelemetryEvent.SettingsPreferences_CustomizeMenuNotifications, data.IsNotificationsExtensionEnabled, true);
     }
 
     private void SnapshotApplicationSettings()
@@ -56,10 +56,10 @@ public sealed class SettingsPreferencesSnapshotter : Snapshotter
         var data = AppSettings.Data;
 
         // Language and theme are logged as their raw values with no extra properties.
-        Telemetry.Snapshot(TelemetryEvent.Settings_Preferences_Language,  TelemetryStatus.Value, data.Language, null);
-        Telemetry.Snapshot(TelemetryEvent.Settings_Preferences_Theme,     TelemetryStatus.Value, data.Theme,    null);
+        Telemetry.Snapshot(TelemetryEvent.SettingsPreferences_ApplicationLanguage,  TelemetryStatus.Value, data.Language, null);
+        Telemetry.Snapshot(TelemetryEvent.SettingsPreferences_ApplicationTheme,     TelemetryStatus.Value, data.Theme,    null);
 
-        Telemetry.Snapshot(TelemetryEvent.Settings_Preferences_SystemTray,TelemetryStatus.Value, data.IsSystemTrayIconEnabled, null);
+        Telemetry.Snapshot(TelemetryEvent.SettingsPreferences_SystemTrayIcon,TelemetryStatus.Value, data.IsSystemTrayIconEnabled, null);
     }
 
     private void SnapshotAnalyticsConsent()
@@ -69,7 +69,7 @@ public sealed class SettingsPreferencesSnapshotter : Snapshotter
         // A registry value is used only when the registry service is registered and the "Consent"
         // value reads as an int; otherwise the saved user setting decides. Any nonzero int counts
         // as consent, e.g. 2 gives true, 0 gives false.
-        if (Registry != null && Registry.TryGetValue<int>(Platform.RegistryLocation.ZENVARA, "Consent", out var consent))
+        if (Registry != null && Registry.TryGetValue<int>(Platform.RegistryLocation.DCA, "Consent", out var consent))
         {
             consentEnabled = Convert.ToBoolean(consent);
         }
@@ -78,7 +78,7 @@ public sealed class SettingsPreferencesSnapshotter : Snapshotter
             consentEnabled = AppSettings.Data.IsTelemetryCollectionEnabled;
         }
 
-        SnapshotBool(TelemetryEvent.Settings_Preferences_Analytics, consentEnabled, true);
+        SnapshotBool(TelemetryEvent.SettingsPreferences_AllowDataCollectionEnabled, consentEnabled, true);
     }
 
     private void SnapshotBool(TelemetryEvent ev, bool value, bool isEnabled)

@@ -1,7 +1,4 @@
-using ZALSAREL.DeviceControl.Platform;
 using ZALSAREL.Platform;
-using ZALSAREL.Services;
-using IGCCAPI;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace ZALSAREL.DeviceControl.CPU;
@@ -57,8 +54,8 @@ internal sealed class CPUMemory : IDeviceComponent
         // the group empty instead of reporting zero.
         if (info.TotalSizeInBytes is { } totalSize)
             yield return (
-                DevicePropertyId.MemorySizeTotalAvailable,
-                totalSize, DeviceUnit.Byte);
+                DevicePropertyId.MemorySize_Total,
+                totalSize, DeviceUnit.Bytes);
     }
 
     private static IEnumerable<(DevicePropertyId id, object value, DeviceUnit unit)>
@@ -66,16 +63,16 @@ internal sealed class CPUMemory : IDeviceComponent
     {
         if (info.SMBIOSMemoryType is { } smbiosMemoryType)
             yield return (
-                DevicePropertyId.MemoryTechnology,
+                DevicePropertyId.MemoryCharacteristics_Type,
                 ToDeviceMemoryType(smbiosMemoryType),
-                DeviceUnit.Unspecified);
+                DeviceUnit.Undefined);
 
         // The inventory reports MHz and the property is in Hz. The ulong literal widens the uint,
         // so 3200 becomes 3,200,000,000 without overflowing 32 bits.
         if (info.ConfiguredClockSpeed is { } configuredClockSpeed)
             yield return (
-                DevicePropertyId.MemoryClock,
-                configuredClockSpeed * 1_000_000UL, DeviceUnit.Hertz);
+                DevicePropertyId.MemoryCharacteristics_ConfiguredFrequency,
+                configuredClockSpeed * 1_000_000UL, DeviceUnit.Hz);
     }
 
     private static DeviceMemoryType ToDeviceMemoryType(uint smbiosMemoryType)

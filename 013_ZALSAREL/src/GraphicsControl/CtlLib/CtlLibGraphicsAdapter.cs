@@ -39,6 +39,7 @@ internal class CtlLibGraphicsAdapter : IGraphicsAdapter
         new CtlLibGraphicsEccPropertyGroup(Adapter.ECC),
         new CtlLibGraphicsOverclockingPropertyGroup(Adapter),
         new CtlLibGraphicsPowerTelemetryPropertyGroup(Adapter),
+        new CtlLibGraphicsVideoFeaturePropertyGroup(Adapter),
         .. CtlLibGraphicsFanControl.GetPropertyGroups(Adapter),
         .. CtlLibGraphicsLed.GetPropertyGroups(Adapter),
         .. CtlLibGraphicsPCI.GetPropertyGroups(Adapter),

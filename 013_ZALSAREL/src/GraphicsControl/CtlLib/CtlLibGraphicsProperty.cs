@@ -102,13 +102,13 @@ internal partial class CtlLibGraphicsWritableProperty : CtlLibGraphicsProperty, 
 
     public virtual bool IsRelative => false;
 
-    public object DefaultValue => Property.Default;
+    public virtual object DefaultValue => Property.Default;
 
-    public object MinValue => Property.Min;
+    public virtual object MinValue => Property.Min;
 
-    public object MaxValue => Property.Max;
+    public virtual object MaxValue => Property.Max;
 
-    public object Step => Property.Step;
+    public virtual object Step => Property.Step;
 
     public virtual object ReferenceValue => null;
     #endregion

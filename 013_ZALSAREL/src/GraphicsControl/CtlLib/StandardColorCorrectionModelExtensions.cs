@@ -1,5 +1,3 @@
-using ZALSAREL.GraphicsControl.Display;
-
 namespace ZALSAREL.GraphicsControl.CtlLib
 {
     /// <summary>

@@ -1,0 +1,24 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App.Navigation;
+
+namespace ZALSAREL.App.Extensions.Display.Combined;
+
+/// <summary>
+/// The combined-display sub-page: the displays that are combined and those that can be; the
+/// Display page hands its <see cref="DisplayViewModel"/> as the navigation parameter.
+/// </summary>
+public sealed partial class DisplayCombinedViewModel(IServiceProvider services) : NavigationViewModel<DisplayCombinedViewModel>(services)
+{
+    [ObservableProperty]
+    public partial DisplayViewModel? Context { get; set; }
+
+    public IEnumerable<DisplayItemViewModel> CombinedDisplays => Context?.Displays.Where(d => d.IsDisplayCombined) ?? [];
+
+    public override void OnNavigatingTo(object? parameter = null)
+    {
+        base.OnNavigatingTo(parameter);
+        Context = parameter as DisplayViewModel ?? Context ?? Services.GetRequiredService<DisplayViewModel>();
+        OnPropertyChanged(nameof(CombinedDisplays));
+    }
+}

@@ -1,0 +1,55 @@
+using System.Collections.ObjectModel;
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App.Extensions.Display.Combined;
+using ZALSAREL.App.Extensions.Display.Individual;
+using ZALSAREL.App.Navigation;
+using ZALSAREL.DeviceControl.GPU;
+using ZALSAREL.Resources;
+using ZALSAREL.Threading;
+
+namespace ZALSAREL.App.Extensions.Display;
+
+/// <summary>
+/// The Display page: the card's adapters and their active displays, the one shown, and the
+/// individual and combined sub-pages that share them.
+/// </summary>
+public sealed partial class DisplayViewModel : NavigationViewModel<DisplayViewModel>
+{
+    public DisplayViewModel(IServiceProvider services) : base(services)
+    {
+        GraphicsAdapters = services.GetRequiredService<IGraphicsControlFactory>().GraphicsController.Access(gc => gc.Adapters.ToArray());
+        var displays = GraphicsAdapters.SelectMany(adapter => adapter.Displays.Where(display => display.IsActive).Select(display => (adapter, display)));
+        Displays = [.. displays.Select((x, index) => new DisplayItemViewModel(this, x.adapter, x.display, index))];
+        ActiveDisplay = Displays.FirstOrDefault();
+    }
+
+    public IReadOnlyList<IGraphicsAdapter> GraphicsAdapters { get; }
+
+    public ObservableCollection<DisplayItemViewModel> Displays { get; }
+
+    [ObservableProperty]
+    public partial DisplayItemViewModel? ActiveDisplay { get; set; }
+
+    /// <summary>The displays that can be part of a combined display.</summary>
+    public IEnumerable<DisplayItemViewModel> CombinableDisplays => Displays.Where(d => d.IsCombineDisplaySupported && !d.IsDisplayCombined);
+
+    public new IDispatcher Dispatcher => base.Dispatcher;
+
+    [ObservableProperty]
+    public partial bool IsIdentifyEnabled { get; set; } = true;
+
+    public string IdentifyButtonName => Resources.GetString(TranslationIds.Display_ButtonsMenu_Identify_Label);
+
+    public void ResetDisplaysSelection() => Displays.ForEach(d => d.IsDisplaySelected = false);
+
+    [RelayCommand]
+    private Task Identify() => Task.CompletedTask;
+
+    [RelayCommand]
+    private Task OpenIndividual() => Navigation.Navigate(typeof(DisplayIndividualPage), this);
+
+    [RelayCommand]
+    private Task OpenCombined() => Navigation.Navigate(typeof(DisplayCombinedPage), this);
+}

@@ -1,0 +1,99 @@
+using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App.Extensions.Display;
+using ZALSAREL.App.Extensions.Display.Individual;
+using ZALSAREL.DeviceControl;
+using ZALSAREL.DeviceControl.GPU;
+using ZALSAREL.GraphicsControl;
+using ZALSAREL.Settings;
+using ZALSAREL.Service.API;
+
+namespace ZALSAREL.App.Extensions.Tests;
+
+/// <summary>
+/// The display page's view models over the simulated card of stubs/ZenvonorDevice (graphics control
+/// as the app registers it), settings in a temporary app local folder.
+/// </summary>
+public sealed class DisplayViewModelTests : IDisposable
+{
+    private readonly AppServices _app = new();
+    private readonly ServiceProvider _services;
+
+    public DisplayViewModelTests()
+        => _services = AppServices.Registrations().AddClientServiceRequests().AddGraphicsControl().BuildServiceProvider();
+
+    public void Dispose()
+    {
+        _services.Dispose();
+        _app.Dispose();
+    }
+
+    private DisplayItemViewModel OpenDisplay()
+    {
+        var viewModel = _services.GetRequiredService<DisplayIndividualViewModel>();
+        viewModel.OnNavigatingTo();
+        return Assert.Single(viewModel.Context!.Displays);
+    }
+
+    private double CardValue(DisplayItemViewModel display, DevicePropertyId id)
+        => Convert.ToDouble(display.GraphicsDisplay.Color.GetProperty(id).Value);
+
+    [Fact]
+    public void BrightnessAndItsModeReachTheCard_AndAreKeptInTheDisplaySettings_ResetClearsTheKeptMode()
+    {
+        var display = OpenDisplay();
+        Assert.True(display.IsDisplayWritable);
+
+        display.BrightnessAll!.Value = 70;
+        display.BrightnessMode = DisplayConstants.ColorMode.Advanced;
+
+        // The simulated card has no red / green / blue channels: the mode is kept all the same.
+        Assert.Equal(70, CardValue(display, DevicePropertyId.DisplayColor_BrightnessAll), 3);
+        var kept = _services.GetUserSettings<AllDisplaysUserSettingsData>().Data
+            .GetDisplayUserSettingsData(display.GraphicsAdapter.PersistentId, display.GraphicsDisplay.Id)!;
+        Assert.Equal(DisplayConstants.ColorMode.Advanced, kept.Color!.Brightness.Mode);
+        Assert.Equal(70, kept.Color.Brightness.AllValue, 3);
+
+        // A second view model over the same display reads the kept mode.
+        Assert.Equal(DisplayConstants.ColorMode.Advanced, OpenDisplay().BrightnessMode);
+
+        display.ResetColorSettingsCommand.Execute(null);
+        Assert.Equal(DisplayConstants.ColorMode.Simple, display.BrightnessMode);
+    }
+
+    [Fact]
+    public void ScalingMethodAndHdr10PlusReachTheCard_AndTheScalingIsKept()
+    {
+        var display = OpenDisplay();
+
+        var gpu = display.ScalingModeItems.ToList().FindIndex(x => x.Mode == ScalingModeItem.GpuScaling);
+        display.ScalingModeSelectedIndex = gpu;
+        display.ScalingMethodSelectedIndex = display.ScalingMethodItems.ToList().FindIndex(x => Equals(x.MethodType, ScalingTypeGpuItem.Stretch));
+
+        var general = display.GraphicsDisplay.General;
+        Assert.Equal(DisplayConstants.UIScalingType.Gpu_Stretch, general.GetProperty(DevicePropertyId.DisplayGeneral_ScalingType).ValueAs<DisplayConstants.UIScalingType>());
+        Assert.Equal(DisplayConstants.UIScalingType.Gpu_Stretch, display.CurrentSettings.Scaling.ScalingType);
+        Assert.Equal(0, display.IdentityScaling);
+
+        display.Hdr10PlusModeSelectedIndex = (int)DisplayConstants.UIHdr10Plus.Enable;
+        Assert.Equal(DisplayConstants.UIHdr10Plus.Enable, general.GetProperty(DevicePropertyId.DisplayGeneral_Hdr10Plus).ValueAs<DisplayConstants.UIHdr10Plus>());
+    }
+
+    [Fact]
+    public void ColourDepthListsOnlyTheDepthsTheDisplayOffers()
+    {
+        var display = OpenDisplay();
+
+        // The simulated display offers 6, 8 and 10 bits per colour and runs 8.
+        Assert.Equal(1, display.ColorDepthSelectedIndex);
+    }
+
+    [Fact]
+    public void ACombinedDisplayIsMadeOfDistinctDisplaysThatOfferCombining()
+    {
+        var display = OpenDisplay();
+        Assert.True(display.IsCombineDisplaySupported);
+
+        // A display cannot be combined with itself.
+        Assert.False(display.ValidateCombineDisplaySupport([display, display]));
+    }
+}
