@@ -4,3 +4,4 @@ using System.Runtime.CompilerServices;
 // generate nothing; the pages' tests build the app's container from 009's internal registrations.
 [assembly: InternalsVisibleTo("ZALSAREL.App.Extensions.Tests")]
 [assembly: InternalsVisibleTo("ZALSAREL.App.Tests")]
+[assembly: InternalsVisibleTo("ZALSAREL.App.Overlay")]

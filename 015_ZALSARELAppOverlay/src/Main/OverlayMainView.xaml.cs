@@ -71,6 +71,31 @@ public sealed partial class OverlayMainView : Page, IWindowManagerView
 		};
 	}
 
+	private Page MainPage => this;
+	private Border OuterBorder = null!;
+	private Border HeaderPanel = null!;
+	private ItemsControl MetricItemsControl = null!;
+	private Border FooterPanel = null!;
+	private Grid MoreContentGrid = null!;
+	private Viewbox MoreContentIcon = null!;
+
+	/// <summary>
+	/// Loads the page's XAML, finds its named elements and hooks its events (no XAML compiler runs
+	/// here to generate this). Once loaded, the view model's LoadedCommand runs.
+	/// </summary>
+	private void InitializeComponent()
+	{
+		Application.LoadComponent(this, new Uri("ms-appx:///Main/OverlayMainView.xaml"));
+		OuterBorder = (Border)FindName(nameof(OuterBorder));
+		HeaderPanel = (Border)FindName(nameof(HeaderPanel));
+		MetricItemsControl = (ItemsControl)FindName(nameof(MetricItemsControl));
+		FooterPanel = (Border)FindName(nameof(FooterPanel));
+		MoreContentGrid = (Grid)FindName(nameof(MoreContentGrid));
+		MoreContentIcon = (Viewbox)FindName(nameof(MoreContentIcon));
+		SizeChanged += MainPage_SizeChanged;
+		Loaded += (_, _) => ViewModel?.LoadedCommand.Execute(null);
+	}
+
 	public bool IsMetricsCutoff
 	{
 		get => (bool)GetValue(IsMetricsCutoffProperty);

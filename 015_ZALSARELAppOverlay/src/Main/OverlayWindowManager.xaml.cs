@@ -1,7 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Reactive.Disposables;
-using ZALSAREL.Contracts;
-using ZALSAREL.Contracts.Services;
 using ZALSAREL.App.Windowing;
 using ZALSAREL.Logging;
 using ZALSAREL.Resources;
@@ -9,16 +7,12 @@ using ZALSAREL.Windowing;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using OverlayQueryManager = ZALSAREL.App.Overlay.QueryManager;
-using PInvoke;
-using static PInvoke.User32;
-using RECT = PInvoke.RECT;
+using static ZALSAREL.App.Overlay.User32;
 using System.Reactive.Disposables.Fluent;
 
 namespace ZALSAREL.App.Overlay.Main;
 
-[global::WinRT.WinRTRuntimeClassName("Windows.Foundation.IClosable")]
-[global::WinRT.WinRTExposedType(typeof(global::WinRT.PelveRio_OverlayVtableClasses.ZALSAREL_App_Overlay_Notification_NotificationWindowManagerWinRTTypeDetails))]
-public sealed class OverlayWindowManager : WindowManagerBase<OverlayMainView, OverlayMainViewModel>
+internal sealed class OverlayWindowManager : WindowManagerBase<OverlayMainView, OverlayMainViewModel>
 {
     private const int DWMWA_CLOAKED = 14;
 

@@ -15,6 +15,20 @@ public sealed partial class NotificationMainView : Page, IWindowManagerView
         InitializeComponent();
     }
 
+    /// <summary>
+    /// Loads the page's XAML (no XAML compiler runs here to generate this) and gives its items the
+    /// template selector over the page's two templates.
+    /// </summary>
+    private void InitializeComponent()
+    {
+        Application.LoadComponent(this, new Uri("ms-appx:///Notification/NotificationMainView.xaml"));
+        ((ItemsControl)FindName("NotificationItemsControl")).ItemTemplateSelector = new NotificationTemplateSelector
+        {
+            SimpleTemplate = (DataTemplate)Resources["SimpleTemplate"],
+            DescriptiveTemplate = (DataTemplate)Resources["DescriptiveTemplate"],
+        };
+    }
+
     public NotificationMainViewModel? ViewModel => DataContext as NotificationMainViewModel;
 
     /// <summary>

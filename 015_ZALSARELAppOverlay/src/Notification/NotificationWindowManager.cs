@@ -11,11 +11,10 @@ using ZALSAREL.Settings;
 using ZALSAREL.Threading;
 using ZALSAREL.Windowing;
 using Microsoft.Extensions.DependencyInjection;
-using PInvoke;
-using static PInvoke.User32;
+using static ZALSAREL.App.Overlay.User32;
 
 namespace ZALSAREL.App.Overlay.Notification;
-public sealed class NotificationWindowManager : WindowManagerBase<NotificationMainView, NotificationMainViewModel>
+internal sealed class NotificationWindowManager : WindowManagerBase<NotificationMainView, NotificationMainViewModel>
 {
     private readonly Func<RECT> _getOverlayWindowRect;
 
@@ -24,7 +23,7 @@ public sealed class NotificationWindowManager : WindowManagerBase<NotificationMa
         ZALSAREL.Logging.ILogger logger,
         Func<RECT> getOverlayWindowRect,
         IObservable<object> onOverlayMoved) :
-        base(new XamlSourceWindow(services.Resources.GetString(TranslationIds.ZALSAREL_SplashScreen_Text), NativeWindowStyle.ToolWindow, showInTaskbar: true, logger),
+        base(new XamlSourceWindow(services.Resources.GetString(TranslationIds.ZALSAREL_SplashScreen_Text), NativeWindowStyle.ToolWindow, true, logger),
              services,
              logger)
     {
