@@ -27,6 +27,7 @@ public static class OverlayServiceCollectionExtensions
             .AddSingleton<ICrypto, Crypto>()
             .AddSingletonWithAlias<IAsyncStartup, IShutdown, BugReportSubmissionInformationCleaner>()
             .AddPerformanceMetrics()
+            .AddSingleton<IDisplayManager, WindowsDisplayManagerWrapper>()
             .AddSingleton<IOverlayConfigLoader, OverlayConfigLoader>()
             .AddSingleton<QueryManager>()
             .AddSingleton<OverlayMainViewModel>()

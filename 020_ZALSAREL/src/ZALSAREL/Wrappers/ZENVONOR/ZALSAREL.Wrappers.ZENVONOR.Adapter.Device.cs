@@ -288,7 +288,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         public override object Value
         {
             get => adapter_.Device.Overclocking[(int)type_].Value;
-            set => Module1.ThrowIfFailed(adapter_.Device.Overclocking[(int)type_].Set(Convert.ToDouble(value)), $"SetOverclocking{type_}", adapter_.Logger);
+            set => Module1.ThrowIfFailed(adapter_.Device.SetOverclocking((int)type_, Convert.ToDouble(value)), $"SetOverclocking{type_}", adapter_.Logger);
         }
 
         /// <summary>Every overclocking value the card offers, then its voltage/frequency curve.</summary>
