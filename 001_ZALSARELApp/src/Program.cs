@@ -18,7 +18,7 @@ namespace ZALSAREL.App
             Application.Start(_ =>
             {
                 SynchronizationContext.SetSynchronizationContext(new DispatcherQueueSynchronizationContext(DispatcherQueue.GetForCurrentThread()));
-                _ = new App();
+                new App();
             });
         }
     }

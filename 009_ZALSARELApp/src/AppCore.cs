@@ -235,7 +235,7 @@ public abstract class AppCore : Application, IApp
 
         // This must run before DetectStartupTaskActivation and RegisterInstance, because both
         // depend on SilentStart.
-        ParseCommandLine(Environment.GetCommandLineArgs());
+        ParseCommandLine(AppSettings, Environment.GetCommandLineArgs());
 
         // Detect if launched by startup task (Windows auto-start)
         DetectStartupTaskActivation();
@@ -735,7 +735,7 @@ public abstract class AppCore : Application, IApp
         });
     }
 
-    private void ParseCommandLine(string?[] args)
+    internal static void ParseCommandLine(AppSettings appSettings, string?[] args)
     {
         args.ForEach(arg =>
         {
@@ -746,7 +746,7 @@ public abstract class AppCore : Application, IApp
             }
             if (arg == "-s")
             {
-                AppSettings.SilentStart = true;
+                appSettings.SilentStart = true;
             }
         });
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using ZALSAREL.App.Extensions.Home;
-// using ZALSAREL.App.Extensions.Performance.Metrics; // not yet in the build (issue 15)
+using ZALSAREL.App.Extensions.Performance.Metrics;
 using ZALSAREL.App.Extensions.Profiles;
 using ZALSAREL.App.Extensions.Settings.BugReport;
 using ZALSAREL.App.Navigation;
@@ -78,8 +78,8 @@ namespace ZALSAREL.App
                 .AddSingletonWithAlias<IPlatform, IShutdown, Win32Platform>()
                 .AddSingleton<IManagementObject, Win32ManagementObject>()
                 .AddSingletonWithAlias<IAsyncStartup, Win32ManagementObjectCache>()
-                // .AddSingletonWithAlias<IAsyncStartup, IShutdown, IPerformanceMetricsOverlayManager, PerformanceMetricsOverlayManager>() // not yet in the build (issue 16)
-                // .AddSingletonWithAlias<IAsyncStartup, IShutdown, PerformanceMetricsOverlayState>() // not yet in the build (issue 15)
+                .AddSingletonWithAlias<IAsyncStartup, IShutdown, IPerformanceMetricsOverlayManager, PerformanceMetricsOverlayManager>()
+                // .AddSingletonWithAlias<IAsyncStartup, IShutdown, PerformanceMetricsOverlayState>() // 010's AddPerformanceSubPages registers it with both aliases (issue 15); twice would start it twice
                 .AddSingletonWithAlias<IDirectoryWatcher, IShutdown, DirectoryWatcher>()
                 .AddSingleton<IStorage, AppLocalStorage>()
                 .AddSingleton<IDriverUpdate, DsaDriverUpdate>()
