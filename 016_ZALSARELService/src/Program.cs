@@ -8,6 +8,7 @@ using ZALSAREL.Service.Handlers;
 using Microsoft.Extensions.DependencyInjection;
 
 [assembly: InternalsVisibleTo("ZALSAREL.Service.Tests")]
+[assembly: InternalsVisibleTo("ZALSAREL.App.Extensions.Tests")]
 
 namespace ZALSAREL.Service;
 

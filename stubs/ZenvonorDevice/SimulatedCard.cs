@@ -103,8 +103,15 @@ public sealed unsafe class SimulatedAdapter
         [4] = new(0, -100, 200, 1, _ctl_units_t.CTL_UNITS_HERTZ),          // frequency offset
         [1] = new(0, 0, 100, 1),                                           // voltage offset
         [2] = new(190, 95, 228, 1),                                        // power limit
-        [10] = new(1, 0, 1, 1),                                            // frequency for non-gaming loads
+        [10] = new(0, 0, 1, 1),                                            // reset: writing it restores every item's default
     };
+
+    public _ctl_result_t SetOverclocking(int type, double value)
+    {
+        if (type != 10) return Overclocking[type].Set(value);
+        ResetOverclocking();
+        return _ctl_result_t.CTL_RESULT_SUCCESS;
+    }
 
     public bool OverclockWaiver { get; private set; }
     public void SetOverclockWaiver() => OverclockWaiver = true;

@@ -1,8 +1,9 @@
+using System.Collections.Concurrent;
 using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App.Extensions.Common;
 using ZALSAREL.App.Extensions.Performance.Tuning;
+using ZALSAREL.DeviceControl;
 using ZALSAREL.GraphicsControl;
-using ZALSAREL.Logging;
-using ZALSAREL.Platform;
 using ZALSAREL.Settings;
 using ZALSAREL.Service.API;
 using ZALSAREL.Threading;
@@ -10,81 +11,92 @@ using ZALSAREL.Threading;
 namespace ZALSAREL.App.Extensions.Tests;
 
 /// <summary>
-/// The tuning page's view model over the simulated card of stubs/ZenvonorDevice (graphics control as
-/// the app registers it), settings in a temporary app local folder.
+/// The tuning page's view model over the simulated card of stubs/ZenvonorDevice (the app's
+/// registrations, graphics control as the app registers it), settings in a temporary app local folder.
+/// The tuning groups are loaded only while the service answers, so the tuning test starts it in this
+/// process as its Main does.
 /// </summary>
 public sealed class PerformanceTuningViewModelTests : IDisposable
 {
-    /// <summary>The app's dispatcher is WinUI's; here every action runs at once.</summary>
-    private sealed class InlineDispatcher : IDispatcher
+    /// <summary>
+    /// The app's dispatcher: one UI thread runs what is enqueued, in order; thread-pool work runs on
+    /// the pool (the tuning groups are added from there, after the page read the adapter's groups).
+    /// </summary>
+    private sealed class UiThreadDispatcher : IDispatcher, IDisposable
     {
-        public bool HasAccessToCurrentThread => true;
-        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
-        public void Enqueue(Action action) => action();
-        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
-        public void EnqueueAfter(Action action) => action();
-        public void RunInThreadPool(Func<Task> func) => func().Wait();
-        public void RunInThreadPool(Action action) => action();
-        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
-        public void Access(Action action) => action();
-        public TValue Access<TValue>(Func<TValue> func) => func();
-        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
-    }
+        private readonly BlockingCollection<Action> _queue = [];
+        private readonly Thread _thread;
 
-    /// <summary>The Windows registry, which Linux lacks: nothing stored, so every feature takes its default.</summary>
-    private sealed class TestRegistry : IRegistry
-    {
-        public bool TryGetValue<T>(RegistryLocation location, string name, out T value)
+        public UiThreadDispatcher()
         {
-            value = default!;
-            return false;
+            _thread = new Thread(() => { foreach (var action in _queue.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+            _thread.Start();
         }
-        public T GetValue<T>(RegistryLocation location, string name) => throw new NotSupportedException();
-        public IEnumerable<T> GetValues<T>(RegistryLocation location, string name) => throw new NotSupportedException();
-        public IEnumerable<(int? index, T value)> GetValuesWithIndex<T>(RegistryLocation location, string name) => throw new NotSupportedException();
-        public bool KeyExists(RegistryLocation location, string name) => throw new NotSupportedException();
-        public bool SetValue(RegistryLocation location, string name, object value) => throw new NotSupportedException();
-        public bool DeleteValue(RegistryLocation location, string name) => throw new NotSupportedException();
-        public IObservable<RegistryLocation> GetLocationObservable(RegistryLocation location) => throw new NotSupportedException();
+
+        public bool HasAccessToCurrentThread => Thread.CurrentThread == _thread;
+        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
+        public void Enqueue(Action action) => _queue.Add(action);
+        public void Enqueue<T>(Action<T> action, T obj) => _queue.Add(() => action(obj));
+        public void EnqueueAfter(Action action) => _queue.Add(action);
+        public void RunInThreadPool(Func<Task> func) => Task.Run(func);
+        public void RunInThreadPool(Action action) => Task.Run(action);
+        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) => Task.Run(() => { action(); Enqueue(dispatch); });
+        public void Access(Action action) => Access<object?>(() => { action(); return null; });
+        public TValue Access<TValue>(Func<TValue> func)
+        {
+            if (HasAccessToCurrentThread) return func();
+            var done = new TaskCompletionSource<TValue>();
+            Enqueue(() => { try { done.SetResult(func()); } catch (Exception e) { done.SetException(e); } });
+            return done.Task.GetAwaiter().GetResult();
+        }
+        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
+        public void Dispose() => _queue.CompleteAdding();
     }
 
-    private readonly string _folder = Path.Combine(Path.GetTempPath(), "zalsarel-tuning-" + Guid.NewGuid().ToString("N"));
+    /// <summary>The service's pipe names are fixed: one test process at a time serves or misses them.</summary>
+    internal static FileStream LockServicePipes()
+    {
+        while (true)
+        {
+            try
+            {
+                return new FileStream(Path.Combine(Path.GetTempPath(), "zalsarel-service-pipes.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+            }
+            catch (IOException)
+            {
+                Thread.Sleep(100);
+            }
+        }
+    }
+
+    private readonly FileStream _pipes = LockServicePipes();
+    private readonly AppServices _app = new();
+    private readonly UiThreadDispatcher _ui = new();
     private readonly ServiceProvider _services;
 
     public PerformanceTuningViewModelTests()
-    {
-        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, _folder);
-        // AddExtendedLogging(), AddUserSettings(), AddDcaTelemetry(), AddClientServiceRequests(),
-        // AddGraphicsControl() and AddAppExtensions() are the program's own calls; the other lines
-        // register the same classes as 009's AddPlatform, which the tests cannot call, and an empty
-        // registry in place of Windows'.
-        _services = new ServiceCollection()
-            .AddExtendedLogging()
-            .AddUserSettings()
-            .AddDcaTelemetry()
-            .AddAppExtensions()
-            .AddSingleton<IDispatcher, InlineDispatcher>()
-            .AddSingleton<IStorage, AppLocalStorage>()
-            .AddSingleton<ICrypto, Crypto>()
-            .AddSingleton<IRegistry, TestRegistry>()
-            .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
-            .AddClientServiceRequests()
-            .AddGraphicsControl()
-            .BuildServiceProvider();
-    }
+        => _services = AppServices.Registrations().AddClientServiceRequests().AddGraphicsControl()
+                                  .AddSingleton<IDispatcher>(_ui).BuildServiceProvider();
 
     public void Dispose()
     {
         _services.Dispose();
-        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, null);
-        if (Directory.Exists(_folder)) Directory.Delete(_folder, recursive: true);
+        _ui.Dispose();
+        _app.Dispose();
+        _pipes.Dispose();
     }
+
+    private PerformanceTuningViewModel NavigateToTuning() => _ui.Access(() =>
+    {
+        var viewModel = _services.GetRequiredService<PerformanceTuningViewModel>();
+        viewModel.OnNavigatingTo();
+        return viewModel;
+    });
 
     [Fact]
     public async Task TheChosenAdapterIsListed_WithoutTheServiceNothingIsTuned_AndResetForgetsTheKeptTuning()
     {
-        var viewModel = _services.GetRequiredService<PerformanceTuningViewModel>();
-        viewModel.OnNavigatingTo();
+        var viewModel = NavigateToTuning();
 
         var adapter = Assert.Single(viewModel.Context!.Adapters);
         Assert.Same(adapter, viewModel.Context.SelectedAdapter);
@@ -93,14 +105,63 @@ public sealed class PerformanceTuningViewModelTests : IDisposable
 
         // No service runs here, so the tuning groups (served by it) are never added.
         await adapter.WaitForTuningSettingsToPopulateAsync().WaitAsync(TimeSpan.FromSeconds(10));
-        Assert.Empty(tuning.WritableProperties);
+        Assert.Empty(_ui.Access(() => tuning.WritableProperties.ToArray()));
         Assert.False(viewModel.IsApplyPanelVisible);
 
         var settings = _services.GetUserSettings<PerformanceTuningUserSettingsData>();
         settings.ModifyData(d => ((List<PerformanceTuningAdapterUserSettingsData>)d.Adapters).Add(new() { Id = adapter.PersistentId, Gpu = { TuningType = TuningType.Manual, PowerLimit = 200 } }));
 
-        viewModel.ResetSettingsCommand.Execute(null);
+        _ui.Access(() => viewModel.ResetSettingsCommand.Execute(null));
 
         Assert.DoesNotContain(settings.Data.Adapters, a => a.Id == adapter.PersistentId);
+    }
+
+    [Fact]
+    public async Task AnAppliedTuningReachesTheCard_DiscardKeepsTheCard_AndResetRestoresItsDefault()
+    {
+        using var stopping = new CancellationTokenSource();
+        await using var service = Service.Program.BuildServiceProvider();
+        var running = Service.Program.RunAsync(service, stopping.Token);
+        try
+        {
+            var viewModel = NavigateToTuning();
+            var adapter = Assert.Single(viewModel.Context!.Adapters);
+            await adapter.WaitForTuningSettingsToPopulateAsync().WaitAsync(TimeSpan.FromSeconds(10));
+            var tuning = Assert.Single(viewModel.AdapterTuningProperties);
+            var card = _services.GetRequiredService<IGraphicsControlFactory>().GraphicsController.Access(gc => gc.Adapters).Single();
+            object? OnCard(GraphicsPropertyGroupId group, GraphicsPropertyId id) => card.PropertyGroups.Single(g => g.Id == group).Properties.Single(p => p.Id == id).Value;
+            DeviceWritablePropertyViewModel Tuned(DevicePropertyId id) => _ui.Access(() => tuning.WritableProperties.Single(p => p.Property.Id == id));
+
+            var boost = Tuned(DevicePropertyId.Overclocking_GpuPerformanceBoost);
+            var fanSpeed = Tuned(DevicePropertyId.Fan_SpeedLimit);
+            var defaultBoost = OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost);
+            var defaultFan = OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit);
+
+            // A changed value waits for Apply; Apply writes it to the card and keeps it.
+            _ui.Access(() => { boost.Value = 210.0; fanSpeed.Value = 80; });
+            Assert.True(viewModel.IsApplyPanelVisible);
+            Assert.Equal(defaultBoost, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost));
+            _ui.Access(() => viewModel.ApplyChangesCommand.Execute(null));
+            Assert.False(viewModel.IsApplyPanelVisible);
+            Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost)));
+            Assert.Equal(80, Convert.ToInt32(OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit)));
+            Assert.Equal(210.0, _services.GetUserSettings<PerformanceTuningUserSettingsData>().Data.Adapters.Single(a => a.Id == adapter.PersistentId).Gpu.PerformanceBoost);
+
+            // Discard drops a new change; the card keeps the applied value.
+            _ui.Access(() => { boost.Value = 150.0; viewModel.DiscardChangesCommand.Execute(null); });
+            Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost)));
+            Assert.Equal(210.0, Convert.ToDouble(_ui.Access(() => boost.Value)));
+
+            // Reset puts the card's overclocking and fan back to their defaults and forgets the kept tuning.
+            _ui.Access(() => viewModel.ResetSettingsCommand.Execute(null));
+            Assert.Equal(defaultBoost, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost));
+            Assert.Equal(defaultFan, OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit));
+            Assert.DoesNotContain(_services.GetUserSettings<PerformanceTuningUserSettingsData>().Data.Adapters, a => a.Id == adapter.PersistentId);
+        }
+        finally
+        {
+            stopping.Cancel();
+            await running;
+        }
     }
 }
