@@ -41,7 +41,7 @@ public static class ExtensionServiceProviderExtensions
     /// </summary>
     public static IServiceCollection AddAppExtensions(this IServiceCollection services)
         => services
-                   // .AddSingleton<IDisplayNameProvider, DisplayNameProvider>() // not yet in the build (issue 15)
+                   .AddSingleton<IDisplayNameProvider, DisplayNameProvider>()
                    .AddSingleton<HomeExtension>()
                    .AddTransient<HomePage>()
                    .AddTransient<HomeViewModel>()

@@ -49,7 +49,7 @@ namespace ZALSAREL.App.Extensions.Display
             Dictionary<DisplayUniqueId, string> names = services
                 .GetRequiredService<IDisplayNameProvider>()
                 .ResolveAll(displayList, adapters.ToList())
-                .ToDictionary(x => x.Id, x => x.Value);
+                .ToDictionary(x => x.Id, x => x.Name);
 
             List<DisplayIdentifyWindowGroup> windowGroups = new();
             var groups = displayList.GroupBy(x => x.CloneGroupId);
@@ -105,7 +105,7 @@ namespace ZALSAREL.App.Extensions.Display
                     window.AppWindow.MoveInZOrderAtTop();
                     window.AppWindow.IsShownInSwitchers = false;
                     window.Activate();
-                    services.Telemetry.Write(TelemetryEvent.DisplaySettingsViewDisplayIdentifiedEvent, TelemetryStatus.Closed, order++);
+                    services.Telemetry.Write(TelemetryEvent.Display_Identify, TelemetryStatus.Closed, order++);
                 }
             }
             catch (System.Exception e)

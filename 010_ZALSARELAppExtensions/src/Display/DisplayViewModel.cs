@@ -6,6 +6,7 @@ using ZALSAREL.App.Extensions.Display.Combined;
 using ZALSAREL.App.Extensions.Display.Individual;
 using ZALSAREL.App.Navigation;
 using ZALSAREL.DeviceControl.GPU;
+using ZALSAREL.Platform;
 using ZALSAREL.Resources;
 using ZALSAREL.Threading;
 
@@ -44,8 +45,14 @@ public sealed partial class DisplayViewModel : NavigationViewModel<DisplayViewMo
 
     public void ResetDisplaysSelection() => Displays.ForEach(d => d.IsDisplaySelected = false);
 
+    /// <summary>Shows each active display's name (or its group's) in a small window on it.</summary>
     [RelayCommand]
-    private Task Identify() => Task.CompletedTask;
+    private Task Identify()
+    {
+        var theme = Services.GetRequiredService<IThemeManager>();
+        var displays = Services.GetRequiredService<IDisplayManager>().GetDisplays().Where(d => d.IsActive);
+        return DisplayIdentify.IdentifyAllMonitors(Services, displays, GraphicsAdapters, theme.GetDisplayIdentifyBackgroundColor(), theme.GetDisplayIdentifyBorderColor());
+    }
 
     [RelayCommand]
     private Task OpenIndividual() => Navigation.Navigate(typeof(DisplayIndividualPage), this);

@@ -308,6 +308,7 @@ namespace ZALSAREL.Resources
         Dialog_Pcie_UpgradeWarning_Text,
         Dialog_Pcie_UserAgreement_Content,
         Dialog_Pcie_WarningMessage_Text,
+        DisplayIdentify_GroupIdentifyCaption,
         Display__4kSupported_Text,
         Display_Arrangement_Description,
         Display_Arrangement_Label,

@@ -329,6 +329,7 @@ public static class TranslationIdsExtensions
         { TranslationIds.Dialog_Pcie_UpgradeWarning_Text, @"Dialog/Pcie/UpgradeWarning/Text" },
         { TranslationIds.Dialog_Pcie_UserAgreement_Content, @"Dialog/Pcie/UserAgreement/Content" },
         { TranslationIds.Dialog_Pcie_WarningMessage_Text, @"Dialog/Pcie/WarningMessage/Text" },
+        { TranslationIds.DisplayIdentify_GroupIdentifyCaption, @"DisplayIdentify/GroupIdentifyCaption" },
         { TranslationIds.Display__4kSupported_Text, @"Display/_4kSupported/Text" },
         { TranslationIds.Display_Arrangement_Description, @"Display/Arrangement/Description" },
         { TranslationIds.Display_Arrangement_Label, @"Display/Arrangement/Label" },

@@ -333,5 +333,6 @@ namespace ZALSAREL.Logging
         Completed,
         Invoked,
         Success,
+        Closed,
     }
 }

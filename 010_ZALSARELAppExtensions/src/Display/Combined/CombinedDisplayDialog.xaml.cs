@@ -1,3 +1,4 @@
+using System;
 using Microsoft.UI.Xaml.Controls;
 
 namespace ZALSAREL.App.Extensions.Display.Combined;
@@ -5,8 +6,7 @@ namespace ZALSAREL.App.Extensions.Display.Combined;
 public sealed partial class CombinedDisplayDialog : ContentDialog
 {
     /// <summary>
-    /// Read from DataContext on each access, so it reflects whatever the constructor assigned; the
-    /// x:Bind title binding depends on this.
+    /// Read from DataContext on each access, so it reflects whatever the constructor assigned.
     /// </summary>
     public CombinedDisplayDialogViewModel ViewModel
     {
@@ -23,4 +23,7 @@ public sealed partial class CombinedDisplayDialog : ContentDialog
         this.DataContext = viewModel;
         this.Height = 380;
     }
+
+    private void InitializeComponent()
+        => Microsoft.UI.Xaml.Application.LoadComponent(this, new Uri("ms-appx:///ZALSAREL.App.Extensions/src/Display/Combined/CombinedDisplayDialog.xaml"));
 }

@@ -1,6 +1,10 @@
 using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
 using ZALSAREL.App.Navigation;
+using ZALSAREL.Platform;
+using ZALSAREL.Resources;
+using ZALSAREL.Windowing;
 
 namespace ZALSAREL.App.Extensions.Display.Combined;
 
@@ -20,5 +24,15 @@ public sealed partial class DisplayCombinedViewModel(IServiceProvider services) 
         base.OnNavigatingTo(parameter);
         Context = parameter as DisplayViewModel ?? Context ?? Services.GetRequiredService<DisplayViewModel>();
         OnPropertyChanged(nameof(CombinedDisplays));
+    }
+
+    public string CreateCombinedDisplayText => Resources.GetString(TranslationIds.Display_CombineDisplay_CreateCombineDisplay_Text);
+
+    /// <summary>Opens the dialog that combines the selected displays under a generated name.</summary>
+    [RelayCommand]
+    private async Task CreateCombinedDisplay()
+    {
+        using var dialogViewModel = new CreateCombinedDisplayDialogViewModel(Context!, Services.GetRequiredService<IDisplayNameProvider>().GenerateCombinedDisplayName());
+        await Services.GetRequiredService<IDialog>().ShowDialogAsync(new CombinedDisplayDialog(dialogViewModel));
     }
 }
