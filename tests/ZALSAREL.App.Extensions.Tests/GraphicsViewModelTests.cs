@@ -106,4 +106,38 @@ public sealed class GraphicsViewModelTests : IDisposable
         Assert.False(features.IsAppRestartRequired);
         Assert.False(_services.GetUserSettings<GraphicsUserSettingsData>().Data.EccState.Single().Value.EccEffectiveState);
     }
+
+    [Fact]
+    public void TheLedSwitchReachesEveryLedOfTheCard()
+    {
+        GraphicsFeaturesViewModel features = _services.GetRequiredService<GraphicsViewModel>().Features;
+        Assert.Equal(2, features.Leds.Count);
+        Assert.True(features.MainLed);
+
+        features.MainLed = false;
+
+        Assert.All(Adapter.PropertyGroups.Where(g => g.Id == DevicePropertyGroupId.Led),
+            led => Assert.False(led.Properties.Single(p => p.Id == DevicePropertyId.Led_On).ValueAs<bool>()));
+        features.Leds[0].Value = true;
+        Assert.False(features.MainLed);
+    }
+
+    [Fact]
+    public void TheSharedMemoryShareReachesTheCardAndAsksForARestart_OffDeletesIt()
+    {
+        GraphicsFeaturesViewModel features = _services.GetRequiredService<GraphicsViewModel>().Features;
+        Assert.False(features.SharedMemoryToggleIsOn);
+
+        features.SharedMemoryToggleIsOn = true;
+
+        Assert.Equal(50u, Adapter.GetProperty(DevicePropertyId.SharedMemory_UserValue).Value);
+        Assert.True(Adapter.GetProperty(DevicePropertyId.SharedMemory_RebootRequired).ValueAs<bool>());
+        Assert.Equal("16 GB", features.SharedMemoryGB);
+        Assert.Throws<GraphicsPropertyException>(() => features.SharedMemory!.Value = 95u);
+
+        features.SharedMemoryToggleIsOn = false;
+
+        Assert.Null(Adapter.GetProperty(DevicePropertyId.SharedMemory_UserValue).Value);
+        Assert.False(Adapter.GetProperty(DevicePropertyId.SharedMemory_RebootRequired).ValueAs<bool>());
+    }
 }

@@ -35,6 +35,14 @@ public sealed partial class GraphicsFeaturesViewModel : ObservableObject
                     var property = GraphicsEccPropertyViewModel.CreateGraphicsWritableEccPropertyViewModel(this, services, pending, current, adapter, pending.IsSupported);
                     EccDevices.Add(new GraphicsFeaturesEccDeviceItemViewModel(property, this));
                 }
+
+                foreach (IDevicePropertyGroup led in adapter.PropertyGroups.Where(g => g.Id == DevicePropertyGroupId.Led))
+                {
+                    if (led.Properties.OfType<IDeviceWritableProperty>().FirstOrDefault(p => p.Id == DevicePropertyId.Led_On) is { } on)
+                    {
+                        Leds.Add(new DeviceWritablePropertyViewModel(services, on));
+                    }
+                }
             }
         });
 
@@ -46,6 +54,8 @@ public sealed partial class GraphicsFeaturesViewModel : ObservableObject
         AnisotropicFiltering = CreateFeature(DevicePropertyId.Feature_AnisotropicFiltering);
         AdaptiveTessellation = CreateFeature(DevicePropertyId.Feature_AdaptiveTessellation);
         ShaderCache = CreateFeature(DevicePropertyId.Feature_ShaderCache);
+        SharedMemory = CreateFeature(DevicePropertyId.SharedMemory_UserValue);
+        SharedMemoryTotalBytes = Adapters.Select(a => a.GetNullableProperty(DevicePropertyId.SharedMemory_TotalBytes)?.Value).OfType<ulong>().FirstOrDefault();
         IsAppRestartRequired = EccDevices.Any(d => d.Property.IsSystemRestartRequired());
     }
 
@@ -64,12 +74,54 @@ public sealed partial class GraphicsFeaturesViewModel : ObservableObject
     public GraphicsWritablePropertyViewModel? AdaptiveTessellation { get; }
     public GraphicsWritablePropertyViewModel? ShaderCache { get; }
 
+    /// <summary>The user's share of system memory for the adapter, in percent; null while the system decides.</summary>
+    public GraphicsWritablePropertyViewModel? SharedMemory { get; }
+
+    private ulong SharedMemoryTotalBytes { get; }
+
+    /// <summary>On while the user's share is set; off deletes it, on starts it at the card's default.</summary>
+    public bool SharedMemoryToggleIsOn
+    {
+        get => SharedMemory?.Value is not null;
+        set
+        {
+            if (SharedMemory is null || value == SharedMemoryToggleIsOn) return;
+            SharedMemory.Value = value ? SharedMemory.DefaultValue : null;
+            OnPropertyChanged();
+            OnPropertyChanged(nameof(SharedMemoryGB));
+        }
+    }
+
+    /// <summary>The memory the share stands for, in GB (the default share while the system decides).</summary>
+    public string SharedMemoryGB
+        => $"{SharedMemoryTotalBytes * Convert.ToDouble(SharedMemory?.Value ?? SharedMemory?.DefaultValue ?? 0u) / 100 / (1UL << 30):0.#} GB";
+
     private IEnumerable<GraphicsWritablePropertyViewModel> Features
         => new[] { LowLatencyMode, FrameSynchronization, FpsLimiter, EnduranceGaming, ImageSharpening, AnisotropicFiltering, AdaptiveTessellation, ShaderCache }.OfType<GraphicsWritablePropertyViewModel>();
 
     public bool HasSupportedFeatures => Features.Any(f => f.IsSupported) || EccDevices.Any(d => d.IsSupported);
 
     public ObservableCollection<GraphicsFeaturesEccDeviceItemViewModel> EccDevices { get; } = [];
+
+    /// <summary>The on/off switch of each LED of every adapter.</summary>
+    public ObservableCollection<DeviceWritablePropertyViewModel> Leds { get; } = [];
+
+    /// <summary>
+    /// The switch over all LEDs: on when every LED is on; setting it sets every LED.
+    /// </summary>
+    public bool MainLed
+    {
+        get => Leds.Count > 0 && Leds.All(l => l.Value is true);
+        set
+        {
+            foreach (var led in Leds)
+            {
+                led.Value = value;
+            }
+
+            OnPropertyChanged();
+        }
+    }
 
     /// <summary>One adapter has one ECC switch; several adapters get a list.</summary>
     public bool IsEccSingleSwitchVisible => EccDevices.Count == 1;

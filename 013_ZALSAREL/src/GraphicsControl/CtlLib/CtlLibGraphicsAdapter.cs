@@ -43,6 +43,7 @@ internal class CtlLibGraphicsAdapter : IGraphicsAdapter
         .. CtlLibGraphicsFanControl.GetPropertyGroups(Adapter),
         .. CtlLibGraphicsLed.GetPropertyGroups(Adapter),
         .. CtlLibGraphicsPCI.GetPropertyGroups(Adapter),
+        .. CtlLibGraphicsSharedMemory.GetPropertyGroups(Adapter.LUID, Services, Logger),
     ];
 
     public IEnumerable<IGraphicsDisplay> Displays => _displays ??=

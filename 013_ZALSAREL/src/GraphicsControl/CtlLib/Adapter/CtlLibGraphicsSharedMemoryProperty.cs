@@ -13,7 +13,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
             this.getter = getter;
             this.setter = setter;
             Group = group;
-            Unit = GraphicsUnit.Percentage;
+            Unit = GraphicsUnit.Percent;
         }
 
         /// <summary>
