@@ -1,4 +1,3 @@
-using ZALSAREL.Interfaces.Platform;
 using ZALSAREL.Logging;
 using ZALSAREL.Wrappers.Win32;
 

@@ -93,7 +93,7 @@ namespace ZALSAREL.App
                 .AddSingleton<IHttpClientFactory, HttpClientFactory>()
                 .AddSingleton<IProcessClient, ProcessClient>()
                 .AddSingletonWithAlias<IAsyncStartup, IShutdown, BugReportSubmissionInformationCleaner>()
-                // .AddSingleton<IDeviceConfigFactory, DeviceConfigFactory>() // not yet in the build (issue 6)
+                .AddSingleton<IDeviceConfigFactory, DeviceConfigFactory>()
                 .AddSingleton<IShutdown, BugReportSubmissionInformationCleaner>()
                 .AddSingletonWithAlias<INotificationEventManager, IShutdown, NotificationEventManager>();
         }
