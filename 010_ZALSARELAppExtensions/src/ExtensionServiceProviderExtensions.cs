@@ -1,4 +1,4 @@
-// using ZALSAREL.App.Extensions.Common; // not yet in the build (the PCIe dialog)
+using ZALSAREL.App.Extensions.Common;
 using ZALSAREL.App.Extensions.Display;
 using ZALSAREL.App.Extensions.Display.Combined;
 using ZALSAREL.App.Extensions.Display.Individual;
@@ -134,6 +134,6 @@ public static class ExtensionServiceProviderExtensions
                    .AddTransient<SettingsBugReportViewModel>()
                    .AddTransient<SettingsSupportPage>()
                    .AddTransient<SettingsSupportViewModel>()
-                   // .AddSingletonWithAlias<IAsyncStartup, PciEState>() // not yet in the build (the PCIe dialog)
+                   .AddSingletonWithAlias<IAsyncStartup, PciEState>()
                    ;
 }

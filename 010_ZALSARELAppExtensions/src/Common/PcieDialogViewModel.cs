@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
+using Settings = ZALSAREL.Settings;
 
 [WinRT.GeneratedBindableCustomProperty]
 public partial class PcieDialogViewModel : InitializingViewModel<PcieDialogViewModel>
