@@ -20,7 +20,7 @@ namespace ZALSAREL.App.Extensions.Tests;
 internal sealed class AppServices : IDisposable
 {
     /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
-    private sealed class InlineDispatcher : IDispatcher
+    internal sealed class InlineDispatcher : IDispatcher
     {
         public bool HasAccessToCurrentThread => true;
         public IDispatcherTimer CreateTimer() => throw new NotSupportedException();

@@ -19,21 +19,6 @@ namespace ZALSAREL.App.Extensions.Tests;
 /// </summary>
 public sealed class BugReportViewModelTests : IDisposable
 {
-    /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
-    private sealed class InlineDispatcher : IDispatcher
-    {
-        public bool HasAccessToCurrentThread => true;
-        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
-        public void Enqueue(Action action) => action();
-        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
-        public void EnqueueAfter(Action action) => action();
-        public void RunInThreadPool(Func<Task> func) => func().Wait();
-        public void RunInThreadPool(Action action) => action();
-        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
-        public void Access(Action action) => action();
-        public TValue Access<TValue>(Func<TValue> func) => func();
-        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
-    }
 
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "zalsarel-bugreport-" + Guid.NewGuid().ToString("N"));
     private readonly ServiceProvider _services;
@@ -48,7 +33,7 @@ public sealed class BugReportViewModelTests : IDisposable
             .AddExtendedLogging()
             .AddUserSettings()
             .AddDcaTelemetry()
-            .AddSingleton<IDispatcher, InlineDispatcher>()
+            .AddSingleton<IDispatcher, AppServices.InlineDispatcher>()
             .AddSingleton<IStorage, AppLocalStorage>()
             .AddSingleton<ICrypto, Crypto>()
             .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()

@@ -15,21 +15,6 @@ namespace ZALSAREL.App.Extensions.Tests;
 /// </summary>
 public sealed class ProfilesViewModelTests : IDisposable
 {
-    /// <summary>The app's dispatcher is WinUI's; here every action runs at once.</summary>
-    private sealed class InlineDispatcher : IDispatcher
-    {
-        public bool HasAccessToCurrentThread => true;
-        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
-        public void Enqueue(Action action) => action();
-        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
-        public void EnqueueAfter(Action action) => action();
-        public void RunInThreadPool(Func<Task> func) => func().Wait();
-        public void RunInThreadPool(Action action) => action();
-        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
-        public void Access(Action action) => action();
-        public TValue Access<TValue>(Func<TValue> func) => func();
-        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
-    }
 
     private readonly GameLibrary _library = new();
 
@@ -55,7 +40,7 @@ public sealed class ProfilesViewModelTests : IDisposable
             .AddUserSettings()
             .AddDcaTelemetry()
             .AddAppExtensions()
-            .AddSingleton<IDispatcher, InlineDispatcher>()
+            .AddSingleton<IDispatcher, AppServices.InlineDispatcher>()
             .AddSingleton<AppShutdownStateTracker>()
             .AddSingleton<IStorage, AppLocalStorage>()
             .AddSingleton<ICrypto, Crypto>()
