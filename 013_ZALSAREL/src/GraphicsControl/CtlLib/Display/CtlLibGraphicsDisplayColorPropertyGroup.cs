@@ -28,8 +28,8 @@ internal class CtlLibGraphicsDisplayColorPropertyGroup : CtlLibGraphicsDisplayBa
 
     public override void ResetAllProperties()
     {
-        // Resetting only writes 1 to the colour reset property; other writable colour settings keep
-        // their values.
+        // Writing 1 to the colour reset property puts the display's colour values back to their
+        // defaults.
         Properties.GetWritableProperty(GraphicsPropertyId.DisplayColor_Reset).Value = 1;
     }
 

@@ -85,6 +85,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
     /// <summary>
     /// The color and combined-display property classes below only expose a cached value_; nothing
     /// in them sets it, so it stays null unless a subclass or another part of the class assigns it.
+    /// The colour slider reads the display's current value at each read.
     /// </summary>
     public partial class ZenvonorDisplayColorInfoProperty : ZenvonorDisplayProperty<object> {
         protected object value_;
@@ -105,7 +106,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         {
             get
             {
-                return value_;
+                return value_ = Display.GetColorValues().Get(Name);
             }
         }
     }
