@@ -96,13 +96,19 @@ public sealed unsafe class SimulatedAdapter
         return _ctl_result_t.CTL_RESULT_SUCCESS;
     }
 
-    /// <summary>Overclocking items by the wrapper's overclocking type number.</summary>
+    /// <summary>
+    /// Overclocking items by the wrapper's overclocking type number: each item sits under the type
+    /// that the graphics control maps to the property it is.
+    /// </summary>
     public Dictionary<int, SimulatedSetting> Overclocking { get; } = new()
     {
         [9] = new(0, 0, 1, 1),                                             // overclocking mode
-        [4] = new(0, -100, 200, 1, _ctl_units_t.CTL_UNITS_HERTZ),          // frequency offset
+        [0] = new(0, -100, 200, 1, _ctl_units_t.CTL_UNITS_HERTZ),          // frequency offset
+        [2] = new(0, 0, 100, 1, _ctl_units_t.CTL_UNITS_PERCENT),           // performance boost
         [1] = new(0, 0, 100, 1),                                           // voltage offset
-        [2] = new(190, 95, 228, 1),                                        // power limit
+        [3] = new(190, 95, 228, 1),                                        // power limit
+        [4] = new(95, 70, 100, 1, _ctl_units_t.CTL_UNITS_DEGREES),         // GPU temperature limit
+        [8] = new(16000, 14000, 16000, 100, _ctl_units_t.CTL_UNITS_MEGABITS_PER_SECOND), // memory speed limit
         [10] = new(0, 0, 1, 1),                                            // reset: writing it restores every item's default
     };
 
@@ -188,7 +194,7 @@ public sealed unsafe class SimulatedAdapter
             TimeStampUs = t * 1_000_000,
             GpuEnergy = t * (60 + 120 * load),
             GpuVoltage = 0.7 + 0.35 * load,
-            GpuFrequency = 300 + (FrequencyMHz - 300) * load + Overclocking[4].Value,
+            GpuFrequency = 300 + (FrequencyMHz - 300) * load + Overclocking[0].Value,
             GpuTemperature = 35 + 45 * load,
             GlobalActivity = t * load,
             RenderActivity = t * load * 0.9,
@@ -202,7 +208,7 @@ public sealed unsafe class SimulatedAdapter
             VramTemperature = 40 + 30 * load,
             CardEnergy = t * (90 + 130 * load),
             PowerLimited = load > 0.85,
-            TemperatureLimited = 35 + 45 * load >= 95,
+            TemperatureLimited = 35 + 45 * load >= Overclocking[4].Value,
         };
     }
 }

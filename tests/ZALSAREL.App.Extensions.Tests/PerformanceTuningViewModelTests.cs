@@ -16,7 +16,7 @@ namespace ZALSAREL.App.Extensions.Tests;
 /// The tuning groups are loaded only while the service answers, so the tuning test starts it in this
 /// process as its Main does.
 /// </summary>
-public sealed class PerformanceTuningViewModelTests : IDisposable
+public sealed partial class PerformanceTuningViewModelTests : IDisposable
 {
     /// <summary>
     /// The app's dispatcher: one UI thread runs what is enqueued, in order; thread-pool work runs on
@@ -132,29 +132,29 @@ public sealed class PerformanceTuningViewModelTests : IDisposable
             object? OnCard(GraphicsPropertyGroupId group, GraphicsPropertyId id) => card.PropertyGroups.Single(g => g.Id == group).Properties.Single(p => p.Id == id).Value;
             DeviceWritablePropertyViewModel Tuned(DevicePropertyId id) => _ui.Access(() => tuning.WritableProperties.Single(p => p.Property.Id == id));
 
-            var boost = Tuned(DevicePropertyId.Overclocking_GpuPerformanceBoost);
+            var powerLimit = Tuned(DevicePropertyId.Overclocking_GpuPowerLimit);
             var fanSpeed = Tuned(DevicePropertyId.Fan_SpeedLimit);
-            var defaultBoost = OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost);
+            var defaultPowerLimit = OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit);
             var defaultFan = OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit);
 
             // A changed value waits for Apply; Apply writes it to the card and keeps it.
-            _ui.Access(() => { boost.Value = 210.0; fanSpeed.Value = 80; });
+            _ui.Access(() => { powerLimit.Value = 210.0; fanSpeed.Value = 80; });
             Assert.True(viewModel.IsApplyPanelVisible);
-            Assert.Equal(defaultBoost, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost));
+            Assert.Equal(defaultPowerLimit, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit));
             _ui.Access(() => viewModel.ApplyChangesCommand.Execute(null));
             Assert.False(viewModel.IsApplyPanelVisible);
-            Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost)));
+            Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit)));
             Assert.Equal(80, Convert.ToInt32(OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit)));
-            Assert.Equal(210.0, _services.GetUserSettings<PerformanceTuningUserSettingsData>().Data.Adapters.Single(a => a.Id == adapter.PersistentId).Gpu.PerformanceBoost);
+            Assert.Equal(210.0, _services.GetUserSettings<PerformanceTuningUserSettingsData>().Data.Adapters.Single(a => a.Id == adapter.PersistentId).Gpu.PowerLimit);
 
             // Discard drops a new change; the card keeps the applied value.
-            _ui.Access(() => { boost.Value = 150.0; viewModel.DiscardChangesCommand.Execute(null); });
-            Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost)));
-            Assert.Equal(210.0, Convert.ToDouble(_ui.Access(() => boost.Value)));
+            _ui.Access(() => { powerLimit.Value = 150.0; viewModel.DiscardChangesCommand.Execute(null); });
+            Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit)));
+            Assert.Equal(210.0, Convert.ToDouble(_ui.Access(() => powerLimit.Value)));
 
             // Reset puts the card's overclocking and fan back to their defaults and forgets the kept tuning.
             _ui.Access(() => viewModel.ResetSettingsCommand.Execute(null));
-            Assert.Equal(defaultBoost, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPerformanceBoost));
+            Assert.Equal(defaultPowerLimit, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit));
             Assert.Equal(defaultFan, OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit));
             Assert.DoesNotContain(_services.GetUserSettings<PerformanceTuningUserSettingsData>().Data.Adapters, a => a.Id == adapter.PersistentId);
         }

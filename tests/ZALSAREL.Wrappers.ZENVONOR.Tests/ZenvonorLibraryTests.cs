@@ -54,9 +54,9 @@ public class ZenvonorLibraryTests : IDisposable
     [Fact]
     public void Overclocking_write_is_read_back_and_a_value_outside_the_range_is_refused()
     {
-        var offset = adapter_.Overclocking.Single(o => o.Type == ZenvonorOverclockingType.FrequencyOffset);
+        var offset = adapter_.Overclocking.Single(o => o.Type == ZenvonorOverclockingType.Frequency);
         offset.Value = 150.0;
-        Assert.Equal(150.0, adapter_.Overclocking.Single(o => o.Type == ZenvonorOverclockingType.FrequencyOffset).Value);
+        Assert.Equal(150.0, adapter_.Overclocking.Single(o => o.Type == ZenvonorOverclockingType.Frequency).Value);
 
         var error = Assert.Throws<ZenvonorException>(() => offset.Value = (double)offset.Max + 1);
         Assert.Equal(_ctl_result_t.CTL_RESULT_ERROR_OUT_OF_RANGE, error.Result);

@@ -281,7 +281,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
                 min_ = setting.Min;
                 max_ = setting.Max;
                 step_ = setting.Step;
-                isRelative_ = type == ZenvonorOverclockingType.FrequencyOffset;
+                isRelative_ = type == ZenvonorOverclockingType.Frequency;
             }
         }
 
@@ -324,7 +324,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
     internal partial class ZenvonorOverclockingPerformanceBoostProperty
     {
         internal ZenvonorOverclockingPerformanceBoostProperty(ZenvonorAdapter adapter)
-            : base(adapter, ZenvonorOverclockingType.FrequencyOffset, _ctl_units_t.CTL_UNITS_PERCENT)
+            : base(adapter, ZenvonorOverclockingType.Frequency, _ctl_units_t.CTL_UNITS_PERCENT)
         {
             minFrequencyOffset_ = (double)min_;
             maxFrequencyOffset_ = (double)max_;
