@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using ZALSAREL.GraphicsControl;
 using ZALSAREL.Logging;
+using ZALSAREL.Platform;
 using ZALSAREL.Processes;
 using ZALSAREL.Service.API;
 using ZALSAREL.Service.API.Pipe;
@@ -43,6 +44,7 @@ public static class Program
            .AddExtendedLogging()
            .AddSingleton<IPipeAuthenticator, Win32PipeAuthenticator>()
            .AddSingleton<IProcessUtilization, ProcessUtilization>()
+           .AddSingleton<IRegistry, Win32Registry>()
            .AddGraphicsControllerAsLocked()
            .AddSingleton<IRequestHandler, ControlRequestHandler>()
            .AddSingleton<IRequestHandler, GraphicsControlRequestHandler>()

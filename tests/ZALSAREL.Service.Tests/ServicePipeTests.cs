@@ -41,7 +41,7 @@ public sealed class RunningService : IAsyncLifetime
     }
 }
 
-public class ServicePipeTests(RunningService service) : IClassFixture<RunningService>
+public partial class ServicePipeTests(RunningService service) : IClassFixture<RunningService>
 {
     [Fact]
     public void Ping_through_the_client_classes_finds_the_service()
@@ -116,15 +116,6 @@ public class ServicePipeTests(RunningService service) : IClassFixture<RunningSer
 
         var e = Assert.Throws<ServiceException>(() => graphics.SendPropertyReadValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Invalid));
         Assert.Equal(ServiceResult.Failed_InvalidParameter, e.Result);
-    }
-
-    [Fact]
-    public void Registry_write_without_a_registry_is_refused()
-    {
-        var e = Assert.Throws<ServiceException>(() => service.Client.GetRequiredService<RegistryClientServiceRequest>()
-                                                                     .SetValue(RegistryLocation.App, "AppType", "Desktop"));
-
-        Assert.Equal(ServiceResult.Failed_InvalidOperation_RequestNotSupported, e.Result);
     }
 }
 
