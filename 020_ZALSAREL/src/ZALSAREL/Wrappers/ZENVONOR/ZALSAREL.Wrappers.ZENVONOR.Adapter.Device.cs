@@ -324,7 +324,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
     internal partial class ZenvonorOverclockingPerformanceBoostProperty
     {
         internal ZenvonorOverclockingPerformanceBoostProperty(ZenvonorAdapter adapter)
-            : base(adapter, ZenvonorOverclockingType.Frequency, _ctl_units_t.CTL_UNITS_PERCENT)
+            : base(adapter, ZenvonorOverclockingType.FrequencyOffset, _ctl_units_t.CTL_UNITS_PERCENT)
         {
             minFrequencyOffset_ = (double)min_;
             maxFrequencyOffset_ = (double)max_;
