@@ -1,6 +1,8 @@
 using CommunityToolkit.Mvvm.Input;
+using ZALSAREL.App.Extensions.Performance.Metrics;
 using ZALSAREL.App.Extensions.Performance.Tuning;
 using ZALSAREL.App.Navigation;
+using ZALSAREL.Resources;
 
 namespace ZALSAREL.App.Extensions.Performance;
 
@@ -12,6 +14,13 @@ public sealed partial class PerformanceViewModel(IServiceProvider services) : Na
     private PerformanceContext? _context;
 
     public PerformanceContext Context => _context ??= new PerformanceContext(Services);
+
+    public string MetricsText => Resources.GetString(TranslationIds.Performance_Metrics_Text);
+
+    public string TuningText => Resources.GetString(TranslationIds.Performance_Tuning_Text);
+
+    [RelayCommand]
+    private Task OpenMetrics() => Navigation.Navigate(typeof(PerformanceMetricsPage), Context);
 
     [RelayCommand]
     private Task OpenTuning() => Navigation.Navigate(typeof(PerformanceTuningPage), Context);
