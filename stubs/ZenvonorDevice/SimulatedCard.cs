@@ -1,5 +1,5 @@
 // Stand-in for the graphics card and its control library (README, "Stand-ins"): one simulated adapter with
-// one display. Values written are kept and read back; ranges and support flags belong to the card, and a
+// two displays. Values written are kept and read back; ranges and support flags belong to the card, and a
 // value outside its range is refused with an error result, as a driver would. Not the real card or library.
 using System.Runtime.InteropServices;
 
@@ -59,7 +59,7 @@ public sealed unsafe class SimulatedAdapter
     public SimulatedAdapter()
     {
         Handle = SimulatedHandle.Create<_ctl_device_adapter_handle_t>(this);
-        Displays = [new SimulatedDisplay(this)];
+        Displays = [new SimulatedDisplay(this, 0), new SimulatedDisplay(this, 1)];
         Fans = [new SimulatedFan()];
         Leds = [new SimulatedLed(true, true, false), new SimulatedLed(true, false, true)];
         Memory = [new SimulatedMemory()];

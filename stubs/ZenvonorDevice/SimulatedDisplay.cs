@@ -5,25 +5,28 @@ namespace ZenvonorDevice;
 
 public sealed unsafe class SimulatedDisplay
 {
-    public SimulatedDisplay(SimulatedAdapter adapter)
+    /// <summary>The first display is the primary one; each further display stands to the right of the one before.</summary>
+    public SimulatedDisplay(SimulatedAdapter adapter, int index)
     {
         Adapter = adapter;
+        Index = index;
         Handle = SimulatedHandle.Create<_ctl_display_output_handle_t>(this);
     }
 
     public SimulatedAdapter Adapter { get; }
+    public int Index { get; }
     public _ctl_display_output_handle_t* Handle { get; }
 
     // Information
-    public uint Id => 0x1001;
-    public string Name => "Simulated Monitor";
+    public uint Id => 0x1001 + (uint)Index;
+    public string Name => Index == 0 ? "Simulated Monitor" : $"Simulated Monitor {Index + 1}";
     /// <summary>Bit 0 active, bit 1 primary, bit 2 laptop panel.</summary>
-    public uint Characteristics => 0b011;
+    public uint Characteristics => Index == 0 ? 0b011u : 0b001u;
     public string ConnectorType => "DisplayPort";
     /// <summary>Bit 0 HDCP, bit 1 4K, bit 2 HDR.</summary>
     public uint SupportedFeatures => 0b111;
     public uint EnabledFeatures => 0b011;
-    public (int Width, int Height, int PosX, int PosY) Mode => (3840, 2160, 0, 0);
+    public (int Width, int Height, int PosX, int PosY) Mode => (3840, 2160, 3840 * Index, 0);
     public (double Min, double Max) AvailableVrrRange => (48, 144);
     public (double Min, double Max) CurrentVrrRange => (48, 120);
     public bool Flipped => false;

@@ -37,7 +37,7 @@ internal sealed class AppServices : IDisposable
 
     /// <summary>
     /// IApp is implemented only by AppCore, a WinUI Application that can't be created on Linux; the
-    /// view models here read its IsStore flag only.
+    /// view models here read its IsStore flag and its window size only.
     /// </summary>
     private sealed class FlagsApp(bool isStore) : IApp
     {
@@ -54,7 +54,7 @@ internal sealed class AppServices : IDisposable
         public void RestoreMainWindowState() => throw new NotSupportedException();
         public INativeWindow CreateWindow(string text, object? content, NativeWindowStyle style, bool isOverlay) => throw new NotSupportedException();
         public IValueObservable<bool> IsNarrowState => throw new NotSupportedException();
-        public IValueObservable<Size> WindowSizeChanged => throw new NotSupportedException();
+        public IValueObservable<Size> WindowSizeChanged { get; } = new ValueSubject<Size>(new Size(1400, 900)).AsValueObservable();
         public void QuitApp() => throw new NotSupportedException();
     }
 

@@ -31,7 +31,7 @@ public sealed class DisplayViewModelTests : IDisposable
     {
         var viewModel = _services.GetRequiredService<DisplayIndividualViewModel>();
         viewModel.OnNavigatingTo();
-        return Assert.Single(viewModel.Context!.Displays);
+        return viewModel.Context!.Displays[0];
     }
 
     private double CardValue(DisplayItemViewModel display, DevicePropertyId id)

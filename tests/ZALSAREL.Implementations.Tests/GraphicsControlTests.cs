@@ -63,7 +63,7 @@ public class GraphicsControlTests : IDisposable
         var adapter = Adapter;
         Assert.False(string.IsNullOrEmpty(adapter.Name));
         Assert.Equal(DeviceComponentType.GPU, adapter.Id.Type);
-        var display = Assert.Single(adapter.Displays);
+        var display = adapter.Displays.First();
         Assert.True(display.IsActive);
         Assert.False(adapter.Type.IsIntegrated);
 
@@ -98,7 +98,7 @@ public class GraphicsControlTests : IDisposable
         // Reset puts the features back to their defaults, except the retro scaling one.
         features.ResetAllProperties();
         Assert.Equal(frameLimit.DefaultValue, frameLimit.Value);
-        Assert.Equal(DeviceComponentType.Display, Assert.Single(adapter.Displays).ComponentType);
+        Assert.All(adapter.Displays, d => Assert.Equal(DeviceComponentType.Display, d.ComponentType));
     }
 
     [Fact]

@@ -22,7 +22,7 @@ public class ZenvonorLibraryTests : IDisposable
     {
         library_ = new ZenvonorLibrary(ZenvonorLibraryInitOptions.GPUMemory | ZenvonorLibraryInitOptions.Telemetry, logger_);
         adapter_ = Assert.Single(library_.Adapters);
-        display_ = Assert.Single(adapter_.Displays);
+        display_ = adapter_.Displays.First();
     }
 
     public void Dispose() => library_.Dispose();
@@ -71,7 +71,7 @@ public class ZenvonorLibraryTests : IDisposable
         brightness.WriteValue(80.0);
         using (var other = new ZenvonorLibrary(ZenvonorLibraryInitOptions.None, logger_))
         {
-            Assert.Equal(50.0, (double)other.Adapters.Single().Displays.Single().Color.Properties.OfType<ZenvonorDisplayProperty<object>>().Single(p => p.Name == DisplayPropertyNames.Color.BrightnessAll).Value, 3);
+            Assert.Equal(50.0, (double)other.Adapters.Single().Displays.First().Color.Properties.OfType<ZenvonorDisplayProperty<object>>().Single(p => p.Name == DisplayPropertyNames.Color.BrightnessAll).Value, 3);
         }
         Assert.Equal(80.0, (double)brightness.Value, 3);
         Assert.Throws<ZenvonorException>(() => brightness.WriteValue(150.0));

@@ -35,7 +35,6 @@ public sealed partial class DisplayItemViewModel
         DisplayIndex = displayIndex;
         DeviceName = display.Name;
         IsIntelDisplay = display.IsIntelDisplay;
-        IsDisplayCombined = display.IsDisplayCombined;
         GfxDeviceId = adapter.Id;
         GfxDeviceName = adapter.Name;
         AllDisplaysUserSettings = Services.GetUserSettings<AllDisplaysUserSettingsData>();
@@ -77,7 +76,8 @@ public sealed partial class DisplayItemViewModel
     public int DisplayIndex { get; }
     public string DeviceName { get; }
     public bool IsIntelDisplay { get; }
-    public bool IsDisplayCombined { get; }
+    /// <summary>Read from the card each time: combining displays changes it.</summary>
+    public bool IsDisplayCombined => GraphicsDisplay.IsDisplayCombined;
     public DeviceComponentId GfxDeviceId { get; }
     public string GfxDeviceName { get; }
     public LightSensorState LightSensorState { get; }

@@ -104,6 +104,10 @@ namespace ZALSAREL.App.Extensions.Display.Combined
         /// </summary>
         public virtual bool IsApplyButtonEnabled => IsNameValid && CanCombineSelectedDisplays;
 
+        public string ApplyButtonText => Resources.GetString(TranslationIds.General_Apply_Text);
+
+        public string CancelButtonText => Resources.GetString(TranslationIds.General_Cancel_Text);
+
         public string IdentifyButtonName => _vmContext.IdentifyButtonName;
         [ObservableProperty]
         private bool isIdentifyButtonEnabled;

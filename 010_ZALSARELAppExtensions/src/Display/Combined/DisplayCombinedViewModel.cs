@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
 using ZALSAREL.App.Navigation;
+using ZALSAREL.DeviceControl;
 using ZALSAREL.Platform;
 using ZALSAREL.Resources;
 using ZALSAREL.Windowing;
@@ -33,6 +34,27 @@ public sealed partial class DisplayCombinedViewModel(IServiceProvider services) 
     private async Task CreateCombinedDisplay()
     {
         using var dialogViewModel = new CreateCombinedDisplayDialogViewModel(Context!, Services.GetRequiredService<IDisplayNameProvider>().GenerateCombinedDisplayName());
-        await Services.GetRequiredService<IDialog>().ShowDialogAsync(new CombinedDisplayDialog(dialogViewModel));
+        Combine(dialogViewModel, await Services.GetRequiredService<IDialog>().ShowDialogAsync(new CombinedDisplayDialog(dialogViewModel)));
+    }
+
+    /// <summary>
+    /// The dialog's answer: applied with displays that can be combined, each selected display joins
+    /// the combination and enables it through its combined-display group; the page then lists it.
+    /// </summary>
+    public void Combine(CombinedDisplayDialogViewModel dialog, DialogResult answer)
+    {
+        if (answer != DialogResult.Primary || !dialog.IsApplyButtonEnabled)
+        {
+            return;
+        }
+
+        foreach (var display in dialog.SelectedDisplays)
+        {
+            var combine = display.GraphicsDisplay.PropertyGroups.GetPropertyGroup(DevicePropertyGroupId.DisplayCombine);
+            combine.GetWritableProperty(DevicePropertyId.DisplayCombine_DisplayChildSelectionOperation).Value = DisplayConstants.CombineDisplayDisplayChildOperation.Add;
+            combine.GetWritableProperty(DevicePropertyId.DisplayCombine_DisplayOperation).Value = DisplayConstants.CombinedDisplayOperation.Enable;
+        }
+
+        OnPropertyChanged(nameof(CombinedDisplays));
     }
 }

@@ -87,12 +87,17 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         private static void SetDpstSettings(ZenvonorDisplay display, DpstModeInformation settings, _ctl_power_source_t source) => Module1.SetDpstSettings(display, settings, source);
     }
 
-    /// <summary>What the display reports about itself; read once when built.</summary>
+    /// <summary>
+    /// What the display reports about itself; read once when built, except whether it is part of
+    /// a combined display, which each read asks the display (a combine operation changes it).
+    /// </summary>
     public class ZenvonorDisplayInformation
     {
+        private readonly SimulatedDisplay device_;
+
         internal ZenvonorDisplayInformation(ZenvonorDisplay display)
         {
-            var device = display.Device;
+            var device = device_ = display.Device;
             Id = device.Id;
             Name = device.Name;
             Characteristics = (ZenvonorDisplayCharacteristics)device.Characteristics;
@@ -101,7 +106,6 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             EnabledFeatures = (ZenvonorDisplayFeature)device.EnabledFeatures;
             (Width, Height, PosX, PosY) = device.Mode;
             IsCombineDisplaySupported = device.CombinedDisplaySupported;
-            IsCombinedDisplay = device.CombinedDisplayEnabled;
             IsDisplayFlipped = device.Flipped;
             (AvailableMinVrrRefreshRateInHz, AvailableMaxVrrRefreshRateInHz) = device.AvailableVrrRange;
             (CurrentMinVrrRefreshRateInHz, CurrentMaxVrrRefreshRateInHz) = device.CurrentVrrRange;
@@ -119,7 +123,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         public int PosY { get; }
         public bool IsCombineDisplaySupported { get; }
         public bool IsDisplayFlipped { get; }
-        public bool IsCombinedDisplay { get; }
+        public bool IsCombinedDisplay => device_.CombinedDisplayEnabled;
         public double AvailableMinVrrRefreshRateInHz { get; }
         public double AvailableMaxVrrRefreshRateInHz { get; }
         public double CurrentMinVrrRefreshRateInHz { get; }
