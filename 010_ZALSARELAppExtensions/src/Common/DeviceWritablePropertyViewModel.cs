@@ -1,4 +1,5 @@
 using ZALSAREL.DeviceControl;
+using ZALSAREL.Resources;
 
 namespace ZALSAREL.App.Extensions.Common;
 
@@ -28,6 +29,18 @@ public class DeviceWritablePropertyViewModel : DevicePropertyViewModel
     public object? MinValue => Property.MinValue;
     public object? MaxValue => Property.MaxValue;
     public object? Step => Property.Step;
+
+    /// <summary>
+    /// The values the device allows, each under its text (Graphics/&lt;feature&gt;/&lt;value name&gt;/Text,
+    /// or the value name where there is none), for a list to choose from; empty when it names none.
+    /// </summary>
+    public IEnumerable<DevicePropertyOptionNameValue> ValueOptions
+        => Property.AllowedValues?.Select(x => new DevicePropertyOptionNameValue(OptionName(x.Key), x.Value)) ?? [];
+
+    private string OptionName(DevicePropertyValueName name)
+        => $"Graphics/{Id.ToString().Replace("Feature_", "")}/{name}/Text".AsTranslationId() is var id && id != TranslationIds.Empty
+            ? Services.Resources.GetString(id)
+            : name.ToString();
 
     public override object? Value
     {
@@ -90,3 +103,6 @@ public class DeviceWritablePropertyViewModel : DevicePropertyViewModel
 
     public void ResetValue() => Value = Property.DefaultValue;
 }
+
+/// <summary>One value of a list to choose from and the text it is shown under.</summary>
+public sealed record DevicePropertyOptionNameValue(string Name, object? Value);

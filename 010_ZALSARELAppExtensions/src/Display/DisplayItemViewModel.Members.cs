@@ -111,6 +111,10 @@ public sealed partial class DisplayItemViewModel
     /// <summary>The card offers no retro scaling property, so retro scaling is never listed.</summary>
     public GraphicsWritablePropertyViewModel<int>? RetroScalingProperty { get; }
 
+    /// <summary>The HDR10+ modes to choose from, in <see cref="DisplayConstants.UIHdr10Plus"/> order.</summary>
+    public IReadOnlyList<string> Hdr10PlusModeItems
+        => [Resources.GetString(TranslationIds.General_Auto_Text), Resources.GetString(TranslationIds.General_On_Text), Resources.GetString(TranslationIds.General_Off_Text)];
+
     private int _hdr10PlusModeSelectedIndex;
     /// <summary>The HDR10+ mode (<see cref="DisplayConstants.UIHdr10Plus"/> order); a change is applied to the card.</summary>
     public int Hdr10PlusModeSelectedIndex

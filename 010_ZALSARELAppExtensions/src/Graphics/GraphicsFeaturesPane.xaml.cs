@@ -45,10 +45,11 @@ public sealed partial class GraphicsFeaturesPane : UserControl
         {
             // The same instance means there is nothing to rebind.
             if (_viewModel == value) return;
-            // The pane's bindings read the view model as their DataContext, so setting it rebinds
-            // everything to the new one.
+            // The pane's content reads the view model as its DataContext, so setting it rebinds
+            // everything to the new one. The pane itself keeps the page's DataContext, which its
+            // Features binding reads.
             this._viewModel = value;
-            DataContext = value;
+            if (Content is FrameworkElement content) content.DataContext = value;
         }
     }
 

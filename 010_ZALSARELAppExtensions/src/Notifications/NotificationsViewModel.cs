@@ -300,8 +300,11 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
 
     partial void OnSelectedSortOptionIndexChanged(int value)
     {
-        // The value must be a valid index into _enumSortOptions.
-        SelectedSortOption = _enumSortOptions[value];
+        // An emptied list selects nothing (-1): the last sort stays.
+        if (value >= 0)
+        {
+            SelectedSortOption = _enumSortOptions[value];
+        }
     }
 
     private IEnumerable<string> EnumerateResourceItems()
