@@ -251,6 +251,8 @@ public sealed partial class DisplayItemViewModel
         ScalingModeSelectedIndex = index < 0 ? 0 : index;
     }
 
+    public string ResetGeneralSettingsText => Resources.GetString(TranslationIds.Display_ButtonsMenu_ResetSettings_Label);
+
     [RelayCommand]
     private void ResetGeneralSettings()
     {
@@ -363,6 +365,8 @@ public sealed partial class DisplayItemViewModel
             }
         }
     }
+
+    public string ResetColorSettingsText => Resources.GetString(TranslationIds.Display_ResetColorTitle_Text);
 
     [RelayCommand]
     private void ResetColorSettings()

@@ -54,6 +54,10 @@ public sealed partial class DisplayViewModel : NavigationViewModel<DisplayViewMo
         return DisplayIdentify.IdentifyAllMonitors(Services, displays, GraphicsAdapters, theme.GetDisplayIdentifyBackgroundColor(), theme.GetDisplayIdentifyBorderColor());
     }
 
+    public string IndividualText => Resources.GetString(TranslationIds.Display_Individual_Text);
+
+    public string CombinedText => Resources.GetString(TranslationIds.Display_Combined_Text);
+
     [RelayCommand]
     private Task OpenIndividual() => Navigation.Navigate(typeof(DisplayIndividualPage), this);
 

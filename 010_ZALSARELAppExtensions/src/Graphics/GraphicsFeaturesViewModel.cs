@@ -6,6 +6,7 @@ using ZALSAREL.App.Extensions.Common;
 using ZALSAREL.DeviceControl;
 using ZALSAREL.DeviceControl.GPU;
 using ZALSAREL.Logging;
+using ZALSAREL.Resources;
 using ZALSAREL.Threading;
 
 namespace ZALSAREL.App.Extensions.Graphics;
@@ -206,6 +207,8 @@ public sealed partial class GraphicsFeaturesViewModel : ObservableObject
         IsAppRestartRequired = EccDevices.Any(d => d.Property.IsSystemRestartRequired());
         OnPropertyChanged(nameof(EccMainSwitch));
     }
+
+    public string RestartButtonText => Services.Resources.GetString(TranslationIds.Graphics_RestartInfoBarButton_Content);
 
     [RelayCommand]
     private Task RestartButton() => Task.Run(() => Services.Platform.ShutdownPlatform(restart: true));

@@ -3,6 +3,7 @@ using Microsoft.Extensions.DependencyInjection;
 using ZALSAREL.App.Navigation;
 using ZALSAREL.DriverUpdate;
 using ZALSAREL.Logging;
+using ZALSAREL.Resources;
 using ZALSAREL.Settings;
 
 namespace ZALSAREL.App.Extensions.Home;
@@ -25,6 +26,10 @@ public sealed partial class HomeViewModel : NavigationViewModel<HomeViewModel>
     public DriverUpdateStateMachine DriverUpdate { get; }
 
     private IDriverUpdate DriverUpdater => Services.GetRequiredService<IDriverUpdate>();
+
+    public string UpdateAllText => Resources.GetString(TranslationIds.Home_UpdateAll_Content);
+
+    public string InstallAllText => Resources.GetString(TranslationIds.Home_InstallAll_Content);
 
     [RelayCommand]
     private async Task CheckForUpdates()

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using ZALSAREL.App.Dictionaries;
+using ZALSAREL.Resources;
 using ZALSAREL.Settings;
 
 namespace ZALSAREL.App.Extensions.Notifications;
@@ -34,6 +35,8 @@ public sealed partial class NotificationItemViewModel
     /// Not yet read: sent after the page was last viewed.
     /// </summary>
     public bool IsNew => Item.Timestamp > _context.Services.GetUserSettings<NotificationUserSettingsData>().Data.LastViewed;
+
+    public string RemoveText => _context.Resources.GetString(TranslationIds.Notifications_DeleteNotification_Text);
 
     /// <summary>
     /// Deletes the saved notification and tells the list through the context.

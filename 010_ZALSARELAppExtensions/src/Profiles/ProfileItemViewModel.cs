@@ -66,6 +66,13 @@ public sealed partial class ProfileItemViewModel : ObservableObject
 
     public string ProfileFlyoutButtonTooltipText => _context.Resources.GetString(TranslationIds.General_MoreOptions_Text);
 
+    public string RenameProfileText => _context.Resources.GetString(TranslationIds.Profiles_Flyout_Rename_Text);
+    public string EnableProfileText => _context.Resources.GetString(TranslationIds.Profiles_Flyout_Enable_Text);
+    public string DisableProfileText => _context.Resources.GetString(TranslationIds.Profiles_Flyout_Disable_Text);
+    public string HideProfileText => _context.Resources.GetString(TranslationIds.Profiles_Flyout_Hide_Text);
+    public string ShowProfileText => _context.Resources.GetString(TranslationIds.Profiles_Flyout_Show_Text);
+    public string RemoveProfileText => _context.Resources.GetString(TranslationIds.Profiles_Flyout_Remove_Text);
+
     public bool IsFavorite
     {
         get => Profile.IsFavorite;

@@ -5,6 +5,7 @@ using Microsoft.Extensions.DependencyInjection;
 using ZALSAREL.App.Navigation;
 using ZALSAREL.GameScan;
 using ZALSAREL.Logging;
+using ZALSAREL.Resources;
 using ZALSAREL.Settings;
 
 namespace ZALSAREL.App.Extensions.Profiles;
@@ -53,9 +54,14 @@ public sealed partial class ProfilesViewModel : NavigationViewModel<ProfilesView
             _settings.ModifyData(data => data.ShowHidden = value);
             Telemetry.Write(TelemetryEvent.Profiles_ShowHidden, TelemetryStatus.Value, value);
             OnPropertyChanged();
+            OnPropertyChanged(nameof(ShowHiddenText));
             Repopulate();
         }
     }
+
+    public string ShowHiddenText => Resources.GetString(ShowHidden ? TranslationIds.Profiles_ShowHidden_ToolTipText_Hide : TranslationIds.Profiles_ShowHidden_ToolTipText_Show);
+
+    public string ScanText => Resources.GetString(TranslationIds.Profiles_ButtonsMenu_Scanning_Label);
 
     [RelayCommand]
     private async Task Scan()

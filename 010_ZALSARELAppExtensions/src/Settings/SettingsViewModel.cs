@@ -5,6 +5,7 @@ using ZALSAREL.App.Extensions.Settings.Preferences;
 using ZALSAREL.App.Extensions.Settings.Support;
 using ZALSAREL.App.Extensions.Settings.System;
 using ZALSAREL.App.Navigation;
+using ZALSAREL.Resources;
 
 namespace ZALSAREL.App.Extensions.Settings;
 
@@ -31,6 +32,12 @@ public sealed partial class SettingsViewModel(IServiceProvider services) : Navig
             Navigation.Navigate(subPage.SubPageType, subPage.SubPageParameter);
         }
     }
+
+    public string SystemText => Resources.GetString(TranslationIds.Settings_System_Text);
+    public string PreferencesText => Resources.GetString(TranslationIds.Settings_Preferences_Text);
+    public string SupportText => Resources.GetString(TranslationIds.Settings_Support_Text);
+    public string ReportBugText => Resources.GetString(TranslationIds.Settings_Support_BugReport_Text);
+    public string AboutText => Resources.GetString(TranslationIds.Settings_About_Text);
 
     [RelayCommand]
     private Task OpenSystem() => Navigation.Navigate(typeof(SettingsSystemPage));

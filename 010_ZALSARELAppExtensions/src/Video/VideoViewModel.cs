@@ -48,6 +48,8 @@ public sealed partial class VideoViewModel : NavigationViewModel<VideoViewModel>
         }
     }
 
+    public string ResetSettingsText => Resources.GetString(TranslationIds.General_ResetSettings_Text);
+
     [RelayCommand]
     private Task ResetVideoPageToDefaults()
     {

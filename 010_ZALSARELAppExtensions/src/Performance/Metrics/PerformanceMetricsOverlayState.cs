@@ -346,6 +346,12 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
             set => ModifySettingsAndRaisePropertyChanged(x => x.ScaleFactor = value, TelemetryEvent.PerformanceMetricsOverlay_ScaleFactor, value);
         }
 
+        /// <summary>The options page's transparency slider: the overlay stays at least a tenth opaque.</summary>
+        public SliderRange TransparencyRange { get; } = new(0, 0.9, 0.05);
+
+        /// <summary>The options page's scale slider: from half to twice the overlay's size.</summary>
+        public SliderRange ScaleFactorRange { get; } = new(0.5, 2, 0.1);
+
         public ulong TargetAdapterPersistentId
         {
             get => OverlaySettingsData.TargetAdapterPersistentId;
@@ -503,4 +509,7 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics
 
         #endregion
     }
+
+    /// <summary>A slider's minimum, maximum and step.</summary>
+    public sealed record SliderRange(double Minimum, double Maximum, double Step);
 }

@@ -199,6 +199,10 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
 
     #endregion
 
+    public string MetricsOptionsButton => Resources.GetString(TranslationIds.Performance_Metrics_ButtonsMenu_MetricsOptions_Label);
+
+    public string MetricsOverlayButton => Resources.GetString(TranslationIds.Performance_Metrics_MetricsOverlay_Text);
+
     [RelayCommand]
     private Task MoreOptions() => Navigation.Navigate(typeof(PerformanceMetricOptionsPage), Context);
 

@@ -104,6 +104,12 @@ public sealed partial class SettingsBugReportViewModel : NavigationViewModel<Set
 
     public string SurnameErrorMessage => Resources.GetString( TranslationIds.Settings_BugReportForm_LastNameWarning_Text );
 
+    public string PrivacyPolicyText => Resources.GetString( TranslationIds.Settings_BugReportForm_IntelPrivacyPolicy_Content );
+
+    public string SoftwareLicenseText => Resources.GetString( TranslationIds.Settings_BugReportForm_SoftwareLicenseAgreement_Content );
+
+    public string SendReportText => Resources.GetString( TranslationIds.Settings_BugReportForm_SendReport_Content );
+
     /// <summary>
     /// Empty names pass here so no inline error appears on a blank field; submission uses the
     /// stricter check below that also rejects empty.

@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.Input;
 using ZALSAREL.App.Extensions.Settings.UnsupportedConfiguration.Preferences;
 using ZALSAREL.App.Navigation;
+using ZALSAREL.Resources;
 
 namespace ZALSAREL.App.Extensions.Settings.UnsupportedConfiguration;
 
@@ -9,6 +10,8 @@ namespace ZALSAREL.App.Extensions.Settings.UnsupportedConfiguration;
 /// </summary>
 public sealed partial class UnsupportedSettingsViewModel(IServiceProvider services) : NavigationViewModel<UnsupportedSettingsViewModel>(services)
 {
+    public string PreferencesText => Resources.GetString(TranslationIds.Settings_Preferences_Text);
+
     [RelayCommand]
     private Task OpenPreferences() => Navigation.Navigate(typeof(UnsupportedSettingsPreferencesPage));
 }
