@@ -35,7 +35,6 @@ public sealed partial class DisplayItemViewModel
         DisplayIndex = displayIndex;
         DeviceName = display.Name;
         IsIntelDisplay = display.IsIntelDisplay;
-        IsDisplayCombined = display.IsDisplayCombined;
         GfxDeviceId = adapter.Id;
         GfxDeviceName = adapter.Name;
         AllDisplaysUserSettings = Services.GetUserSettings<AllDisplaysUserSettingsData>();
@@ -77,7 +76,8 @@ public sealed partial class DisplayItemViewModel
     public int DisplayIndex { get; }
     public string DeviceName { get; }
     public bool IsIntelDisplay { get; }
-    public bool IsDisplayCombined { get; }
+    /// <summary>Read from the card each time: combining displays changes it.</summary>
+    public bool IsDisplayCombined => GraphicsDisplay.IsDisplayCombined;
     public DeviceComponentId GfxDeviceId { get; }
     public string GfxDeviceName { get; }
     public LightSensorState LightSensorState { get; }
@@ -110,6 +110,10 @@ public sealed partial class DisplayItemViewModel
 
     /// <summary>The card offers no retro scaling property, so retro scaling is never listed.</summary>
     public GraphicsWritablePropertyViewModel<int>? RetroScalingProperty { get; }
+
+    /// <summary>The HDR10+ modes to choose from, in <see cref="DisplayConstants.UIHdr10Plus"/> order.</summary>
+    public IReadOnlyList<string> Hdr10PlusModeItems
+        => [Resources.GetString(TranslationIds.General_Auto_Text), Resources.GetString(TranslationIds.General_On_Text), Resources.GetString(TranslationIds.General_Off_Text)];
 
     private int _hdr10PlusModeSelectedIndex;
     /// <summary>The HDR10+ mode (<see cref="DisplayConstants.UIHdr10Plus"/> order); a change is applied to the card.</summary>
@@ -247,6 +251,8 @@ public sealed partial class DisplayItemViewModel
         ScalingModeSelectedIndex = index < 0 ? 0 : index;
     }
 
+    public string ResetGeneralSettingsText => Resources.GetString(TranslationIds.Display_ButtonsMenu_ResetSettings_Label);
+
     [RelayCommand]
     private void ResetGeneralSettings()
     {
@@ -359,6 +365,8 @@ public sealed partial class DisplayItemViewModel
             }
         }
     }
+
+    public string ResetColorSettingsText => Resources.GetString(TranslationIds.Display_ResetColorTitle_Text);
 
     [RelayCommand]
     private void ResetColorSettings()
