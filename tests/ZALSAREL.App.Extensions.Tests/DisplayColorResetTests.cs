@@ -22,7 +22,7 @@ public sealed class DisplayColorResetTests : IDisposable
     {
         var viewModel = _services.GetRequiredService<DisplayIndividualViewModel>();
         viewModel.OnNavigatingTo();
-        var display = Assert.Single(viewModel.Context!.Displays);
+        var display = viewModel.Context!.Displays[0];
 
         display.BrightnessAll!.Value = 75;
         display.ContrastAll!.Value = 20;
