@@ -15,14 +15,16 @@ public sealed class HomeViewModelTests : IDisposable
     private const string NewVersion = "32.0.101.6129";
 
     private readonly AppServices _app = new();
-    private readonly DsaServiceHost _service = new(new Catalog
+    private readonly Catalog _catalog = new()
     {
         InstalledVersion = "32.0.101.6000",
         Packages = { new UpdatePackage { Id = 101, Name = "Graphics Driver", Version = NewVersion, ReleaseDate = new DateTime(2025, 10, 1), LongDescription = "Notes" } },
-    }, TimeSpan.FromMilliseconds(20));
+    };
+    private readonly DsaServiceHost _service;
 
     public HomeViewModelTests()
     {
+        _service = new(_catalog, TimeSpan.FromMilliseconds(20));
         var port = AppServices.FreePort();
         _service.Start(port);
         Environment.SetEnvironmentVariable("DSA_SERVICE_PORT", port.ToString());
@@ -87,16 +89,30 @@ public sealed class HomeViewModelTests : IDisposable
     }
 
     [Fact]
-    public async Task WithTheServiceDownTheCheckEndsIdle_AndAStoreAppHidesTheUpdatePanel()
+    public async Task WithTheServiceDownTheCheckShowsTheErrorState_TheNextStartIsIdle_AndAStoreAppHidesTheUpdatePanel()
     {
         _service.Stop();
-        using var services = _app.Start(isStore: true);
-        var home = services.GetRequiredService<HomeViewModel>();
+        using (var services = _app.Start())
+        {
+            var home = services.GetRequiredService<HomeViewModel>();
+            var panel = home.DriverUpdate;
+            var (upToDateTitle, upToDateIcon) = (panel.DriverUpdateTitle, panel.DriverUpdateStatusImageSource);
 
-        await home.CheckForUpdatesCommand.ExecuteAsync(null);
+            await home.CheckForUpdatesCommand.ExecuteAsync(null);
 
-        Assert.Equal(DriverUpdateState.NewState, home.DriverUpdate.State);
-        Assert.False(home.DriverUpdate.IsUpdateAllButtonVisible);
-        Assert.False(home.DriverUpdate.IsDriverUpdateVisible);
+            Assert.Equal(DriverUpdateState.DsaNotAvailable, panel.State);
+            Assert.NotEqual(upToDateTitle, panel.DriverUpdateTitle);
+            Assert.NotEqual(upToDateIcon, panel.DriverUpdateStatusImageSource);
+            Assert.False(panel.IsUpdateAllButtonVisible);
+            Assert.True(panel.IsUpdaterActionButtonEnabled);
+        }
+
+        using (var services = _app.Start(isStore: true))
+        {
+            var panel = services.GetRequiredService<HomeViewModel>().DriverUpdate;
+            Assert.Equal(DriverUpdateState.NewState, panel.State);
+            Assert.True(panel.IsUpdaterActionButtonEnabled);
+            Assert.False(panel.IsDriverUpdateVisible);
+        }
     }
 }

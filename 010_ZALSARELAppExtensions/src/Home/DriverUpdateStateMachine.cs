@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 
 using ZALSAREL.Logging;
+using ZALSAREL.Resources;
 using ZALSAREL.Settings;
 
 using static ZALSAREL.Settings.UserSettingsExtensions;
@@ -13,7 +14,7 @@ public partial class DriverUpdateStateMachine : Notifier
 {
     #region Private Nested Enumerations
 
-    private enum DriverIconState { UpToDate, UpdatesAvailable }
+    private enum DriverIconState { UpToDate, UpdatesAvailable, Error }
 
     #endregion
 
@@ -138,6 +139,7 @@ public partial class DriverUpdateStateMachine : Notifier
             {
                 DriverUpdateState.UpdatesAvailable or DriverUpdateState.InstallReady => Resources.GetString("Home/DriverUpdateTitle/UpdatesAvailable/Text"),
                 DriverUpdateState.Downloading or DriverUpdateState.Installing => Resources.GetString("Home/DriverUpdateTitle/Updating/Text"),
+                DriverUpdateState.DsaNotAvailable => Resources.GetString(TranslationIds.Notifications_Category_DriverDsaReinstall_Text),
                 _ => Resources.GetString("Home/DriverUpdateTitle/UpToDate/Text")
             };
         }
@@ -179,10 +181,15 @@ public partial class DriverUpdateStateMachine : Notifier
         {
             switch (nextState)
             {
-                // NotSupported shows the success icon, the same as an up-to-date driver. Every
-                // other state, including Downloading and Installing, shows the update icon.
+                // NotSupported shows the success icon, the same as an up-to-date driver, and an
+                // unavailable update service the error icon. Every other state, including
+                // Downloading and Installing, shows the update icon.
                 case DriverUpdateState.NewState or DriverUpdateState.Checking or DriverUpdateState.NotSupported:
                     UpdateDriverUpdateStatusImageIcon(DriverIconState.UpToDate);
+                    break;
+
+                case DriverUpdateState.DsaNotAvailable:
+                    UpdateDriverUpdateStatusImageIcon(DriverIconState.Error);
                     break;
 
                 default:
@@ -200,6 +207,11 @@ public partial class DriverUpdateStateMachine : Notifier
                 DriverUpdateStatusImageSource = SuccessIconSource(16);
                 RefreshImageBottomRightIconSource = SuccessIconSource(24);
             }
+            else if (state == DriverIconState.Error)
+            {
+                DriverUpdateStatusImageSource = ErrorIconSource(16);
+                RefreshImageBottomRightIconSource = ErrorIconSource(24);
+            }
             else
             {
                 DriverUpdateStatusImageSource = UpdateIconSource(16);
@@ -209,6 +221,8 @@ public partial class DriverUpdateStateMachine : Notifier
             static string SuccessIconSource(int size) => $"ms-appx:///PelveRio.App.Resources/Images/Icons/icon_{size}/icon_{size}_colored_success.svg";
 
             static string UpdateIconSource(int size) => $"ms-appx:///PelveRio.App.Resources/Images/Icons/icon_{size}/icon_{size}_colored_update.svg";
+
+            static string ErrorIconSource(int size) => $"ms-appx:///PelveRio.App.Resources/Images/Icons/icon_{size}/icon_{size}_colored_error.svg";
         }
 
         void UpdateIsDriverDownloading() => IsDriverDownloading = nextState is DriverUpdateState.Downloading;
@@ -223,7 +237,7 @@ public partial class DriverUpdateStateMachine : Notifier
 
         // The action button is enabled only when the app is idle and no check, download or install
         // is running.
-        void UpdateIsUpdaterActionButtonEnabled() => IsUpdaterActionButtonEnabled = nextState is DriverUpdateState.NewState or DriverUpdateState.UpdatesAvailable or DriverUpdateState.InstallReady;
+        void UpdateIsUpdaterActionButtonEnabled() => IsUpdaterActionButtonEnabled = nextState is DriverUpdateState.NewState or DriverUpdateState.UpdatesAvailable or DriverUpdateState.InstallReady or DriverUpdateState.DsaNotAvailable;
 
         void UpdateIsCheckForUpdatesIconVisible() => IsCheckForUpdatesIconVisible = nextState is DriverUpdateState.NewState or DriverUpdateState.UpdatesAvailable;
 

@@ -38,6 +38,7 @@ public sealed partial class HomeViewModel : NavigationViewModel<HomeViewModel>
         {
             DriverUpdateStatus.UpdatesAvailable => DriverUpdateState.UpdatesAvailable,
             DriverUpdateStatus.InternalError_DsaNotInstalled => DriverUpdateState.NotSupported,
+            DriverUpdateStatus.InternalError_Service => DriverUpdateState.DsaNotAvailable,
             _ => DriverUpdateState.NewState,
         };
     }

@@ -11,16 +11,17 @@ public static class DriverUpdateStateExtensions
     /// </summary>
     public static DriverUpdateState ToStableState(this DriverUpdateState currentState)
     {
-        // An interrupted check or an unavailable service falls back to UpToDate. An interrupted
-        // download or install falls back to the step before it, so that step can be retried. Any
-        // value not listed, including new enum members, passes through unchanged.
+        // An interrupted check or an unavailable service falls back to the idle state (NewState,
+        // the Home page's name for up to date). An interrupted download or install falls back to
+        // the step before it (InstallReady: updates ready to be installed), so that step can be
+        // retried. Any value not listed, including new enum members, passes through unchanged.
         return currentState switch
         {
-            DriverUpdateState.Checking => DriverUpdateState.UpToDate,
+            DriverUpdateState.Checking => DriverUpdateState.NewState,
             DriverUpdateState.Downloading => DriverUpdateState.UpdatesAvailable,
-            DriverUpdateState.Installing => DriverUpdateState.UpdatesReadyToBeInstalled,
-            DriverUpdateState.DsaNotAvailable => DriverUpdateState.UpToDate,
-            _ => currentState // UpToDate, UpdatesAvailable, UpdatesReadyToBeInstalled are already stable
+            DriverUpdateState.Installing => DriverUpdateState.InstallReady,
+            DriverUpdateState.DsaNotAvailable => DriverUpdateState.NewState,
+            _ => currentState // NewState, UpdatesAvailable, InstallReady are already stable
         };
     }
 }
