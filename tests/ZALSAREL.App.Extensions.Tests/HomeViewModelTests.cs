@@ -89,6 +89,24 @@ public sealed class HomeViewModelTests : IDisposable
     }
 
     [Fact]
+    public async Task WhenTheServiceListsTheNewerPackageFirst_InstallAllEndsWithTheNewestInstalled()
+    {
+        const string NewestVersion = "32.0.101.6200";
+        _catalog.Packages.Insert(0, new UpdatePackage { Id = 102, Name = "Graphics Driver", Version = NewestVersion, ReleaseDate = new DateTime(2025, 11, 1) });
+        using var services = _app.Start();
+        var home = services.GetRequiredService<HomeViewModel>();
+        await home.CheckForUpdatesCommand.ExecuteAsync(null);
+        await home.UpdateAllCommand.ExecuteAsync(null);
+
+        // The older package is no longer offered once the newer one is installed: it is skipped.
+        await home.InstallAllCommand.ExecuteAsync(null);
+
+        Assert.Equal(DriverUpdateState.NewState, home.DriverUpdate.State);
+        Assert.Equal(NewestVersion, _service.InstalledVersion);
+        Assert.EndsWith(NewestVersion, home.DriverUpdate.InstalledDriverVersion);
+    }
+
+    [Fact]
     public async Task WithTheServiceDownTheCheckShowsTheErrorState_TheNextStartIsIdle_AndAStoreAppHidesTheUpdatePanel()
     {
         _service.Stop();

@@ -62,7 +62,9 @@ public sealed partial class HomeViewModel : NavigationViewModel<HomeViewModel>
     }
 
     /// <summary>
-    /// Installs the downloaded packages; the installed driver then shows as the current one.
+    /// Installs the downloaded packages; the installed driver then shows as the current one. A
+    /// package that the service no longer offers, because a newer one installed before it, is
+    /// skipped.
     /// </summary>
     [RelayCommand]
     private async Task InstallAll()
@@ -72,6 +74,9 @@ public sealed partial class HomeViewModel : NavigationViewModel<HomeViewModel>
         var succeeded = true;
         foreach (var package in await GetPackages())
         {
+            var (offeredStatus, offered) = await DriverUpdater.CheckForUpdates();
+            if (offeredStatus is DriverUpdateStatus.Success or DriverUpdateStatus.UpdatesAvailable && offered.All(x => x.Id != package.Id))
+                continue;
             var status = await DriverUpdater.InstallUpdates(package.Id);
             succeeded &= status is DriverUpdateStatus.Installed or DriverUpdateStatus.RebootRequired;
         }
