@@ -69,7 +69,7 @@ public static class ExtensionServiceProviderExtensions
                    .AddSingleton<DisplayExtension>()
                    .AddTransient<DisplayPage>()
                    .AddTransient<DisplayViewModel>()
-                   // .AddTransient<ISnapshotter, DisplaySnapshotter>() // not yet in the build (issue 15)
+                   // .AddTransient<ISnapshotter, DisplaySnapshotter>() // not yet in the build (its telemetry events)
                    .AddDisplaySubPages()
                    .AddSingleton<PerformanceExtension>()
                    .AddTransient<PerformancePage>()

@@ -79,7 +79,7 @@ namespace ZALSAREL.App
                 .AddSingleton<IManagementObject, Win32ManagementObject>()
                 .AddSingletonWithAlias<IAsyncStartup, Win32ManagementObjectCache>()
                 .AddSingletonWithAlias<IAsyncStartup, IShutdown, IPerformanceMetricsOverlayManager, PerformanceMetricsOverlayManager>()
-                // .AddSingletonWithAlias<IAsyncStartup, IShutdown, PerformanceMetricsOverlayState>() // 010's AddPerformanceSubPages registers it with both aliases (issue 15); twice would start it twice
+                // .AddSingletonWithAlias<IAsyncStartup, IShutdown, PerformanceMetricsOverlayState>() // 010's AddPerformanceSubPages registers it with both aliases; twice would start it twice
                 .AddSingletonWithAlias<IDirectoryWatcher, IShutdown, DirectoryWatcher>()
                 .AddSingleton<IStorage, AppLocalStorage>()
                 .AddSingleton<IDriverUpdate, DsaDriverUpdate>()
@@ -102,7 +102,7 @@ namespace ZALSAREL.App
         {
             return services.AddSingleton<BackgroundWindow>()
                 .AddSingleton<IDialog, WinUIDialog>()
-                // .AddSingleton<IFileDialog, Win32FileDialog>() // not yet in the build (issue 12: Win32FileDialog needs the WPF file dialogs)
+                // .AddSingleton<IFileDialog, Win32FileDialog>() // not yet in the build: Win32FileDialog needs the WPF file dialogs
                 .AddSingleton<IToastNotification, WinRtToastNotification>()
                 .AddSingletonWithAlias<IHotkeyManager, IAsyncStartup, HotkeyManager>()
                 .AddNotification();
