@@ -19,22 +19,6 @@ namespace ZALSAREL.App.Extensions.Tests;
 /// </summary>
 internal sealed class AppServices : IDisposable
 {
-    /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
-    internal sealed class InlineDispatcher : IDispatcher
-    {
-        public bool HasAccessToCurrentThread => true;
-        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
-        public void Enqueue(Action action) => action();
-        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
-        public void EnqueueAfter(Action action) => action();
-        public void RunInThreadPool(Func<Task> func) => func().Wait();
-        public void RunInThreadPool(Action action) => action();
-        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
-        public void Access(Action action) => action();
-        public TValue Access<TValue>(Func<TValue> func) => func();
-        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
-    }
-
     /// <summary>
     /// IApp is implemented only by AppCore, a WinUI Application that can't be created on Linux; the
     /// view models here read its IsStore flag only.
@@ -69,7 +53,7 @@ internal sealed class AppServices : IDisposable
             .AddResources()
             .AddUserSettings()
             // AddFunctionality, less what needs WinUI's dispatcher queue and the graphics card
-            .AddSingleton<IDispatcher, InlineDispatcher>()
+            .AddSingleton<IDispatcher, ImmediateDispatcher>()
             .AddSingleton<AppShutdownStateTracker>()
             .AddSingleton<ICommonServices, CommonServices>()
             .AddPlatform()

@@ -33,7 +33,7 @@ public sealed class BugReportViewModelTests : IDisposable
             .AddExtendedLogging()
             .AddUserSettings()
             .AddDcaTelemetry()
-            .AddSingleton<IDispatcher, AppServices.InlineDispatcher>()
+            .AddSingleton<IDispatcher, ImmediateDispatcher>()
             .AddSingleton<IStorage, AppLocalStorage>()
             .AddSingleton<ICrypto, Crypto>()
             .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()

@@ -36,7 +36,7 @@ public sealed class GraphicsViewModelTests : IDisposable
             .AddClientServiceRequests()
             .AddGraphicsControl()
             .AddAppExtensions()
-            .AddSingleton<IDispatcher, AppServices.InlineDispatcher>()
+            .AddSingleton<IDispatcher, ImmediateDispatcher>()
             .AddSingleton<IStorage, AppLocalStorage>()
             .AddSingleton<ICrypto, Crypto>()
             .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()

@@ -40,7 +40,7 @@ public sealed class ProfilesViewModelTests : IDisposable
             .AddUserSettings()
             .AddDcaTelemetry()
             .AddAppExtensions()
-            .AddSingleton<IDispatcher, AppServices.InlineDispatcher>()
+            .AddSingleton<IDispatcher, ImmediateDispatcher>()
             .AddSingleton<AppShutdownStateTracker>()
             .AddSingleton<IStorage, AppLocalStorage>()
             .AddSingleton<ICrypto, Crypto>()

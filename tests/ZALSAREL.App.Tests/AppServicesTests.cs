@@ -15,7 +15,6 @@ using ZALSAREL.Reactive;
 using ZALSAREL.Settings;
 using ZALSAREL.Threading;
 using ZALSAREL.Windowing;
-using ZALSAREL.App.Overlay.Tests;
 
 namespace ZALSAREL.App.Tests;
 

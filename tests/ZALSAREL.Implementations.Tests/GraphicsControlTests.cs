@@ -20,28 +20,12 @@ namespace ZALSAREL.Implementations.Tests;
 /// </summary>
 public class GraphicsControlTests : IDisposable
 {
-    /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
-    internal sealed class InlineDispatcher : IDispatcher
-    {
-        public bool HasAccessToCurrentThread => true;
-        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
-        public void Enqueue(Action action) => action();
-        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
-        public void EnqueueAfter(Action action) => action();
-        public void RunInThreadPool(Func<Task> func) => func().Wait();
-        public void RunInThreadPool(Action action) => action();
-        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
-        public void Access(Action action) => action();
-        public TValue Access<TValue>(Func<TValue> func) => func();
-        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
-    }
-
     private readonly ServiceProvider services_;
 
     public GraphicsControlTests()
     {
         services_ = new ServiceCollection()
-            .AddSingleton<IDispatcher, InlineDispatcher>()
+            .AddSingleton<IDispatcher, ImmediateDispatcher>()
             .AddExtendedLogging()
             .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
             .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()

@@ -16,7 +16,7 @@ namespace ZALSAREL.Implementations.Tests;
 public class SystemDiagnosticReporterTests : IDisposable
 {
     private readonly ServiceProvider services_ = new ServiceCollection()
-        .AddSingleton<ZALSAREL.Threading.IDispatcher, GraphicsControlTests.InlineDispatcher>()
+        .AddSingleton<ZALSAREL.Threading.IDispatcher, ZALSAREL.Threading.ImmediateDispatcher>()
         .AddExtendedLogging()
         .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
         .AddSingletonWithAlias<IPlatform, IShutdown, Win32Platform>()

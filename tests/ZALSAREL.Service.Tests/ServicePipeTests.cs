@@ -68,28 +68,12 @@ public class ServicePipeTests(RunningService service) : IClassFixture<RunningSer
         Assert.Equal(ServiceResult.Failed_AccessDenied, e.Result);
     }
 
-    /// <summary>The app's dispatcher is WinUI's; here every action runs at once on the caller's thread.</summary>
-    private sealed class InlineDispatcher : Threading.IDispatcher
-    {
-        public bool HasAccessToCurrentThread => true;
-        public Threading.IDispatcherTimer CreateTimer() => throw new NotSupportedException();
-        public void Enqueue(Action action) => action();
-        public void Enqueue<T>(Action<T> action, T obj) => action(obj);
-        public void EnqueueAfter(Action action) => action();
-        public void RunInThreadPool(Func<Task> func) => func().Wait();
-        public void RunInThreadPool(Action action) => action();
-        public void RunInThreadPoolThenEnqueue(Action action, Action dispatch) { action(); dispatch(); }
-        public void Access(Action action) => action();
-        public TValue Access<TValue>(Func<TValue> func) => func();
-        public Task<TValue> RunWithTimeoutAsync<TValue>(Task<TValue> task, TimeSpan timeout, TValue defaultTimeoutValue) => task;
-    }
-
     [Fact]
     public void Graphics_property_is_queried_read_and_written_through_the_pipe()
     {
         // The app's graphics control: with the service running, the factory picks the client backend.
         using var app = new ServiceCollection()
-            .AddSingleton<Threading.IDispatcher, InlineDispatcher>()
+            .AddSingleton<Threading.IDispatcher, Threading.ImmediateDispatcher>()
             .AddExtendedLogging()
             .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
             .AddSingleton<Settings.IFeatureSettings, Settings.RegistryStoredFeatureSettings>()

@@ -1,11 +1,11 @@
 using System.Reactive.Subjects;
-using ZALSAREL.Threading;
 
-namespace ZALSAREL.App.Overlay.Tests;
+namespace ZALSAREL.Threading;
 
 /// <summary>
-/// Test helper in place of WinUI's dispatcher, which can't run here: actions run at once on the
-/// calling thread, and timers tick on the thread pool.
+/// The app's dispatcher is WinUI's, which can't run here: every action runs at once on the calling
+/// thread, thread-pool work included, and timers tick on the thread pool. Linked into the test
+/// projects that hand the program's classes a dispatcher.
 /// </summary>
 internal sealed class ImmediateDispatcher : IDispatcher
 {
@@ -19,9 +19,9 @@ internal sealed class ImmediateDispatcher : IDispatcher
 
     public void EnqueueAfter(Action action) => action();
 
-    public void RunInThreadPool(Func<Task> func) => Task.Run(func);
+    public void RunInThreadPool(Func<Task> func) => func().Wait();
 
-    public void RunInThreadPool(Action action) => Task.Run(action);
+    public void RunInThreadPool(Action action) => action();
 
     public void RunInThreadPoolThenEnqueue(Action action, Action dispatch)
     {
