@@ -97,6 +97,9 @@ public class ServiceCertificateTests
         Assert.False(Service.TryVerifyFirstSubjectName(new X509Chain(), "CN=Intel Corporation"));
     }
 
+    // The listed thumbprints are those of the maker's own signing certificates, fixed in the code; no
+    // certificate with one of them is in the tree or on this machine, and none can be made, so only
+    // the refusal can be shown.
     [Fact]
     public void TryVerifyKnownThumbprints_RefusesAChainWithoutAListedThumbprint()
     {

@@ -3,12 +3,8 @@ using ZALSAREL.App.Extensions.Settings.BugReport;
 using ZALSAREL.BugReporter;
 using ZALSAREL.DeviceControl.CPU;
 using ZALSAREL.GraphicsControl;
-using ZALSAREL.Logging;
-using ZALSAREL.Networking;
-using ZALSAREL.Platform;
 using ZALSAREL.Service.API;
 using ZALSAREL.Settings;
-using ZALSAREL.Threading;
 using ZALSAREL.Wrappers.GraphicsAPIs;
 
 namespace ZALSAREL.App.Extensions.Tests;
@@ -19,46 +15,20 @@ namespace ZALSAREL.App.Extensions.Tests;
 /// </summary>
 public sealed class BugReportViewModelTests : IDisposable
 {
+    private readonly AppServices _app = new();
 
-    private readonly string _folder = Path.Combine(Path.GetTempPath(), "zalsarel-bugreport-" + Guid.NewGuid().ToString("N"));
-    private readonly ServiceProvider _services;
-
-    public BugReportViewModelTests()
-    {
-        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, _folder);
-        // AddExtendedLogging(), AddUserSettings() and AddDcaTelemetry() are the program's own calls;
-        // the other lines register the same classes the same way as 009's AddPlatform, which the
-        // tests cannot call (internal, and WinUI's dispatcher queue can't be had here).
-        _services = new ServiceCollection()
-            .AddExtendedLogging()
-            .AddUserSettings()
-            .AddDcaTelemetry()
-            .AddSingleton<IDispatcher, ImmediateDispatcher>()
-            .AddSingleton<IStorage, AppLocalStorage>()
-            .AddSingleton<ICrypto, Crypto>()
-            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
-            .AddSingletonWithAlias<IPlatform, IShutdown, Win32Platform>()
-            .AddSingleton<IBugReporter, GraphicsCaseDetailsBugReporter>()
-            .AddSingleton<ISystemDiagnosticReporter, SystemDiagnosticReporter>()
-            .AddSingleton<IHttpClientFactory, HttpClientFactory>()
-            // What the diagnostics report reads, registered as AddFunctionality and AddPlatform do.
-            .AddSingleton<IManagementObject, Win32ManagementObject>()
-            .AddCPUControl()
-            .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
-            .AddClientServiceRequests()
-            .AddGraphicsControl()
-            .AddSingleton<IBatteryManager, BatteryManager>()
-            .AddSingleton<IBattery, WinRtAggregateBattery>()
-            .AddSingleton<IDisplayManager, WindowsDisplayManagerWrapper>()
-            .AddSingleton<IGraphicsApisWrapper, GraphicsApisWrapper>()
-            .BuildServiceProvider();
-    }
+    // The app's container with the rest of AddFunctionality that the diagnostics report reads.
+    private readonly ServiceProvider _services = AppServices.Registrations()
+        .AddGraphicsControl()
+        .AddCPUControl()
+        .AddClientServiceRequests()
+        .AddSingleton<IGraphicsApisWrapper, GraphicsApisWrapper>()
+        .BuildServiceProvider();
 
     public void Dispose()
     {
         _services.Dispose();
-        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, null);
-        if (Directory.Exists(_folder)) Directory.Delete(_folder, recursive: true);
+        _app.Dispose();
     }
 
     private SettingsBugReportViewModel FilledForm() => new(_services)

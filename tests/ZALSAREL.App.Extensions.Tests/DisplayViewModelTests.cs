@@ -27,12 +27,14 @@ public sealed class DisplayViewModelTests : IDisposable
         _app.Dispose();
     }
 
-    private DisplayItemViewModel OpenDisplay()
+    private DisplayViewModel OpenDisplays()
     {
         var viewModel = _services.GetRequiredService<DisplayIndividualViewModel>();
         viewModel.OnNavigatingTo();
-        return Assert.Single(viewModel.Context!.Displays);
+        return viewModel.Context!;
     }
+
+    private DisplayItemViewModel OpenDisplay() => OpenDisplays().Displays.First();
 
     private double CardValue(DisplayItemViewModel display, DevicePropertyId id)
         => Convert.ToDouble(display.GraphicsDisplay.Color.GetProperty(id).Value);
@@ -90,9 +92,12 @@ public sealed class DisplayViewModelTests : IDisposable
     [Fact]
     public void ACombinedDisplayIsMadeOfDistinctDisplaysThatOfferCombining()
     {
-        var display = OpenDisplay();
+        // The card's displays that offer combining, as the combined-display dialog lists them.
+        var displays = OpenDisplays().CombinableDisplays.ToList();
+        var display = displays[0];
         Assert.True(display.IsCombineDisplaySupported);
 
+        Assert.True(display.ValidateCombineDisplaySupport(displays));
         // A display cannot be combined with itself.
         Assert.False(display.ValidateCombineDisplaySupport([display, display]));
     }

@@ -3,11 +3,8 @@ using ZALSAREL.App.Extensions.Graphics;
 using ZALSAREL.DeviceControl;
 using ZALSAREL.DeviceControl.GPU;
 using ZALSAREL.GraphicsControl;
-using ZALSAREL.Logging;
-using ZALSAREL.Platform;
 using ZALSAREL.Service.API;
 using ZALSAREL.Settings;
-using ZALSAREL.Threading;
 using IGraphicsControlFactory = ZALSAREL.DeviceControl.GPU.IGraphicsControlFactory;
 using IGraphicsAdapter = ZALSAREL.DeviceControl.GPU.IGraphicsAdapter;
 
@@ -19,36 +16,13 @@ namespace ZALSAREL.App.Extensions.Tests;
 /// </summary>
 public sealed class GraphicsViewModelTests : IDisposable
 {
-
-    private readonly string _folder = Path.Combine(Path.GetTempPath(), "zalsarel-graphics-" + Guid.NewGuid().ToString("N"));
-    private readonly ServiceProvider _services;
-
-    public GraphicsViewModelTests()
-    {
-        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, _folder);
-        // AddExtendedLogging(), AddUserSettings(), AddDcaTelemetry(), AddClientServiceRequests(),
-        // AddGraphicsControl() and AddAppExtensions() are the program's own calls; the other lines
-        // register the same classes as 009's AddPlatform, which the tests cannot call.
-        _services = new ServiceCollection()
-            .AddExtendedLogging()
-            .AddUserSettings()
-            .AddDcaTelemetry()
-            .AddClientServiceRequests()
-            .AddGraphicsControl()
-            .AddAppExtensions()
-            .AddSingleton<IDispatcher, ImmediateDispatcher>()
-            .AddSingleton<IStorage, AppLocalStorage>()
-            .AddSingleton<ICrypto, Crypto>()
-            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
-            .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
-            .BuildServiceProvider();
-    }
+    private readonly AppServices _app = new();
+    private readonly ServiceProvider _services = AppServices.Registrations().AddClientServiceRequests().AddGraphicsControl().BuildServiceProvider();
 
     public void Dispose()
     {
         _services.Dispose();
-        Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, null);
-        if (Directory.Exists(_folder)) Directory.Delete(_folder, recursive: true);
+        _app.Dispose();
     }
 
     private IGraphicsAdapter Adapter

@@ -2,10 +2,8 @@ using Microsoft.Extensions.DependencyInjection;
 using TELVIRIX.Tests;
 using ZALSAREL.App.Extensions.Profiles;
 using ZALSAREL.GameScan;
-using ZALSAREL.Logging;
 using ZALSAREL.Platform;
 using ZALSAREL.Settings;
-using ZALSAREL.Threading;
 
 namespace ZALSAREL.App.Extensions.Tests;
 
@@ -15,7 +13,6 @@ namespace ZALSAREL.App.Extensions.Tests;
 /// </summary>
 public sealed class ProfilesViewModelTests : IDisposable
 {
-
     private readonly GameLibrary _library = new();
 
     public ProfilesViewModelTests()
@@ -31,23 +28,7 @@ public sealed class ProfilesViewModelTests : IDisposable
         _library.Dispose();
     }
 
-    // AddExtendedLogging(), AddUserSettings(), AddDcaTelemetry() and AddAppExtensions() are the
-    // program's own calls; the other lines register the same classes as 009's AddPlatform and
-    // AddGameDetection, which the tests cannot call.
-    private static ServiceProvider CreateServices()
-        => new ServiceCollection()
-            .AddExtendedLogging()
-            .AddUserSettings()
-            .AddDcaTelemetry()
-            .AddAppExtensions()
-            .AddSingleton<IDispatcher, ImmediateDispatcher>()
-            .AddSingleton<AppShutdownStateTracker>()
-            .AddSingleton<IStorage, AppLocalStorage>()
-            .AddSingleton<ICrypto, Crypto>()
-            .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
-            .AddSingleton<IGameScanner, TelvirixGameScanner>()
-            .AddSingletonWithAlias<IProfilesState, IAsyncStartup, ProfilesState>()
-            .BuildServiceProvider();
+    private static ServiceProvider CreateServices() => AppServices.Registrations().AddGameDetection().BuildServiceProvider();
 
     [Fact]
     public async Task ScanListsTheGame_AndHidingItKeepsItOutOfTheListAcrossRestarts()

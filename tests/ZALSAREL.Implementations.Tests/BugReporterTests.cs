@@ -1,7 +1,7 @@
 using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App;
 using ZALSAREL.BugReporter;
 using ZALSAREL.Logging;
-using ZALSAREL.Networking;
 
 namespace ZALSAREL.Implementations.Tests;
 
@@ -12,12 +12,9 @@ namespace ZALSAREL.Implementations.Tests;
 [Collection("Console")]
 public class BugReporterTests
 {
-    // AddExtendedLogging() is the program's own call; the other lines register the same classes the
-    // same way as 009's AddPlatform, which does not build yet.
     private static readonly IServiceProvider Services = new ServiceCollection()
         .AddExtendedLogging()
-        .AddSingleton<IBugReporter, GraphicsCaseDetailsBugReporter>()
-        .AddSingleton<IHttpClientFactory, HttpClientFactory>()
+        .AddPlatform()
         .BuildServiceProvider();
 
     private static BugReportCaseDetails Details() => new()

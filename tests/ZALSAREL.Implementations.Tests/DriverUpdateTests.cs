@@ -3,6 +3,7 @@ using System.Net.Sockets;
 using DSAClientCommon.Models;
 using DsaService;
 using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App;
 using ZALSAREL.DriverUpdate;
 using ZALSAREL.Logging;
 using ZALSAREL.Platform;
@@ -44,15 +45,10 @@ public sealed class DriverUpdateTests : IDisposable
         if (Directory.Exists(_folder)) Directory.Delete(_folder, recursive: true);
     }
 
-    // AddExtendedLogging() and AddUserSettings() are the program's own calls; the other lines
-    // register the same classes the same way as 009's AddPlatform, which does not build yet.
     private static ServiceProvider CreateServices() => new ServiceCollection()
         .AddExtendedLogging()
         .AddUserSettings()
-        .AddSingleton<IStorage, AppLocalStorage>()
-        .AddSingleton<ICrypto, Crypto>()
-        .AddSingleton<DriverUpdateManager>()
-        .AddSingleton<IDriverUpdate, DsaDriverUpdate>()
+        .AddPlatform()
         .BuildServiceProvider();
 
     [Fact]

@@ -16,9 +16,8 @@ public sealed class GameScanTests : IDisposable
 {
     public void Dispose() => Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, null);
 
-    // AddExtendedLogging() and AddUserSettings() are the program's own calls; the other lines
-    // register the same classes the same way as 009's AddPlatform and AddGameDetection, which do
-    // not build yet. Settings go to a folder of the test's GameLibrary.
+    // The app's registrations; AppShutdownStateTracker is AddFunctionality's line (AddFunctionality
+    // itself first takes WinUI's dispatcher queue). Settings go to a folder of the test's GameLibrary.
     private static ServiceProvider CreateServices(GameLibrary library)
     {
         Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, Path.Combine(library.Root, "settings"));
@@ -26,11 +25,8 @@ public sealed class GameScanTests : IDisposable
             .AddExtendedLogging()
             .AddUserSettings()
             .AddSingleton<AppShutdownStateTracker>()
-            .AddSingleton<IStorage, AppLocalStorage>()
-            .AddSingleton<ICrypto, Crypto>()
-            .AddSingletonWithAlias<IAsyncStartup, IShutdown, BugReportSubmissionInformationCleaner>()
-            .AddSingleton<IGameScanner, TelvirixGameScanner>()
-            .AddSingletonWithAlias<IProfilesState, IAsyncStartup, ProfilesState>()
+            .AddPlatform()
+            .AddGameDetection()
             .BuildServiceProvider();
     }
 

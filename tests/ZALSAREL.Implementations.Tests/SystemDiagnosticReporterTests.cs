@@ -1,4 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App;
 using ZALSAREL.DeviceControl.CPU;
 using ZALSAREL.GraphicsControl;
 using ZALSAREL.Logging;
@@ -10,26 +11,20 @@ using ZALSAREL.Wrappers.GraphicsAPIs;
 namespace ZALSAREL.Implementations.Tests;
 
 /// <summary>
-/// The diagnostics report over the services the app registers for it (AddPlatform, AddCPUControl,
-/// AddGraphicsControl): the simulated card and display, and what this OS answers.
+/// The diagnostics report over the services the app registers for it (AddFunctionality's calls):
+/// the simulated card and display, and what this OS answers.
 /// </summary>
 public class SystemDiagnosticReporterTests : IDisposable
 {
     private readonly ServiceProvider services_ = new ServiceCollection()
         .AddSingleton<ZALSAREL.Threading.IDispatcher, ZALSAREL.Threading.ImmediateDispatcher>()
         .AddExtendedLogging()
-        .AddSingletonWithAlias<IRegistry, IShutdown, Win32Registry>()
-        .AddSingletonWithAlias<IPlatform, IShutdown, Win32Platform>()
-        .AddSingleton<IManagementObject, Win32ManagementObject>()
-        .AddCPUControl()
-        .AddSingleton<IFeatureSettings, RegistryStoredFeatureSettings>()
-        .AddClientServiceRequests()
         .AddGraphicsControl()
-        .AddSingleton<IBatteryManager, BatteryManager>()
-        .AddSingleton<IBattery, WinRtAggregateBattery>()
-        .AddSingleton<IDisplayManager, WindowsDisplayManagerWrapper>()
+        .AddCPUControl()
+        .AddPlatform()
+        .AddSettings()
+        .AddClientServiceRequests()
         .AddSingleton<IGraphicsApisWrapper, GraphicsApisWrapper>()
-        .AddSingleton<ISystemDiagnosticReporter, SystemDiagnosticReporter>()
         .BuildServiceProvider();
 
     public void Dispose() => services_.Dispose();

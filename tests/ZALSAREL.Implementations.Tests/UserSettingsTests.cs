@@ -20,14 +20,12 @@ public sealed class UserSettingsTests : IDisposable
         if (Directory.Exists(_folder)) Directory.Delete(_folder, recursive: true);
     }
 
-    // AddUserSettings() is the program's own call; the other lines register the same classes the
-    // same way as 009's AddFunctionality/AddPlatform, which do not build yet.
+    // The app's registrations; AppShutdownStateTracker is AddFunctionality's line (AddFunctionality
+    // itself first takes WinUI's dispatcher queue).
     private static ServiceProvider CreateServices() => new ServiceCollection()
         .AddUserSettings()
         .AddSingleton<AppShutdownStateTracker>()
-        .AddSingleton<IStorage, AppLocalStorage>()
-        .AddSingleton<ICrypto, Crypto>()
-        .AddSingletonWithAlias<IAsyncStartup, IShutdown, BugReportSubmissionInformationCleaner>()
+        .AddPlatform()
         .BuildServiceProvider();
 
     private string FileOf<T>() => Path.Combine(_folder, UserSettings.CreateStorageName(typeof(T)));
