@@ -30,24 +30,34 @@ namespace ZALSAREL.App.Controls
             base.Content = grid;
         }
 
+        /// <summary>
+        /// Label and Description are dependency properties, so that markup can bind them.
+        /// </summary>
         public string Label
         {
-            get => _label.Text;
-            set => _label.Text = value;
+            get => (string)GetValue(LabelProperty);
+            set => SetValue(LabelProperty, value);
         }
+
+        public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(GenericPanel),
+            new PropertyMetadata(string.Empty, (d, e) => ((GenericPanel)d)._label.Text = (string)e.NewValue));
 
         /// <summary>
         /// An empty description takes no room.
         /// </summary>
         public string Description
         {
-            get => _description.Text;
-            set
-            {
-                _description.Text = value;
-                _description.Visibility = string.IsNullOrEmpty(value) ? Visibility.Collapsed : Visibility.Visible;
-            }
+            get => (string)GetValue(DescriptionProperty);
+            set => SetValue(DescriptionProperty, value);
         }
+
+        public static readonly DependencyProperty DescriptionProperty = DependencyProperty.Register(nameof(Description), typeof(string), typeof(GenericPanel),
+            new PropertyMetadata(string.Empty, (d, e) =>
+            {
+                var panel = (GenericPanel)d;
+                panel._description.Text = (string)e.NewValue;
+                panel._description.Visibility = string.IsNullOrEmpty(panel._description.Text) ? Visibility.Collapsed : Visibility.Visible;
+            }));
 
         public new object? Content
         {

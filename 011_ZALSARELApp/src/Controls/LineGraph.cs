@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Linq;
+using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Shapes;
@@ -17,10 +18,6 @@ namespace ZALSAREL.App.Controls
     public partial class LineGraph : UserControl
     {
         private readonly Polyline _line = new() { StrokeThickness = 1 };
-        private IEnumerable? _yPoints;
-        private object? _maxValue;
-        private object? _minValue;
-        private double _multiplier = 1;
         private Color? _strokeColor;
 
         public LineGraph()
@@ -29,16 +26,25 @@ namespace ZALSAREL.App.Controls
             SizeChanged += (_, _) => Redraw();
         }
 
-        public IEnumerable? YPoints { get => _yPoints; set { _yPoints = value; Redraw(); } }
+        // The values that markup binds are dependency properties; each change redraws the line.
+        public IEnumerable? YPoints { get => (IEnumerable?)GetValue(YPointsProperty); set => SetValue(YPointsProperty, value); }
 
-        public object? MaxValue { get => _maxValue; set { _maxValue = value; Redraw(); } }
+        public object? MaxValue { get => GetValue(MaxValueProperty); set => SetValue(MaxValueProperty, value); }
 
-        public object? MinValue { get => _minValue; set { _minValue = value; Redraw(); } }
+        public object? MinValue { get => GetValue(MinValueProperty); set => SetValue(MinValueProperty, value); }
 
         /// <summary>
         /// Scales the samples, MinValue and MaxValue alike.
         /// </summary>
-        public double Multiplier { get => _multiplier; set { _multiplier = value; Redraw(); } }
+        public double Multiplier { get => (double)GetValue(MultiplierProperty); set => SetValue(MultiplierProperty, value); }
+
+        public static readonly DependencyProperty YPointsProperty = Register(nameof(YPoints), null);
+        public static readonly DependencyProperty MaxValueProperty = Register(nameof(MaxValue), null);
+        public static readonly DependencyProperty MinValueProperty = Register(nameof(MinValue), null);
+        public static readonly DependencyProperty MultiplierProperty = Register(nameof(Multiplier), 1.0);
+
+        private static DependencyProperty Register(string name, object? defaultValue)
+            => DependencyProperty.Register(name, typeof(object), typeof(LineGraph), new PropertyMetadata(defaultValue, (d, _) => ((LineGraph)d).Redraw()));
 
         public Color? StrokeColor
         {
