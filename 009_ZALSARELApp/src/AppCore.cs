@@ -357,6 +357,8 @@ public abstract class AppCore : Application, IApp
             // is created, which happens in CreateMainWindow.
             global::ZALSAREL.App.Resources.AppLogoImageSource.Services = Services;
             Resources["Resources"] = Services.GetRequiredService<IResources>();
+            // WinUI's control styles, which every control's template comes from.
+            Resources.MergedDictionaries.Add(new Microsoft.UI.Xaml.Controls.XamlControlsResources());
             // The converters that the XAML names by key, and the language that UpdateLanguageFromSettings sets.
             Resources.MergedDictionaries.Add(new Converters.ConverterResources());
             Resources["Language"] = new Themes.LanguageTheme();
@@ -588,9 +590,12 @@ public abstract class AppCore : Application, IApp
         });
     }
 
+    /// <summary>
+    /// Creates the tray icon once, unless the user turned it off in the preferences.
+    /// </summary>
     private void CreateSysTray()
     {
-        if (_sysTray is not null)
+        if (_sysTray is not null || !Services.GetUserSettings<ApplicationUserSettingsData>().Data.IsSystemTrayIconEnabled)
         {
             return;
         }

@@ -35,6 +35,9 @@ namespace ZALSAREL.App.Main
             this.ResourceTheme = this.Services.GetRequiredService<IResourceTheme>();
 
             this.InitializeComponent();
+            // The theme chosen in the preferences reaches the window's content, now and on each change.
+            this.ApplyTheme();
+            this.ResourceTheme.PropertyChanged += (_, _) => this.DispatcherQueue.TryEnqueue(this.ApplyTheme);
             // WindowDirection and AppLogoNeedsPadding raise no PropertyChanged, so they must be
             // set here, before the bindings first read them. Later changes would not reach the UI.
             this.SetupAppLogoPositionSettings();
@@ -210,6 +213,9 @@ namespace ZALSAREL.App.Main
             base.OnWindowLanguageChanged(oldLanguage, newLanguage);
             this.SetAppIcon();
         }
+
+        private void ApplyTheme()
+            => ((FrameworkElement)this.Content).RequestedTheme = ((Themes.ResourceTheme)this.ResourceTheme).ElementTheme;
 
         private void SetAppIcon()
         {
