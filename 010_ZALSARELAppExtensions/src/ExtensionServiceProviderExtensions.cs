@@ -69,7 +69,7 @@ public static class ExtensionServiceProviderExtensions
                    .AddSingleton<DisplayExtension>()
                    .AddTransient<DisplayPage>()
                    .AddTransient<DisplayViewModel>()
-                   // .AddTransient<ISnapshotter, DisplaySnapshotter>() // not yet in the build (issue 15)
+                   .AddTransient<ISnapshotter, DisplaySnapshotter>()
                    .AddDisplaySubPages()
                    .AddSingleton<PerformanceExtension>()
                    .AddTransient<PerformancePage>()
@@ -114,7 +114,7 @@ public static class ExtensionServiceProviderExtensions
                    .AddTransient<PerformanceTuningViewModel>()
                    .AddSingletonWithAlias<IAsyncStartup, PerformanceTuningState>()
                    .AddSingleton<IShutdown>(sp => sp.GetRequiredService<PerformanceTuningState>())
-                   // .AddTransient<ISnapshotter, TuningSnapshotter>() // not yet in the build (its telemetry events)
+                   .AddTransient<ISnapshotter, TuningSnapshotter>()
                    .AddTransient<PerformanceMetricOptionsPage>()
                    .AddTransient<PerformanceMetricOptionsViewModel>()
                    ;

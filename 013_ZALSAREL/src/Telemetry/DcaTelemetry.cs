@@ -47,7 +47,8 @@ public class DcaTelemetry(IServiceProvider services) : ITelemetry, IDisposable
 public static class DcaTelemetryServiceCollectionExtensions
 {
     /// <summary>
-    /// The consent is read when the telemetry is first resolved.
+    /// The consent is read when the telemetry is first resolved. At shutdown the snapshot manager
+    /// sends every registered snapshot through this telemetry.
     /// </summary>
     public static IServiceCollection AddDcaTelemetry(this IServiceCollection services)
         => services.AddSingleton<ITelemetry>(sp =>
@@ -55,5 +56,6 @@ public static class DcaTelemetryServiceCollectionExtensions
             var telemetry = new DcaTelemetry(sp);
             telemetry.Refresh();
             return telemetry;
-        });
+        })
+        .AddSingleton<IShutdown, SnapshotManager>();
 }

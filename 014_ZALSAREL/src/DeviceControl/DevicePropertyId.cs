@@ -85,7 +85,7 @@ public enum DevicePropertyId
     DisplayGeneral_Hdr10Plus = (int)DevicePropertyGroupId.DisplayGeneral << 12 | 13,
 
     /// <summary>
-    /// DisplayPower group 0x33: the ids run from 0x33000 to 0x33008.
+    /// DisplayPower group 0x33: the ids run from 0x33000 to 0x3300B.
     /// </summary>
     DisplayPower_Reset = (int)DevicePropertyGroupId.DisplayPower << 12 | 0,
     DisplayPower_DisplayPowerSavingsTechnologyDC = (int)DevicePropertyGroupId.DisplayPower << 12 | 1,
@@ -96,6 +96,9 @@ public enum DevicePropertyId
     DisplayPower_LaceInfo = (int)DevicePropertyGroupId.DisplayPower << 12 | 6,
     DisplayPower_Ubrr = (int)DevicePropertyGroupId.DisplayPower << 12 | 7,
     DisplayPower_Audio = (int)DevicePropertyGroupId.DisplayPower << 12 | 8,
+    DriveringScheme = (int)DevicePropertyGroupId.DisplayPower << 12 | 9,
+    DriveringGlobalVBoost = (int)DevicePropertyGroupId.DisplayPower << 12 | 10,
+    DriveringGlobalAggreessiveness = (int)DevicePropertyGroupId.DisplayPower << 12 | 11,
 
     /// <summary>
     /// DisplayCombine group 0x34: the ids run from 0x34000 to 0x34011 (index 17).

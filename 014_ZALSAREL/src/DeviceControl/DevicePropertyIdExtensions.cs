@@ -284,6 +284,15 @@ namespace ZALSAREL.DeviceControl
 					// Display_ prefix.
 					return TelemetryEvent.Display_LaceInfo;
 
+				case DevicePropertyId.DriveringScheme:
+					return TelemetryEvent.DisplayPower_DriveringScheme;
+
+				case DevicePropertyId.DriveringGlobalVBoost:
+					return TelemetryEvent.DisplayPower_DriveringGlobalVBoost;
+
+				case DevicePropertyId.DriveringGlobalAggreessiveness:
+					return TelemetryEvent.DisplayPower_DriveringGlobalAggreessiveness;
+
 				case DevicePropertyId.Fan_ControlPoints:
 					return TelemetryEvent.Fan_ControlPoints;
 

@@ -87,6 +87,7 @@ namespace ZALSAREL.GraphicsControl
         DisplayPower_LaceInfo,
         DisplayPower_Ubrr,
         DisplayPower_Audio,
+        DisplayPower_PsrVersion,
 
         DisplayCombine_Reset = 0x5000,
         DisplayCombine_DisplayOperation,

@@ -83,6 +83,9 @@ namespace ZALSAREL.Logging
         DisplayPower_PSRVersion                      = 1073,
         Display_DisplayChildBezelX                   = 1074,
         Display_DisplayChildBezelY                   = 1075,
+        DisplayPower_DriveringScheme                 = 1076,
+        DisplayPower_DriveringGlobalVBoost           = 1077,
+        DisplayPower_DriveringGlobalAggreessiveness  = 1078,
 
         /// <summary>
         /// Home block, 2048 to 3071.
@@ -213,12 +216,28 @@ namespace ZALSAREL.Logging
         Overclocking_VramTuningType                  = 6434,
 
         /// <summary>
+        /// The stored tuning of an adapter, as its snapshot reports it; numbered on from 6434.
+        /// </summary>
+        GpuTuningType                                = 6435,
+        GpuFrequencyOffset                           = 6436,
+        GpuPerformanceBoost                          = 6437,
+        GpuVoltageOffset                             = 6438,
+        GpuPowerLimit                                = 6439,
+        GpuVoltageFrequencyCurve                     = 6440,
+        GpuTemperatureLimit                          = 6441,
+        VramTuningType                               = 6442,
+        VramSpeedLimit                               = 6443,
+
+        /// <summary>
         /// Fan block, 7 × 1024.
         /// </summary>
         Fan                                          = 7168,
         Fan_ControlPoints                            = 7169,
         Fan_SpeedLimit                               = 7170,
         Fan_TuningType                               = 7171,
+        FanTuningType                                = 7172,
+        FanSpeedLimit                                = 7173,
+        FanCurve                                     = 7174,
 
         /// <summary>
         /// Notification is 9 × 1024. Block 8 (8192) has no members.
@@ -306,12 +325,25 @@ namespace ZALSAREL.Logging
         /// </summary>
         Snapshot                                     = 13312,
         SnapshotEnd                                  = 13313,
-        Test                                         = 64512
+        TelemetrySnapshotStart_SupportedDevice_PerformanceTuningGpus = 13314,
+        TelemetrySnapshotStart_SupportedDevice_FanAndThermal         = 13315,
+
+        /// <summary>
+        /// Service is 14 × 1024.
+        /// </summary>
+        Service_OnShutdown                           = 14337,
+        Test                                         = 64512,
+
+        /// <summary>
+        /// A flag above every block's codes: ored with an area's code, it marks a device's record
+        /// in that area (e.g. DeviceMessage | Display is one display's snapshot).
+        /// </summary>
+        DeviceMessage                                = 1UL << 16
     }
 
     /// <summary>
-    /// Values are implicit, Started = 0 through Triggered = 10, so inserting a member renumbers all
-    /// later ones. Members pair as opposites except Triggered.
+    /// Values are implicit, Started = 0 onwards, so inserting a member renumbers all later ones;
+    /// new members go at the end.
     /// </summary>
     public enum TelemetryStatus
     {
@@ -334,5 +366,11 @@ namespace ZALSAREL.Logging
         Invoked,
         Success,
         Closed,
+        Preliminary,
+        NestedMessage,
+        Final,
+        Begin,
+        Data,
+        End,
     }
 }

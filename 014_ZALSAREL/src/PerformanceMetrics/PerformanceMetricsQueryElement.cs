@@ -126,6 +126,8 @@ namespace ZALSAREL.PerformanceMetrics
         QAppInputEventCount, QAppFrameDeliveryCount, QAppFrameInsertCount, QAppFrameInsertType,
         QAppFramePingSampleTime, QAppFramePingRequestCount, QAppFramePingResponseCount, QAppFrameTimingActivatedTime,
         QAppFrameTimingDeactivatedTime,
+
+        GpuCommandRate,
     }
 
     /// <summary>

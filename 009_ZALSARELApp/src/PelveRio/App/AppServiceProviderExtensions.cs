@@ -102,7 +102,7 @@ namespace ZALSAREL.App
         {
             return services.AddSingleton<BackgroundWindow>()
                 .AddSingleton<IDialog, WinUIDialog>()
-                // .AddSingleton<IFileDialog, Win32FileDialog>() // not yet in the build (issue 12: Win32FileDialog needs the WPF file dialogs)
+                .AddSingleton<IFileDialog, Win32FileDialog>()
                 .AddSingleton<IToastNotification, WinRtToastNotification>()
                 .AddSingletonWithAlias<IHotkeyManager, IAsyncStartup, HotkeyManager>()
                 .AddNotification();

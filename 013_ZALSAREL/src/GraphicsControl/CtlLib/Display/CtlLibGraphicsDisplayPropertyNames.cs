@@ -77,6 +77,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Display
             { DisplayConstants.DisplayPropertyNames.Power.DisplayPowerSavingsTechnologyAC, GraphicsPropertyId.DisplayPower_DisplayPowerSavingsTechnologyAC },
             { DisplayConstants.DisplayPropertyNames.Power.ExtraPowerSavingsMode, GraphicsPropertyId.DisplayPower_ExtraPowerSavingsMode },
             { DisplayConstants.DisplayPropertyNames.Power.PsrMode, GraphicsPropertyId.DisplayPower_PsrMode },
+            { DisplayConstants.DisplayPropertyNames.Power.PsrVersion, GraphicsPropertyId.DisplayPower_PsrVersion },
             { DisplayConstants.DisplayPropertyNames.Power.Ubrr, GraphicsPropertyId.DisplayPower_Ubrr },
             { DisplayConstants.DisplayPropertyNames.Power.DisplayAudio, GraphicsPropertyId.DisplayPower_Audio }
             , { DisplayConstants.DisplayPropertyNames.CombineDisplay.Reset, GraphicsPropertyId.DisplayCombine_Reset },
