@@ -28,5 +28,11 @@ namespace ZALSAREL.App.Extensions.Display.Combined
             e.RemovedItems.Cast<DisplayItemViewModel>().ForEach(removedItem => removedItem.IsDisplaySelected = false);
             e.AddedItems.Cast<DisplayItemViewModel>().ForEach(addedItem => addedItem.IsDisplaySelected = true);
         }
+
+        private void InitializeComponent()
+        {
+            Application.LoadComponent(this, new System.Uri("ms-appx:///ZALSAREL.App.Extensions/src/Display/Combined/CreateCombinedDisplayDialog.xaml"));
+            ((ListView)FindName("CombineDisplayListView")).SelectionChanged += CombineDisplayListView_OnSelectionChanged;
+        }
     }
 }

@@ -44,4 +44,10 @@ public sealed partial class EditCombinedDisplayDialog : ContentDialog
             addedItem.IsDisplaySelected = true;
         });
     }
+
+    private void InitializeComponent()
+    {
+        Application.LoadComponent(this, new Uri("ms-appx:///ZALSAREL.App.Extensions/src/Display/Combined/EditCombinedDisplayDialog.xaml"));
+        ((ListView)FindName("CombineDisplayListView")).SelectionChanged += CombineDisplayListView_OnSelectionChanged;
+    }
 }
