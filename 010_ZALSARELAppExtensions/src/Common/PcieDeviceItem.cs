@@ -8,7 +8,7 @@ using System.Diagnostics.CodeAnalysis;
 [WinRT.GeneratedBindableCustomProperty]
 public partial class PcieDeviceItem : ObservableObject
 {
-    private App.IResources Resources => this.Context.Services.Resources();
+    private App.IResources Resources => this.Context.Services.Resources;
 
     private const int kMaximumPciEVersion = 5;
 

@@ -19,5 +19,8 @@ namespace ZALSAREL.App.Extensions.Common
             Width = 600;
             Height = 380;
         }
+
+        private void InitializeComponent()
+            => Application.LoadComponent(this, new System.Uri("ms-appx:///ZALSAREL.App.Extensions/src/Common/PcieDialog.xaml"));
     }
 }

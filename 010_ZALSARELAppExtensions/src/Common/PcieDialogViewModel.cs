@@ -260,10 +260,12 @@ public partial class PcieDialogViewModel : InitializingViewModel<PcieDialogViewM
         return item.PcieDeviceStatus;
     }
 
+    public string LearnMoreButtonText => Services.Resources.GetString(ZALSAREL.Resources.TranslationIds.Dialog_Pcie_LearnMoreButton_Text);
+
     [RelayCommand]
     public void LearnMore()
     {
-        string supportUrl = Services.Resources().GetString(ZALSAREL.Resources.TranslationIds.PcieDialgPcieLearnMoreLink);
+        string supportUrl = Services.Resources.GetString(ZALSAREL.Resources.TranslationIds.PcieDialgPcieLearnMoreLink);
         Services.GetRequiredService<Processes.IProcessManager>().OpenLink(supportUrl);
     }
 }

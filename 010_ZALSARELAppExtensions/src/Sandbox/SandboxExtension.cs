@@ -4,7 +4,7 @@ namespace ZALSAREL.App.Extensions.Sandbox;
 
 public class SandboxExtension : BaseAppExtension<SandboxExtension, SandboxPage, SandboxViewModel>
 {
-    public SandboxExtension(ICommonServices services) : base(services, IAppExtension.ExtensionName.Sandbox)
+    public SandboxExtension(ICommonServices services) : base(services.ServiceProvider, AppExtensionName.Sandbox)
     {
         Logger.LogDebug("Created");
     }

@@ -6,7 +6,7 @@ namespace ZALSAREL.App.Extensions.Sandbox;
 public sealed partial class SandboxPage : BaseExtensionPage
 {
     public SandboxPage(SandboxExtension extension, SandboxViewModel viewModel, ICommonServices services)
-        : base(viewModel,extension, services)
+        : base(viewModel,extension, services.ServiceProvider)
     {
         InitializeComponent();
         Extension = extension;
@@ -25,4 +25,7 @@ public sealed partial class SandboxPage : BaseExtensionPage
     /// Casts DataContext back, so it throws if DataContext is replaced by another type.
     /// </summary>
     public SandboxViewModel ViewModel => (SandboxViewModel)DataContext;
+
+    private void InitializeComponent()
+        => Microsoft.UI.Xaml.Application.LoadComponent(this, new Uri("ms-appx:///ZALSAREL.App.Extensions/src/Sandbox/SandboxPage.xaml"));
 }

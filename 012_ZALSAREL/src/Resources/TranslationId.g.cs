@@ -1663,5 +1663,13 @@ namespace ZALSAREL.Resources
         Video_ResetSettingsDescription,
         Video_Text,
         ZALSAREL_SplashScreen_Text,
+        EngSysErrUnavailablePcieStatus,
+        GPUControlLegacyPciString,
+        EngSysDescriptionForPcieDialogCheckboxAutomationName,
+        PcieDialgDeviceStatusDisabled,
+        PcieDialgDeviceStatusUpgradeRequired,
+        PcieDialgDeviceStatusDowngradeRequired,
+        PcieDialgDeviceStatusUpgradeInProgress,
+        PcieDialgPcieLearnMoreLink,
     }
 }

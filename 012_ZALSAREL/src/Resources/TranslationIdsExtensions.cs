@@ -1684,6 +1684,14 @@ public static class TranslationIdsExtensions
         { TranslationIds.Video_ResetSettingsDescription, @"Video/ResetSettingsDescription" },
         { TranslationIds.Video_Text, @"Video/Text" },
         { TranslationIds.ZALSAREL_SplashScreen_Text, @"ZALSAREL/SplashScreen/Text" },
+        { TranslationIds.EngSysErrUnavailablePcieStatus, @"EngSysErrUnavailablePcieStatus" },
+        { TranslationIds.GPUControlLegacyPciString, @"GPUControlLegacyPciString" },
+        { TranslationIds.EngSysDescriptionForPcieDialogCheckboxAutomationName, @"EngSysDescriptionForPcieDialogCheckboxAutomationName" },
+        { TranslationIds.PcieDialgDeviceStatusDisabled, @"PcieDialgDeviceStatusDisabled" },
+        { TranslationIds.PcieDialgDeviceStatusUpgradeRequired, @"PcieDialgDeviceStatusUpgradeRequired" },
+        { TranslationIds.PcieDialgDeviceStatusDowngradeRequired, @"PcieDialgDeviceStatusDowngradeRequired" },
+        { TranslationIds.PcieDialgDeviceStatusUpgradeInProgress, @"PcieDialgDeviceStatusUpgradeInProgress" },
+        { TranslationIds.PcieDialgPcieLearnMoreLink, @"PcieDialgPcieLearnMoreLink" },
     };
 
     /// <summary>

@@ -11,9 +11,10 @@ namespace ZALSAREL.Settings
     public class PcieUserSettingsData : BaseUserSettingsData
     {
         /// <summary>
-        /// Getter-only, so Reset empties this same instance and never replaces it.
+        /// Getter-only, so Reset empties this same instance and never replaces it; loading fills it.
         /// </summary>
-        public IDictionary<uint, PcieDeviceStatus> DeviceStatuses { get; } = new Dictionary<uint, PcieDeviceStatus>();
+        [System.Text.Json.Serialization.JsonObjectCreationHandling(System.Text.Json.Serialization.JsonObjectCreationHandling.Populate)]
+        public List<KeyValuePair<ulong, DeviceControl.GPU.PcieDeviceStatus>> DeviceStatuses { get; } = new();
         public PcieUserSettingsData()
         {
             // The dictionary initializer runs before this body, so Reset can clear it safely; new
