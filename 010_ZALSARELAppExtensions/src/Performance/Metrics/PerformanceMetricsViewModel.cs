@@ -10,6 +10,7 @@ using ZALSAREL.PerformanceMetrics;
 using ZALSAREL.Processes;
 using ZALSAREL.Resources;
 using ZALSAREL.Settings;
+using ZALSAREL.Windowing;
 
 namespace ZALSAREL.App.Extensions.Performance.Metrics;
 
@@ -64,6 +65,10 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
     public string ListViewButton => Resources.GetString(TranslationIds.General_List_Text);
 
     public string SelectMetricsButton => Resources.GetString(TranslationIds.Performance_Metrics_SelectMetrics_Text);
+
+    public string NoMetricsSelectedText => Resources.GetString(TranslationIds.Performance_Metrics_NoMetricsSelected_Text);
+
+    public string MoreOptionsButton => Resources.GetString(TranslationIds.General_MoreOptions_Text);
 
     #endregion
 
@@ -201,6 +206,19 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
 
     [RelayCommand]
     private Task MoreOptions() => Navigation.Navigate(typeof(PerformanceMetricOptionsPage), Context);
+
+    /// <summary>
+    /// Chooses the metrics among those the session offers; Apply saves them, and the page follows the settings.
+    /// </summary>
+    [RelayCommand]
+    private async Task OpenSelectMetricsDialog()
+    {
+        using var dialogViewModel = new SelectMetricsDialogViewModel(Services, _session?.Metrics ?? []);
+        if (await Services.GetRequiredService<IDialog>().ShowDialogAsync(new SelectMetricsDialog(dialogViewModel)) == DialogResult.Primary)
+        {
+            dialogViewModel.Save();
+        }
+    }
 
     public override void OnNavigatedTo()
     {
