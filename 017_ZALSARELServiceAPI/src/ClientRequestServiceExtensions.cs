@@ -3,6 +3,7 @@ using ZALSAREL.Service.API.GraphicsControl;
 using ZALSAREL.Service.API.Pipe;
 using ZALSAREL.Service.API.Process;
 using ZALSAREL.Service.API.Registry;
+using ZALSAREL.Processes;
 using ZALSAREL.Service.API.System;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -38,6 +39,7 @@ public static class ClientRequestServiceExtensions
         services.AddSingleton<RegistryClientServiceRequest>();
         services.AddSingleton<GraphicsClientServiceRequest>();
         services.AddSingleton<SystemClientServiceRequest>();
+        services.AddSingleton<IProcessUtilization>(sp => sp.GetRequiredService<SystemClientServiceRequest>());
 
         return services;
     }

@@ -49,7 +49,15 @@ public sealed class SimulatedControlLibrary
     public uint InitFlags { get; }
     public SimulatedAdapter[] Adapters { get; }
 
-    public static SimulatedControlLibrary Open(uint initFlags) => new(initFlags);
+    /// <summary>The adapters of the library this process opened last; the process uses them from then on.</summary>
+    public static SimulatedAdapter[] OpenedAdapters { get; private set; } = [];
+
+    public static SimulatedControlLibrary Open(uint initFlags)
+    {
+        var library = new SimulatedControlLibrary(initFlags);
+        OpenedAdapters = library.Adapters;
+        return library;
+    }
 }
 
 public sealed unsafe class SimulatedAdapter

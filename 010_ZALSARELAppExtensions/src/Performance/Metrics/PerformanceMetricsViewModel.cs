@@ -9,6 +9,7 @@ using ZALSAREL.Logging;
 using ZALSAREL.PerformanceMetrics;
 using ZALSAREL.Processes;
 using ZALSAREL.Resources;
+using ZALSAREL.Service.API;
 using ZALSAREL.Settings;
 using ZALSAREL.Windowing;
 
@@ -114,12 +115,12 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
     public string TrackedProcessName => MetricsSettings.Data.ProcessNameToTrack;
 
     /// <summary>
-    /// The processes that use the GPU most (when process utilization is available) and the process kept in the
+    /// The processes that use the GPU most (as the service reports them, when it runs) and the process kept in the
     /// settings, if it still runs; the latter is selected.
     /// </summary>
     private void UpdateProcessList()
     {
-        var processes = (Services.GetService<IProcessUtilization>()?.GetProcessesByGpuUtilization() ?? [])
+        var processes = GetProcessesByGpuUtilization()
                         .Select(x => TryGetProcess(x.ProcessId) is { } p ? new TrackableProcess(x.ProcessName, p) : null)
                         .OfType<TrackableProcess>()
                         .ToList();
@@ -134,6 +135,19 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
         _activeProcessIndex = -1;
         ActiveProcessIndex = tracked is null ? -1 : processes.FindIndex(x => x.Process.Id == tracked.Id);
         OnPropertyChanged(nameof(ActiveProcessIndex));
+    }
+
+    private ProcessUtilizationInfo[] GetProcessesByGpuUtilization()
+    {
+        try
+        {
+            return Services.GetService<IProcessUtilization>()?.GetProcessesByGpuUtilization() ?? [];
+        }
+        catch (Exception e) when (e is TimeoutException or IOException or ServiceException)
+        {
+            Logger.LogWarning("The processes that use the GPU are not available", e);
+            return [];
+        }
     }
 
     private Process? TryGetProcess(int processId)
