@@ -99,6 +99,7 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
                 x.ProcessIdToTrack = process?.Process.Id ?? 0;
                 x.ProcessNameToTrack = process?.Name ?? string.Empty;
             });
+            Services.GetUserSettings<OverlayUserSettingsData>().ModifyData(x => x.IsTrackingProcess = process is not null);
             if (_session is not null)
             {
                 _session.CurrentlyTrackedProcess = process?.Process;
