@@ -49,21 +49,25 @@ internal sealed class PresentMonSession : IPresentMonSession
         lock (tracked_)
         {
             if (tracked_.ContainsKey(processId)) return;
+            Process process;
             try
             {
-                using var _ = Process.GetProcessById(processId);
+                process = Process.GetProcessById(processId);
             }
             catch (ArgumentException)
             {
                 throw new PresentMonException($"Process {processId} is not running");
             }
-            tracked_[processId] = new FrameSource(Stopwatch.GetElapsedTime(0));
+            tracked_[processId] = new FrameSource(process, Stopwatch.GetElapsedTime(0));
         }
     }
 
     public void StopTracking(int processId)
     {
-        lock (tracked_) tracked_.Remove(processId);
+        lock (tracked_)
+        {
+            if (tracked_.Remove(processId, out var source)) source.Process.Dispose();
+        }
     }
 
     public void SetTelemetryPeriod(uint deviceId, TimeSpan period)
@@ -87,7 +91,11 @@ internal sealed class PresentMonSession : IPresentMonSession
 
     public void Dispose()
     {
-        lock (tracked_) tracked_.Clear();
+        lock (tracked_)
+        {
+            foreach (var source in tracked_.Values) source.Process.Dispose();
+            tracked_.Clear();
+        }
     }
 
     /// <summary>The frames of the process that ended within the window, after producing those due by now.</summary>
@@ -102,8 +110,10 @@ internal sealed class PresentMonSession : IPresentMonSession
         }
     }
 
-    private sealed class FrameSource(TimeSpan start)
+    private sealed class FrameSource(Process process, TimeSpan start)
     {
+        public Process Process { get; } = process;
+
         private TimeSpan cursor_ = start;
         private TimeSpan telemetryAt_ = TimeSpan.MinValue;
         private SimulatedTelemetry? telemetry_;
@@ -119,10 +129,12 @@ internal sealed class PresentMonSession : IPresentMonSession
                 telemetry_ = adapter.SampleTelemetry();
                 telemetryAt_ = now;
             }
+            // A process that has ended presents no more frames; those it made leave the window as time goes on.
+            var until = Process.HasExited ? cursor_ : now;
             while (true)
             {
                 var frame = Frame.Make(index_, telemetry_, cursor_);
-                if (frame.End > now) break;
+                if (frame.End > until) break;
                 Frames.Add(frame);
                 cursor_ = frame.End;
                 index_++;
