@@ -9,7 +9,9 @@ using ZALSAREL.Logging;
 using ZALSAREL.PerformanceMetrics;
 using ZALSAREL.Processes;
 using ZALSAREL.Resources;
+using ZALSAREL.Service.API;
 using ZALSAREL.Settings;
+using ZALSAREL.Windowing;
 
 namespace ZALSAREL.App.Extensions.Performance.Metrics;
 
@@ -65,6 +67,10 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
 
     public string SelectMetricsButton => Resources.GetString(TranslationIds.Performance_Metrics_SelectMetrics_Text);
 
+    public string NoMetricsSelectedText => Resources.GetString(TranslationIds.Performance_Metrics_NoMetricsSelected_Text);
+
+    public string MoreOptionsButton => Resources.GetString(TranslationIds.General_MoreOptions_Text);
+
     #endregion
 
     #region Tracked process
@@ -93,6 +99,7 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
                 x.ProcessIdToTrack = process?.Process.Id ?? 0;
                 x.ProcessNameToTrack = process?.Name ?? string.Empty;
             });
+            Services.GetUserSettings<OverlayUserSettingsData>().ModifyData(x => x.IsTrackingProcess = process is not null);
             if (_session is not null)
             {
                 _session.CurrentlyTrackedProcess = process?.Process;
@@ -109,12 +116,12 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
     public string TrackedProcessName => MetricsSettings.Data.ProcessNameToTrack;
 
     /// <summary>
-    /// The processes that use the GPU most (when process utilization is available) and the process kept in the
+    /// The processes that use the GPU most (as the service reports them, when it runs) and the process kept in the
     /// settings, if it still runs; the latter is selected.
     /// </summary>
     private void UpdateProcessList()
     {
-        var processes = (Services.GetService<IProcessUtilization>()?.GetProcessesByGpuUtilization() ?? [])
+        var processes = GetProcessesByGpuUtilization()
                         .Select(x => TryGetProcess(x.ProcessId) is { } p ? new TrackableProcess(x.ProcessName, p) : null)
                         .OfType<TrackableProcess>()
                         .ToList();
@@ -129,6 +136,19 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
         _activeProcessIndex = -1;
         ActiveProcessIndex = tracked is null ? -1 : processes.FindIndex(x => x.Process.Id == tracked.Id);
         OnPropertyChanged(nameof(ActiveProcessIndex));
+    }
+
+    private ProcessUtilizationInfo[] GetProcessesByGpuUtilization()
+    {
+        try
+        {
+            return Services.GetService<IProcessUtilization>()?.GetProcessesByGpuUtilization() ?? [];
+        }
+        catch (Exception e) when (e is TimeoutException or IOException or ServiceException)
+        {
+            Logger.LogWarning("The processes that use the GPU are not available", e);
+            return [];
+        }
     }
 
     private Process? TryGetProcess(int processId)
@@ -205,6 +225,19 @@ public sealed partial class PerformanceMetricsViewModel(IServiceProvider service
 
     [RelayCommand]
     private Task MoreOptions() => Navigation.Navigate(typeof(PerformanceMetricOptionsPage), Context);
+
+    /// <summary>
+    /// Chooses the metrics among those the session offers; Apply saves them, and the page follows the settings.
+    /// </summary>
+    [RelayCommand]
+    private async Task OpenSelectMetricsDialog()
+    {
+        using var dialogViewModel = new SelectMetricsDialogViewModel(Services, _session?.Metrics ?? []);
+        if (await Services.GetRequiredService<IDialog>().ShowDialogAsync(new SelectMetricsDialog(dialogViewModel)) == DialogResult.Primary)
+        {
+            dialogViewModel.Save();
+        }
+    }
 
     public override void OnNavigatedTo()
     {
