@@ -38,7 +38,7 @@ public sealed class OverlayTrackingTests : IDisposable
     public OverlayTrackingTests()
         => _overlay = new ServiceCollection()
             .AddSingleton<IOverlayApp>(_overlayApp)
-            .AddSingleton<IDispatcher, AppServices.InlineDispatcher>()
+            .AddSingleton<IDispatcher, ImmediateDispatcher>()
             .AddOverlay()
             .BuildServiceProviderWithSelf();
 
