@@ -1,11 +1,13 @@
 using Microsoft.Extensions.DependencyInjection;
 using ZALSAREL.App.Extensions.Display;
+using ZALSAREL.App.Extensions.Display.Combined;
 using ZALSAREL.App.Extensions.Display.Individual;
 using ZALSAREL.DeviceControl;
 using ZALSAREL.DeviceControl.GPU;
 using ZALSAREL.GraphicsControl;
 using ZALSAREL.Settings;
 using ZALSAREL.Service.API;
+using ZALSAREL.Windowing;
 
 namespace ZALSAREL.App.Extensions.Tests;
 
@@ -101,5 +103,46 @@ public sealed class DisplayViewModelTests : IDisposable
         Assert.True(display.ValidateCombineDisplaySupport(displays));
         // A display cannot be combined with itself.
         Assert.False(display.ValidateCombineDisplaySupport([display, display]));
+    }
+
+    [Fact]
+    public void AfterAColourResetTheSlidersReadTheCardsDefaults()
+    {
+        var display = OpenDisplay();
+
+        display.BrightnessAll!.Value = 75;
+        display.ContrastAll!.Value = 20;
+        display.ResetColorSettingsCommand.Execute(null);
+
+        // The simulated display's defaults sit in the middle of the sliders.
+        Assert.Equal(50, display.BrightnessAll.Value, 3);
+        Assert.Equal(50, display.ContrastAll.Value, 3);
+    }
+
+    /// <summary>
+    /// The combined-display dialog is a WinUI ContentDialog, which can't be shown on Linux: its view model is the
+    /// one the page's command makes, and its answer is handed to the page as the dialog would give it.
+    /// </summary>
+    [Fact]
+    public void AppliedWithTwoDisplaysTheDialogCombinesThemOnTheCard_AndThePageListsThem_ClosedItChangesNothing()
+    {
+        var page = _services.GetRequiredService<DisplayCombinedViewModel>();
+        page.OnNavigatingTo();
+        Assert.Empty(page.CombinedDisplays);
+
+        using var dialog = new CreateCombinedDisplayDialogViewModel(page.Context!, "Wall");
+        Assert.Equal(2, dialog.Displays.Count);
+        foreach (var display in dialog.Displays)
+        {
+            display.IsDisplaySelected = true;
+        }
+        Assert.True(dialog.IsApplyButtonEnabled);
+
+        page.Combine(dialog, DialogResult.None);
+        Assert.Empty(page.CombinedDisplays);
+
+        page.Combine(dialog, DialogResult.Primary);
+        Assert.All(dialog.Displays, d => Assert.True(d.GraphicsDisplay.IsDisplayCombined));
+        Assert.Equal(page.Context!.Displays, page.CombinedDisplays);
     }
 }

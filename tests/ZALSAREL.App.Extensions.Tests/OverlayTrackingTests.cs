@@ -49,15 +49,19 @@ public sealed class OverlayTrackingTests : IDisposable
         _folder.Dispose();
     }
 
-    private bool LastShown()
+    /// <summary>
+    /// Whether the overlay was last told <paramref name="show"/> within a few seconds; the settings file can be
+    /// seen to change more than once for one write, so an earlier answer may still arrive first.
+    /// </summary>
+    private bool LastShown(bool show)
     {
         var deadline = DateTime.UtcNow + TimeSpan.FromSeconds(10);
         while (DateTime.UtcNow < deadline)
         {
-            lock (_overlayApp.Shown) if (_overlayApp.Shown.Count > 0) return _overlayApp.Shown[^1];
+            lock (_overlayApp.Shown) if (_overlayApp.Shown.Count > 0 && _overlayApp.Shown[^1] == show) return true;
             Thread.Sleep(50);
         }
-        throw new TimeoutException("The overlay was never told to show or hide");
+        return false;
     }
 
     [Fact]
@@ -79,12 +83,11 @@ public sealed class OverlayTrackingTests : IDisposable
         page.OnNavigatedTo();
         Assert.Equal(0, page.ActiveProcessIndex);
         Assert.True(_app.GetUserSettings<OverlayUserSettingsData>().Data.IsTrackingProcess);
-        Assert.True(LastShown());
+        Assert.True(LastShown(true));
         Assert.True(overlaySettings.Data.IsTrackingProcess);
 
-        lock (_overlayApp.Shown) _overlayApp.Shown.Clear();
         page.ActiveProcessIndex = -1;
-        Assert.False(LastShown());
+        Assert.True(LastShown(false));
         page.OnNavigatingFrom();
     }
 }
