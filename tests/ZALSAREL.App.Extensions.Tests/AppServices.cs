@@ -82,3 +82,23 @@ internal sealed class AppServices : IDisposable
         return port;
     }
 }
+
+/// <summary>
+/// The service, built and run as its Main does, until it is disposed.
+/// </summary>
+internal sealed class RunningService : IAsyncDisposable
+{
+    private readonly CancellationTokenSource _stopping = new();
+    private readonly ServiceProvider _service = Service.Program.BuildServiceProvider();
+    private readonly Task _running;
+
+    public RunningService() => _running = Service.Program.RunAsync(_service, _stopping.Token);
+
+    public async ValueTask DisposeAsync()
+    {
+        _stopping.Cancel();
+        await _running;
+        await _service.DisposeAsync();
+        _stopping.Dispose();
+    }
+}

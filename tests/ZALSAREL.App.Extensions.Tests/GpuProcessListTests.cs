@@ -42,32 +42,22 @@ public sealed class GpuProcessListTests : IDisposable
             setsid();
         }
 
-        using var stopping = new CancellationTokenSource();
-        await using var service = Service.Program.BuildServiceProvider();
-        var running = Service.Program.RunAsync(service, stopping.Token);
-        try
-        {
-            using var page = _services.GetRequiredService<PerformanceMetricsViewModel>();
-            page.OnNavigatingTo();
+        await using var service = new RunningService();
+        using var page = _services.GetRequiredService<PerformanceMetricsViewModel>();
+        page.OnNavigatingTo();
 
-            // The service's first answers are empty while it takes its first GPU utilization samples.
-            var deadline = DateTime.UtcNow + TimeSpan.FromSeconds(20);
-            do
-            {
-                await Task.Delay(200);
-                page.OnNavigatedTo();
-                page.OnNavigatingFrom();
-            }
-            while (page.GpuProcessList.Count == 0 && DateTime.UtcNow < deadline);
-
-            var listed = Assert.Single(page.GpuProcessList);
-            Assert.Equal(Environment.ProcessId, listed.Process.Id);
-            Assert.Equal(-1, page.ActiveProcessIndex);
-        }
-        finally
+        // The service's first answers are empty while it takes its first GPU utilization samples.
+        var deadline = DateTime.UtcNow + TimeSpan.FromSeconds(20);
+        do
         {
-            stopping.Cancel();
-            await running;
+            await Task.Delay(200);
+            page.OnNavigatedTo();
+            page.OnNavigatingFrom();
         }
+        while (page.GpuProcessList.Count == 0 && DateTime.UtcNow < deadline);
+
+        var listed = Assert.Single(page.GpuProcessList);
+        Assert.Equal(Environment.ProcessId, listed.Process.Id);
+        Assert.Equal(-1, page.ActiveProcessIndex);
     }
 }

@@ -23,29 +23,19 @@ public sealed partial class PerformanceTuningViewModelTests
         Assert.Equal(PerformanceTuningState.KeptProperties.Select(k => k.Id).Where(id => id.GetPropertyGroupId() == DevicePropertyGroupId.Overclocking),
                      expected.Select(e => e.Id.ToDevicePropertyId()));
 
-        using var stopping = new CancellationTokenSource();
-        await using var service = Service.Program.BuildServiceProvider();
-        var running = Service.Program.RunAsync(service, stopping.Token);
-        try
-        {
-            var viewModel = NavigateToTuning();
-            var adapter = Assert.Single(viewModel.Context!.Adapters);
-            await adapter.WaitForTuningSettingsToPopulateAsync().WaitAsync(TimeSpan.FromSeconds(10));
-            var tuned = _ui.Access(() => Assert.Single(viewModel.AdapterTuningProperties).WritableProperties.ToArray());
-            var card = _services.GetRequiredService<IGraphicsControlFactory>().GraphicsController.Access(gc => gc.Adapters).Single()
-                                .PropertyGroups.SelectMany(g => g.Properties).ToArray();
+        await using var service = new RunningService();
+        var viewModel = NavigateToTuning();
+        var adapter = Assert.Single(viewModel.Context!.Adapters);
+        await adapter.WaitForTuningSettingsToPopulateAsync().WaitAsync(TimeSpan.FromSeconds(10));
+        var tuned = _ui.Access(() => Assert.Single(viewModel.AdapterTuningProperties).WritableProperties.ToArray());
+        var card = _services.GetRequiredService<IGraphicsControlFactory>().GraphicsController.Access(gc => gc.Adapters).Single()
+                            .PropertyGroups.SelectMany(g => g.Properties).ToArray();
 
-            foreach (var (id, min, max, unit) in expected)
-            {
-                var property = Assert.Single(tuned, p => p.Property.Id == id.ToDevicePropertyId());
-                Assert.Equal((id, min, max), (id, Convert.ToDouble(property.MinValue), Convert.ToDouble(property.MaxValue)));
-                Assert.Equal(unit, card.Single(p => p.Id == id).Unit);
-            }
-        }
-        finally
+        foreach (var (id, min, max, unit) in expected)
         {
-            stopping.Cancel();
-            await running;
+            var property = Assert.Single(tuned, p => p.Property.Id == id.ToDevicePropertyId());
+            Assert.Equal((id, min, max), (id, Convert.ToDouble(property.MinValue), Convert.ToDouble(property.MaxValue)));
+            Assert.Equal(unit, card.Single(p => p.Id == id).Unit);
         }
     }
 }

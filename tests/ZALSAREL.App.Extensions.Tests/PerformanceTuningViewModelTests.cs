@@ -119,49 +119,39 @@ public sealed partial class PerformanceTuningViewModelTests : IDisposable
     [Fact]
     public async Task AnAppliedTuningReachesTheCard_DiscardKeepsTheCard_AndResetRestoresItsDefault()
     {
-        using var stopping = new CancellationTokenSource();
-        await using var service = Service.Program.BuildServiceProvider();
-        var running = Service.Program.RunAsync(service, stopping.Token);
-        try
-        {
-            var viewModel = NavigateToTuning();
-            var adapter = Assert.Single(viewModel.Context!.Adapters);
-            await adapter.WaitForTuningSettingsToPopulateAsync().WaitAsync(TimeSpan.FromSeconds(10));
-            var tuning = Assert.Single(viewModel.AdapterTuningProperties);
-            var card = _services.GetRequiredService<IGraphicsControlFactory>().GraphicsController.Access(gc => gc.Adapters).Single();
-            object? OnCard(GraphicsPropertyGroupId group, GraphicsPropertyId id) => card.PropertyGroups.Single(g => g.Id == group).Properties.Single(p => p.Id == id).Value;
-            DeviceWritablePropertyViewModel Tuned(DevicePropertyId id) => _ui.Access(() => tuning.WritableProperties.Single(p => p.Property.Id == id));
+        await using var service = new RunningService();
+        var viewModel = NavigateToTuning();
+        var adapter = Assert.Single(viewModel.Context!.Adapters);
+        await adapter.WaitForTuningSettingsToPopulateAsync().WaitAsync(TimeSpan.FromSeconds(10));
+        var tuning = Assert.Single(viewModel.AdapterTuningProperties);
+        var card = _services.GetRequiredService<IGraphicsControlFactory>().GraphicsController.Access(gc => gc.Adapters).Single();
+        object? OnCard(GraphicsPropertyGroupId group, GraphicsPropertyId id) => card.PropertyGroups.Single(g => g.Id == group).Properties.Single(p => p.Id == id).Value;
+        DeviceWritablePropertyViewModel Tuned(DevicePropertyId id) => _ui.Access(() => tuning.WritableProperties.Single(p => p.Property.Id == id));
 
-            var powerLimit = Tuned(DevicePropertyId.Overclocking_GpuPowerLimit);
-            var fanSpeed = Tuned(DevicePropertyId.Fan_SpeedLimit);
-            var defaultPowerLimit = OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit);
-            var defaultFan = OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit);
+        var powerLimit = Tuned(DevicePropertyId.Overclocking_GpuPowerLimit);
+        var fanSpeed = Tuned(DevicePropertyId.Fan_SpeedLimit);
+        var defaultPowerLimit = OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit);
+        var defaultFan = OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit);
 
-            // A changed value waits for Apply; Apply writes it to the card and keeps it.
-            _ui.Access(() => { powerLimit.Value = 210.0; fanSpeed.Value = 80; });
-            Assert.True(viewModel.IsApplyPanelVisible);
-            Assert.Equal(defaultPowerLimit, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit));
-            _ui.Access(() => viewModel.ApplyChangesCommand.Execute(null));
-            Assert.False(viewModel.IsApplyPanelVisible);
-            Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit)));
-            Assert.Equal(80, Convert.ToInt32(OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit)));
-            Assert.Equal(210.0, _services.GetUserSettings<PerformanceTuningUserSettingsData>().Data.Adapters.Single(a => a.Id == adapter.PersistentId).Gpu.PowerLimit);
+        // A changed value waits for Apply; Apply writes it to the card and keeps it.
+        _ui.Access(() => { powerLimit.Value = 210.0; fanSpeed.Value = 80; });
+        Assert.True(viewModel.IsApplyPanelVisible);
+        Assert.Equal(defaultPowerLimit, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit));
+        _ui.Access(() => viewModel.ApplyChangesCommand.Execute(null));
+        Assert.False(viewModel.IsApplyPanelVisible);
+        Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit)));
+        Assert.Equal(80, Convert.ToInt32(OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit)));
+        Assert.Equal(210.0, _services.GetUserSettings<PerformanceTuningUserSettingsData>().Data.Adapters.Single(a => a.Id == adapter.PersistentId).Gpu.PowerLimit);
 
-            // Discard drops a new change; the card keeps the applied value.
-            _ui.Access(() => { powerLimit.Value = 150.0; viewModel.DiscardChangesCommand.Execute(null); });
-            Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit)));
-            Assert.Equal(210.0, Convert.ToDouble(_ui.Access(() => powerLimit.Value)));
+        // Discard drops a new change; the card keeps the applied value.
+        _ui.Access(() => { powerLimit.Value = 150.0; viewModel.DiscardChangesCommand.Execute(null); });
+        Assert.Equal(210.0, Convert.ToDouble(OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit)));
+        Assert.Equal(210.0, Convert.ToDouble(_ui.Access(() => powerLimit.Value)));
 
-            // Reset puts the card's overclocking and fan back to their defaults and forgets the kept tuning.
-            _ui.Access(() => viewModel.ResetSettingsCommand.Execute(null));
-            Assert.Equal(defaultPowerLimit, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit));
-            Assert.Equal(defaultFan, OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit));
-            Assert.DoesNotContain(_services.GetUserSettings<PerformanceTuningUserSettingsData>().Data.Adapters, a => a.Id == adapter.PersistentId);
-        }
-        finally
-        {
-            stopping.Cancel();
-            await running;
-        }
+        // Reset puts the card's overclocking and fan back to their defaults and forgets the kept tuning.
+        _ui.Access(() => viewModel.ResetSettingsCommand.Execute(null));
+        Assert.Equal(defaultPowerLimit, OnCard(GraphicsPropertyGroupId.Overclocking, GraphicsPropertyId.Overclocking_GpuPowerLimit));
+        Assert.Equal(defaultFan, OnCard(GraphicsPropertyGroupId.Fan, GraphicsPropertyId.Fan_SpeedLimit));
+        Assert.DoesNotContain(_services.GetUserSettings<PerformanceTuningUserSettingsData>().Data.Adapters, a => a.Id == adapter.PersistentId);
     }
 }
