@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using Microsoft.Extensions.DependencyInjection;
+using ZALSAREL.App.Extensions.Performance.MetricOptions;
 using ZALSAREL.App.Extensions.Performance.Metrics;
 using ZALSAREL.GraphicsControl;
 using ZALSAREL.PerformanceMetrics;
@@ -62,13 +63,7 @@ public sealed class PerformanceMetricsViewModelTests : IDisposable
         Assert.IsType<PerformanceMetricsElementUnavailableViewModel>(viewModel.Elements[1]);
         Assert.False(viewModel.IsNoMetricsSelected);
 
-        var deadline = DateTime.UtcNow + TimeSpan.FromSeconds(10);
-        while ((double)fps.ElementSampler.Value == 0 && DateTime.UtcNow < deadline)
-        {
-            Thread.Sleep(50);
-        }
-
-        var value = (double)fps.ElementSampler.Value;
+        var value = WaitForValue(fps);
         Assert.InRange(value, 1, 1000);
         Assert.Equal(Math.Round(value).ToString("F0"), fps.Value);
         Assert.Equal(PerformanceMetricsProviderType.App, fps.QueryElement.ProviderType);
@@ -77,6 +72,44 @@ public sealed class PerformanceMetricsViewModelTests : IDisposable
         viewModel.GridModeSelectedIndex = 1;
         Assert.True(viewModel.IsListMode);
         Assert.Equal(PerformanceMetricViewType.List, _services.GetUserSettings<PerformanceMetricsUserSettingsData>().Data.ViewType);
+    }
+
+    [Fact]
+    public void TheOptionsKeepTheSamplingPeriodAndWindowInTheirRanges_AndThePageSamplesWithThem()
+    {
+        var settings = _services.GetUserSettings<PerformanceMetricsUserSettingsData>();
+        Assert.Equal((100, 1000), (settings.Data.SamplingPeriod.TotalMilliseconds, settings.Data.SamplingWindowSize.TotalMilliseconds));
+
+        var options = _services.GetRequiredService<PerformanceMetricOptionsViewModel>();
+        options.SamplingPeriod = -1;
+        options.SamplingWindowSize = 100000;
+        using (var next = _app.Start())
+        {
+            var saved = next.GetUserSettings<PerformanceMetricsUserSettingsData>().Data;
+            Assert.Equal((50, 5000), (saved.SamplingPeriod.TotalMilliseconds, saved.SamplingWindowSize.TotalMilliseconds));
+        }
+
+        settings.ModifyData(d =>
+        {
+            d.ProcessIdToTrack = Environment.ProcessId;
+            d.Metrics.Add(new() { IsEnabled = true, MetricId = PerformanceMetricsId.DisplayedFps, MetricStatistic = PerformanceMetricsStatistic.Average });
+        });
+        using var viewModel = _services.GetRequiredService<PerformanceMetricsViewModel>();
+        viewModel.OnNavigatingTo();
+        viewModel.OnNavigatedTo();
+        Assert.InRange(WaitForValue(viewModel.Elements.Single()), 1, 1000);
+        viewModel.OnNavigatingFrom();
+    }
+
+    private static double WaitForValue(PerformanceMetricsElementViewModel element)
+    {
+        var deadline = DateTime.UtcNow + TimeSpan.FromSeconds(10);
+        while ((double)element.ElementSampler.Value == 0 && DateTime.UtcNow < deadline)
+        {
+            Thread.Sleep(50);
+        }
+
+        return (double)element.ElementSampler.Value;
     }
 
     [Fact]

@@ -27,8 +27,8 @@ public class PerformanceMetricsUserSettingsData : BaseUserSettingsData
     public PerformanceMetricViewType ViewType { get; set; }
     public int ProcessIdToTrack { get; set; }
     public string ProcessNameToTrack { get; set; } = string.Empty;
-    public TimeSpan SamplingWindowSize { get; set; } = TimeSpan.FromSeconds(10);
-    public TimeSpan SamplingPeriod { get; set; } = TimeSpan.FromSeconds(1);
+    public TimeSpan SamplingWindowSize { get; set; } = PerformanceMetricsConstants.kSamplingWindowSizeDefault.AsMsTimeSpan();
+    public TimeSpan SamplingPeriod { get; set; } = PerformanceMetricsConstants.kSamplingPeriodDefault.AsMsTimeSpan();
     public TimeSpan PowerTelemetryPeriod { get; set; } = TimeSpan.FromSeconds(1);
     public ulong AdapterIdMetrics { get; set; }
     public List<PerformanceMetricsUserSettingsOption> Metrics { get; init; } = new();

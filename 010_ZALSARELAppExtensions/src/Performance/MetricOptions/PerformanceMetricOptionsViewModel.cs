@@ -14,19 +14,25 @@ public sealed partial class PerformanceMetricOptionsViewModel(IServiceProvider s
 
     public PerformanceMetricsOverlayState MetricsOverlayState => Services.GetRequiredService<PerformanceMetricsOverlayState>();
 
-    /// <summary>Seconds between two samples.</summary>
+    /// <summary>Milliseconds between two samples, kept within the period's range.</summary>
     public double SamplingPeriod
     {
-        get => MetricsSettings.Data.SamplingPeriod.TotalSeconds;
-        set => SetSampling(x => x.SamplingPeriod = TimeSpan.FromSeconds(value));
+        get => MetricsSettings.Data.SamplingPeriod.TotalMilliseconds;
+        set => SetSampling(x => x.SamplingPeriod = TimeSpan.FromMilliseconds(Math.Clamp(value, SamplingPeriodMin, SamplingPeriodMax)));
     }
 
-    /// <summary>Seconds of samples that the statistics and graphs cover.</summary>
+    public double SamplingPeriodMin => PerformanceMetricsConstants.kSamplingPeriodMin;
+    public double SamplingPeriodMax => PerformanceMetricsConstants.kSamplingPeriodMax;
+
+    /// <summary>Milliseconds of samples that the statistics and graphs cover, kept within the window's range.</summary>
     public double SamplingWindowSize
     {
-        get => MetricsSettings.Data.SamplingWindowSize.TotalSeconds;
-        set => SetSampling(x => x.SamplingWindowSize = TimeSpan.FromSeconds(value));
+        get => MetricsSettings.Data.SamplingWindowSize.TotalMilliseconds;
+        set => SetSampling(x => x.SamplingWindowSize = TimeSpan.FromMilliseconds(Math.Clamp(value, SamplingWindowSizeMin, SamplingWindowSizeMax)));
     }
+
+    public double SamplingWindowSizeMin => PerformanceMetricsConstants.kSamplingWindowSizeMin;
+    public double SamplingWindowSizeMax => PerformanceMetricsConstants.kSamplingWindowSizeMax;
 
     private void SetSampling(Action<PerformanceMetricsUserSettingsData> modify, [System.Runtime.CompilerServices.CallerMemberName] string? propertyName = null)
     {
