@@ -6,6 +6,7 @@ using ZALSAREL.GraphicsControl;
 using ZALSAREL.PerformanceMetrics;
 using ZALSAREL.Service.API;
 using ZALSAREL.Settings;
+using static ZALSAREL.Tests.Waiting;
 
 namespace ZALSAREL.App.Extensions.Tests;
 
@@ -63,7 +64,8 @@ public sealed class PerformanceMetricsViewModelTests : IDisposable
         Assert.IsType<PerformanceMetricsElementUnavailableViewModel>(viewModel.Elements[1]);
         Assert.False(viewModel.IsNoMetricsSelected);
 
-        var value = WaitForValue(fps);
+        WaitUntil(() => (double)fps.ElementSampler.Value != 0);
+        var value = (double)fps.ElementSampler.Value;
         Assert.InRange(value, 1, 1000);
         Assert.Equal(Math.Round(value).ToString("F0"), fps.Value);
         Assert.Equal(PerformanceMetricsProviderType.App, fps.QueryElement.ProviderType);
@@ -97,19 +99,10 @@ public sealed class PerformanceMetricsViewModelTests : IDisposable
         using var viewModel = _services.GetRequiredService<PerformanceMetricsViewModel>();
         viewModel.OnNavigatingTo();
         viewModel.OnNavigatedTo();
-        Assert.InRange(WaitForValue(viewModel.Elements.Single()), 1, 1000);
+        var element = viewModel.Elements.Single();
+        WaitUntil(() => (double)element.ElementSampler.Value != 0);
+        Assert.InRange((double)element.ElementSampler.Value, 1, 1000);
         viewModel.OnNavigatingFrom();
-    }
-
-    private static double WaitForValue(PerformanceMetricsElementViewModel element)
-    {
-        var deadline = DateTime.UtcNow + TimeSpan.FromSeconds(10);
-        while ((double)element.ElementSampler.Value == 0 && DateTime.UtcNow < deadline)
-        {
-            Thread.Sleep(50);
-        }
-
-        return (double)element.ElementSampler.Value;
     }
 
     [Fact]

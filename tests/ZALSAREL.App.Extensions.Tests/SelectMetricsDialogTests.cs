@@ -4,6 +4,7 @@ using ZALSAREL.GraphicsControl;
 using ZALSAREL.PerformanceMetrics;
 using ZALSAREL.Service.API;
 using ZALSAREL.Settings;
+using static ZALSAREL.Tests.Waiting;
 
 namespace ZALSAREL.App.Extensions.Tests;
 
@@ -60,11 +61,7 @@ public sealed class SelectMetricsDialogTests : IDisposable
         Assert.Equal(PerformanceMetricsStatistic.Max, page.Elements[1].QueryElement.Statistic);
         Assert.False(page.Elements[1].IsGraphEnabled);
 
-        var deadline = DateTime.UtcNow + TimeSpan.FromSeconds(10);
-        while (page.Elements.Any(e => e.ElementSampler.Value is not double value || value <= 0) && DateTime.UtcNow < deadline)
-        {
-            Thread.Sleep(50);
-        }
+        WaitUntil(() => page.Elements.All(e => e.ElementSampler.Value is double value && value > 0));
         Assert.All(page.Elements, e => Assert.InRange((double)e.ElementSampler.Value, 0.1, 1000));
 
         // A second opening shows the saved choice.

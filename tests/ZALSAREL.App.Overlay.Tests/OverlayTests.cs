@@ -6,6 +6,7 @@ using ZALSAREL.PerformanceMetrics;
 using ZALSAREL.Platform;
 using ZALSAREL.Settings;
 using ZALSAREL.Threading;
+using static ZALSAREL.Tests.Waiting;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -35,16 +36,6 @@ public sealed class OverlayTests : IDisposable
         _services.Dispose();
         Environment.SetEnvironmentVariable(AppLocalStorage.FolderVariable, null);
         if (Directory.Exists(_folder)) Directory.Delete(_folder, recursive: true);
-    }
-
-    private static void WaitUntil(Func<bool> condition)
-    {
-        var deadline = DateTime.UtcNow + TimeSpan.FromSeconds(10);
-        while (!condition())
-        {
-            Assert.True(DateTime.UtcNow < deadline, "timed out");
-            Thread.Sleep(50);
-        }
     }
 
     [Fact]
