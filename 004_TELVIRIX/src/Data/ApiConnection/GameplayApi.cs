@@ -189,7 +189,7 @@ internal class GameplayApi : IDisposable
             operation();
             return (IntPtr)ReturnCode.OK;
         }
-        catch (HttpRequestException e) when (e.Data.Contains("HttpStatusCode"))
+        catch (HttpRequestException e)
         {
             Logger.Error("HTTP error occurred");
             Logger.Error(e.Message);
