@@ -176,9 +176,13 @@ internal class BattleNetDetector : BaseDetector
                 {
                     // Handle the case if the path is one extra line ahead.
                     fileLine = fileLines[lineNr + 1];
-                    // The look-ahead result is added without the drive-letter trimming applied
-                    // above.
+                    // The look-ahead result gets the same drive-letter trimming applied above.
                     gameInstallPath = FindGameInstallPath(fileLine);
+                    match = Regex.Match(gameInstallPath, "\\w:\\/.*");
+                    if (match.Success)
+                    {
+                        gameInstallPath = match.Value;
+                    }
 
                     if (!string.IsNullOrWhiteSpace(gameInstallPath))
                     {
