@@ -30,18 +30,19 @@ internal class EAAppDetector : BaseDetector
     public override bool DetectorVendorAvailable { get; }
 
     /// <summary>
-    /// Prefers the folder of the client executable named in the registry and falls back to
-    /// ProgramData\Origin\LocalContent. The detector is marked unavailable when neither folder
-    /// exists.
+    /// Looks up the folder of the client executable named in the registry and uses
+    /// ProgramData\Origin\LocalContent as the cache folder. The detector is marked unavailable
+    /// when that folder doesn't exist.
     /// </summary>
     public EAAppDetector()
     {
-        _eaPath = GetEAAppPathFromRegistry();
-        if (string.IsNullOrEmpty(_eaPath) || !Directory.Exists(_eaPath))
-            _eaPath = Path.Combine(
-                Environment.GetFolderPath(Environment.SpecialFolder
-                    .CommonApplicationData),
-                "Origin", "LocalContent");
+        string? clientPath = GetEAAppPathFromRegistry();
+        if (string.IsNullOrEmpty(clientPath) || !Directory.Exists(clientPath))
+            Logger.Verbose("EA App client folder not found");
+        _eaPath = Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder
+                .CommonApplicationData),
+            "Origin", "LocalContent");
 
         Logger.Verbose($"Validating EA App LocalContent directory ({_eaPath})");
         if (!Directory.Exists(_eaPath))
