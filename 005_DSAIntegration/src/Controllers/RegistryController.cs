@@ -13,12 +13,12 @@ namespace DSAIntegration.Controllers
         /// </summary>
         public static bool FindSubKeyMultiStringValue(RegistryHive hive, string parentKey, string childKey, string expectedValue, bool force32Bit = false)
         {
-            using RegistryKey device = RegistryController.GetRegistryKey(RegistryHive.LocalMachine, parentKey, force32Bit);
+            using RegistryKey device = RegistryController.GetRegistryKey(hive, parentKey, force32Bit);
             if (device != null)
             {
                 foreach (string subKeyName in device.GetSubKeyNames())
                 {
-                    using RegistryKey subkey = RegistryController.GetRegistryKey(RegistryHive.LocalMachine, parentKey + "\\" + subKeyName, force32Bit);
+                    using RegistryKey subkey = RegistryController.GetRegistryKey(hive, parentKey + "\\" + subKeyName, force32Bit);
                     // A childKey value of another kind throws InvalidCastException out of this
                     // method instead of skipping the subkey.
                     if (subkey != null && RegistryController.GetMultiStringValue(subkey, childKey) is string[] temp && expectedValue != null && temp.Contains(expectedValue))
