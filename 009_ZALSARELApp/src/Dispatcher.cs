@@ -128,14 +128,15 @@ namespace ZALSAREL.App
                 }
 
                 var done = new System.Threading.ManualResetEventSlim(false);
-                // Enqueue goes through EnqueueAfter here because the caller lacks thread access;
-                // if the queue refuses the work, done is never set and this thread waits forever.
-                Enqueue(() =>
+                // The caller lacks thread access, so the work is queued directly; if the queue
+                // refuses it, the guard throws and the wait below is skipped.
+                var queued = this.dispatcherQueue.TryEnqueue(() =>
                 {
                     try { action(); }
                     catch (Exception ex) { Logger.LogError($"Access callback. Exception.", ex); }
                     finally { done.Set(); }
                 });
+                Guard.IsTrue<DispatcherFailedToEnqueueException>(queued);
                 // Blocks until the callback runs; if the UI thread is itself waiting on this
                 // thread, neither proceeds.
                 done.Wait();
@@ -160,7 +161,7 @@ namespace ZALSAREL.App
                     return func();
 
                 var done = new System.Threading.ManualResetEventSlim(false);
-                Enqueue(() =>
+                var queued = this.dispatcherQueue.TryEnqueue(() =>
                 {
                     // value is written on the UI thread and read after done.Wait, which orders the
                     // write before the read.
@@ -168,6 +169,7 @@ namespace ZALSAREL.App
                     catch (Exception ex) { Logger.LogError($"Access callback. Exception.", ex); }
                     finally { done.Set(); }
                 });
+                Guard.IsTrue<DispatcherFailedToEnqueueException>(queued);
                 done.Wait();
             }
             catch (Exception ex)
