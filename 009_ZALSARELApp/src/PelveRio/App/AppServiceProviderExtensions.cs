@@ -94,7 +94,6 @@ namespace ZALSAREL.App
                 .AddSingleton<IProcessClient, ProcessClient>()
                 .AddSingletonWithAlias<IAsyncStartup, IShutdown, BugReportSubmissionInformationCleaner>()
                 .AddSingleton<IDeviceConfigFactory, DeviceConfigFactory>()
-                .AddSingleton<IShutdown, BugReportSubmissionInformationCleaner>()
                 .AddSingletonWithAlias<INotificationEventManager, IShutdown, NotificationEventManager>();
         }
 
