@@ -170,11 +170,11 @@ public partial class PcieDialogViewModel : InitializingViewModel<PcieDialogViewM
 
     private void UpgradeDowngrade(bool isUpgrade)
     {
-        // A status is computed for every listed device, selected or not, and replaces the whole
-        // saved list.
+        // Selected devices get their new status, the others keep their current one; the list
+        // replaces the whole saved list.
         var currentStatuses = PciDevices.Select(device => new KeyValuePair<ulong, PcieDeviceStatus>(
             device.AdapterId,
-            GetNewStatus(device, isUpgrade)
+            device.IsSelected ? GetNewStatus(device, isUpgrade) : device.PcieDeviceStatus
         )).ToList();
 
         // Saved before the device calls and the shutdown, so the pending statuses survive into the
