@@ -410,6 +410,7 @@ namespace ZALSAREL.App.Extensions.Display.Combined
             Displays.Clear();
             Displays.AddRange(_vmContext.CombinableDisplays
                 .Where(d => d.GfxDeviceId == value.Id));
+            UpdateCanCombineSelectedDisplays();
         }
     }
 }
