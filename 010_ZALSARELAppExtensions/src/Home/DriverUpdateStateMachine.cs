@@ -117,12 +117,11 @@ public partial class DriverUpdateStateMachine : Notifier
         }
 
         UpdateDriverUpdateTitle();
+        // The date is refreshed before the subtitle reads it, so on NewState, UpdatesAvailable or
+        // NotSupported the subtitle shows the date of this check.
+        UpdateDateChecked();
         UpdateDriverUpdateSubtitle();
         UpdateUpdaterStatusText();
-        // The date is refreshed before the subtitle reads it only on the next call. The subtitle
-        // above has already been formatted with the previous LastDriverCheckDate, so on NewState,
-        // UpdatesAvailable or NotSupported it shows the date of the earlier check.
-        UpdateDateChecked();
         UpdateDriverUpdateStatusIcon();
         UpdateIsDriverDownloading();
         UpdateIsInstallAllButtonVisible();
@@ -263,7 +262,7 @@ public partial class DriverUpdateStateMachine : Notifier
     {
         // This compares the stored date strings. Two dates with different formatting compare as
         // unequal, and if both are null the check returns true.
-        return Services.GetUserSettings<DriverUpdateUserSettingsData>().Data.InstalledDriverDate.Equals(Services.GetUserSettings<DriverUpdateUserSettingsData>().Data.EffectiveDriverDate);
+        return string.Equals(Services.GetUserSettings<DriverUpdateUserSettingsData>().Data.InstalledDriverDate, Services.GetUserSettings<DriverUpdateUserSettingsData>().Data.EffectiveDriverDate);
     }
 
     private void UpdateDriverVersionPanelUI(string driverVersion, string driverDate)
