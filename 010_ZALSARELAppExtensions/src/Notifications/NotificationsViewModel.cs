@@ -27,6 +27,7 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
     private readonly List<NotificationSortOption> _enumSortOptions = [.. Enum.GetValues<NotificationSortOption>()];
     private readonly CompositeDisposable _disposables = [];
     private readonly ManualResetEventSlim _repopulatingEvent = new(false);
+    private bool _isRepopulateRequested;
     private readonly ObservableCollection<NotificationItemViewModel> _items = [];
 
     private IUserSettings<NotificationUserSettingsData>? _userSettings;
@@ -85,10 +86,12 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
                         case NotificationSortOption.MostRecent:
                             _items.Insert(0, new NotificationItemViewModel(_context, newEntry));
                             NotificationsCount = Items.Count;
+                            IsNotificationsListEmpty = Items.EmptyOrNull();
                             break;
                         case NotificationSortOption.LeastRecent:
                             _items.Add(new NotificationItemViewModel(_context, newEntry));
                             NotificationsCount = Items.Count;
+                            IsNotificationsListEmpty = Items.EmptyOrNull();
                             break;
                         default:
                             RepopulateItems();
@@ -186,8 +189,12 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
 
         if (_repopulatingEvent.Wait(0))
         {
+            // A reload asked for while one runs (a new sort option or item) is done when it ends.
+            _isRepopulateRequested = true;
             return;
         }
+
+        _repopulatingEvent.Set();
 
         // This clear is queued before the pool work, so it runs on the dispatcher ahead of every
         // chunk that work queues.
@@ -241,6 +248,14 @@ public sealed partial class NotificationsViewModel : NavigationViewModel<Notific
 
             IsRepopulated = true;
             _repopulatingEvent.Reset();
+            Dispatcher.Enqueue(() =>
+            {
+                if (_isRepopulateRequested)
+                {
+                    _isRepopulateRequested = false;
+                    RepopulateItems();
+                }
+            });
         });
     }
 
