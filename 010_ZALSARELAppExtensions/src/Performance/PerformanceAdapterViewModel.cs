@@ -118,7 +118,7 @@ public partial class PerformanceAdapterViewModel : Notifier
         Services.Dispatcher.Enqueue(() => _ = PropertyGroups);
 
         // Polls every 10 ms. If no ControlClientServiceRequest is registered, LoadTuningSettings
-        // returns without setting the flag, and this loop never ends.
+        // sets the flag before returning, so this loop ends with metrics groups only.
         while (!_isTuningInitialized)
             await Task.Delay(TimeSpan.FromMilliseconds(10))
                 ;
@@ -157,7 +157,11 @@ public partial class PerformanceAdapterViewModel : Notifier
     private void LoadTuningSettings()
     {
         // Without the control client service, no tuning groups are ever added.
-        if (Services.GetService<ControlClientServiceRequest>() is not { } controlClientServiceRequest) return;
+        if (Services.GetService<ControlClientServiceRequest>() is not { } controlClientServiceRequest)
+        {
+            _isTuningInitialized = true;
+            return;
+        }
 
         Services.Dispatcher.RunInThreadPool(() =>
         {
