@@ -79,7 +79,7 @@ namespace ZALSAREL.App.Extensions.Profiles
                     }
 
                 }
-                if((phase & (NOT_PHASED | (1 << 0) )) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0)))!=0)
                 {
                     if(this.obj64 != null)
                     {
