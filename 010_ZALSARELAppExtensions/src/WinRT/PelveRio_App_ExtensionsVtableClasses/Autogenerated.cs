@@ -58,10 +58,10 @@ namespace WinRT.PelveRio_App_ExtensionsVtableClasses
                 },
                 new global::System.Runtime.InteropServices.ComWrappers.ComInterfaceEntry
                 {
-                    // The base selector interface is listed alongside the overrides so that both
-                    // kinds of calls reach the managed object.
-                    IID = global::ABI.Microsoft.UI.Xaml.IDataTemplateSelectorMethods.IID,
-                    Vtable = global::ABI.Microsoft.UI.Xaml.IDataTemplateSelectorMethods.AbiToProjectionVftablePtr
+                    // The element factory interface is listed alongside the overrides so that items
+                    // controls that build elements through it reach the managed object.
+                    IID = global::ABI.Microsoft.UI.Xaml.IElementFactoryMethods.IID,
+                    Vtable = global::ABI.Microsoft.UI.Xaml.IElementFactoryMethods.AbiToProjectionVftablePtr
                 }
             };
         }
