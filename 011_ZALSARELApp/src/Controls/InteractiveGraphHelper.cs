@@ -15,6 +15,7 @@ namespace ZALSAREL.App.Controls
             // A zero step would make value % step NaN, so the value passes through unchanged.
             if (step == 0) { return value; }
             double remainder = value % step;
+            if (remainder / step < 0) { remainder += step; }
             // With step 5, 7 gives remainder 2 and becomes 5, while 8 gives remainder 3 and
             // becomes 10.
             return remainder / step < 0.5 ? value - remainder : value + (step - remainder);
