@@ -1,4 +1,5 @@
 using CommunityToolkit.Diagnostics;
+using System.Runtime.ExceptionServices;
 
 namespace ZALSAREL;
 
@@ -29,15 +30,27 @@ public class DispatcherLockedResource<TResource> : Disposable, ILockedResource<T
 			// request cannot release a different caller.
 			lock (_lock)
 			{
+				ExceptionDispatchInfo? error = null;
 				_dispatcher.Enqueue(() =>
 				{
-					action(_resource ??= _create());
-					_access.Set();
+					try
+					{
+						action(_resource ??= _create());
+					}
+					catch (Exception ex)
+					{
+						error = ExceptionDispatchInfo.Capture(ex);
+					}
+					finally
+					{
+						_access.Set();
+					}
 				});
 				_access.Wait();
 				// Reset is done here rather than in the queued delegate, so the event is closed
 				// again before the lock lets the next caller in.
 				_access.Reset();
+				error?.Throw();
 			}
 		}
 	}
@@ -56,13 +69,25 @@ public class DispatcherLockedResource<TResource> : Disposable, ILockedResource<T
 				// Written by the dispatcher thread; it is read only after Wait returns, so it
 				// already holds the result of func.
 				TValue value = default!;
+				ExceptionDispatchInfo? error = null;
 				_dispatcher.Enqueue(() =>
 				{
-					value = func(_resource ??= _create());
-					_access.Set();
+					try
+					{
+						value = func(_resource ??= _create());
+					}
+					catch (Exception ex)
+					{
+						error = ExceptionDispatchInfo.Capture(ex);
+					}
+					finally
+					{
+						_access.Set();
+					}
 				});
 				_access.Wait();
 				_access.Reset();
+				error?.Throw();
 				return value;
 			}
 		}
@@ -78,13 +103,25 @@ public class DispatcherLockedResource<TResource> : Disposable, ILockedResource<T
 		{
 			lock (_lock)
 			{
+				ExceptionDispatchInfo? error = null;
 				_dispatcher.Enqueue(() =>
 				{
-					Dispose(ref _resource);
-					_access.Set();
+					try
+					{
+						Dispose(ref _resource);
+					}
+					catch (Exception ex)
+					{
+						error = ExceptionDispatchInfo.Capture(ex);
+					}
+					finally
+					{
+						_access.Set();
+					}
 				});
 				_access.Wait();
 				_access.Reset();
+				error?.Throw();
 			}
 		}
 	}
