@@ -89,11 +89,14 @@ public static class LinqExtensions
     /// </summary>
     public static int IndexWhere<T>(this IList<T> @this, Func<T, bool> selector)
     {
-        var item = @this.FirstOrDefault(selector);
-
-        if (item is not null)
+        for (int i = 0; i < @this.Count; i++)
         {
-            return @this.IndexOf(item);
+            var item = @this[i];
+
+            if (selector(item))
+            {
+                return item is not null ? @this.IndexOf(item) : -1;
+            }
         }
 
         return -1;
