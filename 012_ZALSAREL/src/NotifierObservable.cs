@@ -155,7 +155,10 @@ public class NotifierPropertyObservable<TProperty, TPropertyChangeEventHandler, 
 	{
 		// Sends the value read at the time of the event, which is the old value for
 		// PropertyChanging and the new value for PropertyChanged.
-		_subject?.OnNext((TProperty) _propertyInfo.GetValue(this.Notifier)!);
+		if (_subject is { IsDisposed: false } subject)
+		{
+			subject.OnNext((TProperty) _propertyInfo.GetValue(this.Notifier)!);
+		}
 	}
 
 	readonly System.Reflection.PropertyInfo _propertyInfo;
