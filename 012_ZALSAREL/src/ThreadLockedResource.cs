@@ -25,14 +25,14 @@ public class ThreadLockedResource<TResource> : Disposable, ILockedResource<TReso
 		// instead of running stale work.
 		_isRunning = false;
 		_access.Set();
-		// The wait handles and the resource are disposed only after Join, once the worker can no
-		// longer touch them.
+		// The worker disposes the resource before it exits; the wait handles are disposed only
+		// after Join, once the worker can no longer touch them.
 		_thread.Join();
 
 		_access.Dispose();
 		_endAccess.Dispose();
 
-		Dispose(ref _resource);
+		RethrowIfFaulted();
 	}
 
 	public void Access(Action<TResource> action)
@@ -95,6 +95,14 @@ public class ThreadLockedResource<TResource> : Disposable, ILockedResource<TReso
 		{
 			if (!_isRunning)
 			{
+				try
+				{
+					Dispose(ref _resource);
+				}
+				catch (Exception error)
+				{
+					_exceptionDispatchInfo = ExceptionDispatchInfo.Capture(error);
+				}
 				break;
 			}
 
