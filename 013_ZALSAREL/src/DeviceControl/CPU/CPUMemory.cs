@@ -81,16 +81,17 @@ internal sealed class CPUMemory : IDeviceComponent
         // still yields a property.
         return smbiosMemoryType switch
         {
+            18 => DeviceMemoryType.DDR,
+            19 => DeviceMemoryType.DDR2,
+            20 => DeviceMemoryType.DDR2_FBDIMM,
             24 => DeviceMemoryType.DDR3,
             26 => DeviceMemoryType.DDR4,
             27 => DeviceMemoryType.LPDDR,
             28 => DeviceMemoryType.LPDDR2,
             29 => DeviceMemoryType.LPDDR3,
             30 => DeviceMemoryType.LPDDR4,
-            32 => DeviceMemoryType.DDR,
-            33 => DeviceMemoryType.DDR2,
-            34 => DeviceMemoryType.DDR2_FBDIMM,
-            35 => DeviceMemoryType.DDR5,
+            34 => DeviceMemoryType.DDR5,
+            35 => DeviceMemoryType.LPDDR5,
             _ => DeviceMemoryType.Unknown,
         };
     }
