@@ -18,6 +18,7 @@ public class ClientGraphicsProperty : IGraphicsProperty
     protected readonly GraphicsAdapterId _adapterId;
     private readonly IGraphicsProperty _property;
     private readonly GraphicsPropertyId _propertyId;
+    private readonly bool _useFallback;
 
     protected readonly GraphicsPropertyQueryResponseData _queryData;
 
@@ -48,19 +49,28 @@ public class ClientGraphicsProperty : IGraphicsProperty
         _property = property;
         _propertyId = property.Id;
 
-        _queryData = GfxServiceRequest.SendPropertyQuery(adapterId, Id.GetPropertyGroupId(), Id);
-        _isEnabled = _queryData.IsEnabled;
+        try
+        {
+            _queryData = GfxServiceRequest.SendPropertyQuery(adapterId, Id.GetPropertyGroupId(), Id);
+            _isEnabled = _queryData.IsEnabled;
+        }
+        catch (Exception ex)
+        {
+            Logger.BuildLog("Failed to query graphics property from service").WithException(ex).LogError();
+            _useFallback = true;
+            _isEnabled = property.IsEnabled;
+        }
     }
 
     #region IGraphicsProperty
 
     public GraphicsPropertyId Id => _propertyId;
 
-    public bool IsReadOnly => _queryData.IsReadOnly;
+    public bool IsReadOnly => _useFallback ? _property.IsReadOnly : _queryData.IsReadOnly;
 
-    public GraphicsUnit Unit => _queryData.Unit;
+    public GraphicsUnit Unit => _useFallback ? _property.Unit : _queryData.Unit;
 
-    public bool IsSupported => _queryData.IsSupported;
+    public bool IsSupported => _useFallback ? _property.IsSupported : _queryData.IsSupported;
 
     public virtual bool? IsEnabled { get => _isEnabled; set => throw new GraphicsPropertyWriteToAlwaysEnabledException(Id); }
 
