@@ -11,8 +11,7 @@ public static class PresentMonPerformanceMetricsExtensions
     /// </summary>
     public static PerformanceMetricsId ToPerformanceMetricsId(this PresentMonMetricId id)
     {
-        // Ids with no case here, including GpuWait and AllInputToPhotonLatency, which only the
-        // reverse mapping handles, come back as -1 rather than throwing, so callers must be ready
+        // Ids with no case here come back as -1 rather than throwing, so callers must be ready
         // for a value outside the named members.
         return id switch
         {
@@ -31,12 +30,14 @@ public static class PresentMonPerformanceMetricsExtensions
             PresentMonMetricId.GpuTime => PerformanceMetricsId.GpuTime,
             PresentMonMetricId.GpuBusy => PerformanceMetricsId.GpuBusy,
             PresentMonMetricId.VideoBusy => PerformanceMetricsId.VideoBusy,
+            PresentMonMetricId.GpuWait => PerformanceMetricsId.GpuWait,
             PresentMonMetricId.VideoWait => PerformanceMetricsId.VideoWait,
             PresentMonMetricId.DisplayLatency => PerformanceMetricsId.DisplayLatency,
             PresentMonMetricId.DisplayedTime => PerformanceMetricsId.DisplayedTime,
             PresentMonMetricId.AnimationError => PerformanceMetricsId.AnimationError,
             PresentMonMetricId.AnimationTime => PerformanceMetricsId.AnimationTime,
             PresentMonMetricId.FlipDelay => PerformanceMetricsId.FlipDelay,
+            PresentMonMetricId.AllInputToPhotonLatency => PerformanceMetricsId.AllInputToPhotonLatency,
             PresentMonMetricId.ClickToPhotonLatency => PerformanceMetricsId.ClickToPhotonLatency,
             PresentMonMetricId.InstrumentedLatency => PerformanceMetricsId.InstrumentedLatency,
             PresentMonMetricId.ReadyTimeToDisplayLatency => PerformanceMetricsId.ReadyTimeToDisplayLatency,
@@ -163,8 +164,7 @@ public static class PresentMonPerformanceMetricsExtensions
 
     /// <summary>
     /// Maps an application metric id back to the library id. This direction has cases for GpuWait
-    /// and AllInputToPhotonLatency that ToPerformanceMetricsId lacks, so a round trip from the
-    /// library side turns those into -1.
+    /// and AllInputToPhotonLatency, as ToPerformanceMetricsId does, so both round-trip.
     /// </summary>
     public static PresentMonMetricId ToPresentMonMetricId(this PerformanceMetricsId id)
     {
