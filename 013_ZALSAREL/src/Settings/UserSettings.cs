@@ -172,10 +172,10 @@ namespace ZALSAREL.Settings
                 // they are enumerable but compare by value.
                 if (p.PropertyType != typeof(string) && typeof(System.Collections.IEnumerable).IsAssignableFrom(p.PropertyType))
                 {
-                    // A null or non-object sequence counts as empty, so null versus empty raises
+                    // A null sequence counts as empty, so null versus empty raises
                     // no change.
-                    var enumNewValue = (newValue as IEnumerable<object>) ?? Array.Empty<object>();
-                    var enumOldValue = (oldValue as IEnumerable<object>) ?? Array.Empty<object>();
+                    var enumNewValue = (newValue as System.Collections.IEnumerable)?.Cast<object>() ?? Array.Empty<object>();
+                    var enumOldValue = (oldValue as System.Collections.IEnumerable)?.Cast<object>() ?? Array.Empty<object>();
 
                     if (enumOldValue.SequenceEqual(enumNewValue))
                     {
