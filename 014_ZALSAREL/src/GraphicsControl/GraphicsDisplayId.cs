@@ -59,12 +59,11 @@ namespace ZALSAREL.GraphicsControl
 		public bool Equals(IGraphicsComponentId? other) => other is not null && Type == other.Type && _value == other.Value;
 
 		/// <inheritdoc/>
-		public override string ToString() => _value.ToInt32().ToString();
+		public override string ToString() => _value.ToString();
 
 		/// <summary>
-		/// Equality and the hash use Type and Value, as in the other id structs. ToString narrows
-		/// with ToInt32, which throws OverflowException in a 64-bit process for a value outside the
-		/// int range.
+		/// Equality and the hash use Type and Value, as in the other id structs. ToString formats
+		/// the full native value.
 		/// </summary>
 		public static bool operator ==(GraphicsDisplayId left, GraphicsDisplayId right) => left.Equals(right);
 		public static bool operator !=(GraphicsDisplayId left, GraphicsDisplayId right) => !(left == right);
