@@ -59,11 +59,11 @@ namespace ZALSAREL.GraphicsControl
 		public bool Equals(IGraphicsComponentId? other) => other is not null && Type == other.Type && _value == other.Value;
 
 		/// <inheritdoc/>
-		public override string ToString() => _value.ToInt32().ToString();
+		public override string ToString() => _value.ToString();
 
 		/// <summary>
-		/// ToString narrows with ToInt32, which throws OverflowException in a 64-bit process for a
-		/// value outside the int range.
+		/// ToString formats the full native-sized value, including values outside the int range
+		/// in a 64-bit process.
 		/// </summary>
 		public static bool operator ==(GraphicsMemoryId left, GraphicsMemoryId right) => left.Equals(right);
 		public static bool operator !=(GraphicsMemoryId left, GraphicsMemoryId right) => !(left == right);
