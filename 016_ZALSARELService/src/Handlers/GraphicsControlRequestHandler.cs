@@ -179,7 +179,7 @@ internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) :
               .WithParameter("propertyValue",   request.PropertyValue)
               .LogInformation();
 
-        // This stays null when no value was requested or the write threw, and the response then
+        // This stays null when no value was requested, and the response then
         // carries a null PropertyValue.
         object? returnedValue = null;
 
@@ -187,8 +187,8 @@ internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) :
         {
             var writableProperty = GetWritableProperty(request, gc);
 
-            // Failures in any of the three steps are logged and not rethrown. The client still
-            // gets a response, whose value stays null if ConfirmWrite did not reach its last line.
+            // Failures in any of the three steps are logged and rethrown, so the client
+            // gets a failure result instead of a value.
             try
             {
                 // The waiver is written before the requested value. If the waiver exists but is
@@ -202,6 +202,7 @@ internal class GraphicsControlRequestHandler(IServiceProvider serviceProvider) :
                 Logger.BuildLog("Failed to write property")
                       .WithException(e)
                       .LogError();
+                throw;
             }
 
             void WriteWaiverIncaseLowPower(IGraphicsWritableProperty writableProperty)
