@@ -140,7 +140,7 @@ internal partial class Module1
     
     internal static unsafe _ctl_fan_handle_t** GetFanHandleEnd(Std.Native.na* a)
     {
-        return (*(_ctl_fan_handle_t***)a);
+        return (*((_ctl_fan_handle_t***)a + 1));
     }
     
     internal static unsafe Std.Native.na* ReturnVectorProxy(Std.Native.na* _Val)
