@@ -968,9 +968,8 @@ internal static partial class Module1
 
 	internal static unsafe _ctl_voltage_frequency_point_t* GetVoltagePointEnd(NativeVoltagePointList* _This)
 	{
-		// Returns the same first-word pointer as GetVoltagePointBegin, so begin and end compare
-		// equal here.
-		return *(_ctl_voltage_frequency_point_t**)_This;
+		// Returns the second-word pointer, one past the last point in the list.
+		return *((_ctl_voltage_frequency_point_t**)_This + 1);
 	}
 
 	internal static unsafe NativeVoltagePointIterator* AsVoltagePointIterator(NativeVoltagePointIterator* _This)
