@@ -536,6 +536,10 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
             if (disposing) {
                 CleanupNative();
+                combinedDisplay_?.Dispose();
+                combinedDisplay_ = null;
+                colorValues_?.Dispose();
+                colorValues_ = null;
             }
         }
 
