@@ -45,6 +45,7 @@ public sealed class HomeViewModelTests : IDisposable
         var panel = home.DriverUpdate;
         Assert.Equal(DriverUpdateState.NewState, panel.State);
         Assert.True(panel.IsDriverUpdateVisible);
+        Assert.EndsWith(DateTime.Now.ToString("MMMM d, yyyy"), panel.DriverUpdateSubtitle);
 
         await home.CheckForUpdatesCommand.ExecuteAsync(null);
         Assert.Equal(DriverUpdateState.UpdatesAvailable, panel.State);

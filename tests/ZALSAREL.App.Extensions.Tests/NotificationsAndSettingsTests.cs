@@ -71,6 +71,21 @@ public sealed class NotificationsAndSettingsTests : IDisposable
     }
 
     [Fact]
+    public void ANotificationSentToTheEmptyPageHidesTheEmptyState()
+    {
+        using var services = _app.Start();
+        var page = services.GetRequiredService<NotificationsViewModel>();
+        page.OnNavigatingTo();
+        page.OnNavigatedTo();
+        page.OnPageLoaded();
+        Assert.True(page.IsNotificationsListEmpty);
+
+        Send(services, NotificationCategory.DriverInstall);
+        Assert.Single(page.Items);
+        Assert.False(page.IsNotificationsListEmpty);
+    }
+
+    [Fact]
     public void PreferencesAreSavedAndReadBack_AndATurnedOffCategoryIsNotListed()
     {
         using (var services = _app.Start())

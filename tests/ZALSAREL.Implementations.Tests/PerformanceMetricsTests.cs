@@ -33,6 +33,7 @@ public class PerformanceMetricsTests : IDisposable
         var adapter = Assert.Single(_session.Devices, d => d.Type == PerformanceMetricsDeviceType.Gpu);
         Assert.Equal(new PerformanceMetricsDeviceId(new Luid(0x0001A2B4, 0)), adapter.Id);
         adapter.SamplingPeriod = Period;
+        Assert.Contains(_session.Metrics, m => m.Id == PerformanceMetricsId.GpuWait);
 
         _session.CurrentlyTrackedProcess = Process.GetCurrentProcess();
         using var query = _session.CreateQuery(Window,

@@ -60,8 +60,9 @@ public sealed class UserSettingsTests : IDisposable
             x.LastViewed = x.LastViewed;
         });
         settings.ModifyData(x => x.Items.Add(new NotificationUserSettingItem(DateTimeOffset.Now, default, null)));
+        settings.ModifyData(x => x.DisallowedCategories.Add(NotificationCategory.AppGeneral));
 
-        Assert.Equal([nameof(NotificationUserSettingsData.SortOption), nameof(NotificationUserSettingsData.Items)], changed);
+        Assert.Equal([nameof(NotificationUserSettingsData.SortOption), nameof(NotificationUserSettingsData.Items), nameof(NotificationUserSettingsData.DisallowedCategories)], changed);
     }
 
     [Fact]

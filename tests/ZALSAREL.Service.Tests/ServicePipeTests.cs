@@ -90,6 +90,11 @@ public partial class ServicePipeTests(RunningService service) : IClassFixture<Ru
         Assert.Equal(45u, graphics.SendPropertyWriteValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Feature_FrameLimit, 45u).Value);
         Assert.Equal(45u, graphics.SendPropertyReadValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Feature_FrameLimit).Value);
 
+        // A value that the card refuses comes back as a failure, and the stored value stays.
+        var refused = Assert.Throws<ServiceException>(() => graphics.SendPropertyWriteValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Feature_FrameLimit, 301u));
+        Assert.Equal(ServiceResult.Failed, refused.Result);
+        Assert.Equal(45u, graphics.SendPropertyReadValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Feature_FrameLimit).Value);
+
         // The app's admin-only property (low latency) is a client property that writes through the same pipe.
         var lowLatency = adapter.PropertyGroups.Single(g => g.Id == GraphicsPropertyGroupId.Feature)
                                 .Properties.OfType<IGraphicsWritableProperty>().Single(p => p.Id == GraphicsPropertyId.Feature_LowLatencyMode);
@@ -97,6 +102,11 @@ public partial class ServicePipeTests(RunningService service) : IClassFixture<Ru
         lowLatency.Value = lowLatency.MaxValue;
         Assert.Equal(lowLatency.MaxValue, graphics.SendPropertyReadValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Feature_LowLatencyMode).Value);
         Assert.Equal(lowLatency.MaxValue, lowLatency.Value);
+
+        // Where the service refuses the query (here an adapter it doesn't know), the property falls
+        // back to the one it was made from.
+        var fallback = new GraphicsControl.Client.ClientGraphicsProperty(app, new GraphicsAdapterId(0x7777), lowLatency);
+        Assert.Equal((lowLatency.IsSupported, lowLatency.Unit, lowLatency.IsReadOnly), (fallback.IsSupported, fallback.Unit, fallback.IsReadOnly));
 
         var e = Assert.Throws<ServiceException>(() => graphics.SendPropertyReadValue(adapter.Id, GraphicsPropertyGroupId.Feature, GraphicsPropertyId.Invalid));
         Assert.Equal(ServiceResult.Failed_InvalidParameter, e.Result);
@@ -125,5 +135,16 @@ public class ServiceJsonTests
         Assert.Equal(new GraphicsAdapterId(0x1234), back.RequestData!.AdapterId);
         Assert.Null(back.RequestData.IsEnabled);
         Assert.Equal(curve, ((double, double)[])back.RequestData.PropertyValue.Value!);
+    }
+
+    [Fact]
+    public void Display_and_memory_ids_beyond_the_int_range_read_back_as_text()
+    {
+        var options = new JsonSerializerOptions { Converters = { new JsonGraphicsComponentIdConverter() } };
+        foreach (var type in new[] { "Monitor", "Memory" })
+        {
+            var id = JsonSerializer.Deserialize<IGraphicsComponentId>($"{{\"Type\":\"{type}\",\"Value\":4294967296}}", options)!;
+            Assert.Equal("4294967296", id.ToString());
+        }
     }
 }

@@ -67,6 +67,27 @@ public class ReactiveTests
 		GC.KeepAlive(observer);
 	}
 
+	[Fact]
+	public void ADisposedPropertyObservableLeavesTheNotifierRaisingChanges()
+	{
+		var notifier = new Counter();
+		var seen = new List<int>();
+		using var _ = notifier.AsPropertyChangedObservable().ForProperty<int>(nameof(Counter.Value)).Subscribe(seen.Add);
+		notifier.Value = 1;
+
+		notifier.AsPropertyChangedObservable().ForProperty<int>(nameof(Counter.Value)).Dispose();
+		notifier.Value = 2;
+
+		Assert.Equal([1], seen);
+		Assert.Equal(2, notifier.Value);
+	}
+
+	public sealed class Counter : Notifier
+	{
+		private int _value;
+		public int Value { get => _value; set => SetProperty(ref _value, value); }
+	}
+
 	private sealed class Recorder(string name, List<string> calls, bool throwOnNext = false) : IObserver<string>
 	{
 		public void OnCompleted() => calls.Add($"{name}:done");
