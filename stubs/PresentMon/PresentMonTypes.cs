@@ -1,5 +1,5 @@
 // Stand-in for the frame-statistics library and its wrapper (README, "Stand-ins"): the ids, statistics, units
-// and introspection records that the metrics code in 013_ZALSAREL maps. Written from that code's use of them;
+// and introspection records that the metrics code in ZALSAREL.Implementations maps. Written from that code's use of them;
 // not the real library.
 namespace ZALSAREL.Wrappers.PresentMon;
 

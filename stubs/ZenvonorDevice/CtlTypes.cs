@@ -1,5 +1,5 @@
 // Stand-in for the graphics card's control library (README, "Stand-ins"): the handle, result, unit and
-// feature types that the wrapper in 020_ZALSAREL passes to the library. Written from the wrapper's use of them;
+// feature types that the wrapper in ZALSAREL.Wrappers.ZENVONOR passes to the library. Written from the wrapper's use of them;
 // numeric values are this simulation's own.
 using System.Runtime.InteropServices;
 

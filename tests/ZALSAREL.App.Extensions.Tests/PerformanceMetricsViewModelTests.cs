@@ -21,7 +21,7 @@ public sealed class PerformanceMetricsViewModelTests : IDisposable
 
     public PerformanceMetricsViewModelTests()
     {
-        // 009's AddPlatform registers the overlay manager the same way (IAsyncStartup/IShutdown aside).
+        // ZALSAREL.App.Core's AddPlatform registers the overlay manager the same way (IAsyncStartup/IShutdown aside).
         _services = AppServices.Registrations()
             .AddClientServiceRequests()
             .AddGraphicsControl()

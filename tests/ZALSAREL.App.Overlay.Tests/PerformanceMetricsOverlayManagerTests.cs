@@ -7,7 +7,7 @@ using ZALSAREL.Threading;
 namespace ZALSAREL.App.Overlay.Tests;
 
 /// <summary>
-/// The app's manager of the overlay program, registered as 009's AddPlatform registers it. The
+/// The app's manager of the overlay program, registered as ZALSAREL.App.Core's AddPlatform registers it. The
 /// overlay program can't start here (it is a Windows program), which is the failure path.
 /// </summary>
 public sealed class PerformanceMetricsOverlayManagerTests : IDisposable

@@ -24,8 +24,8 @@ public sealed partial class ProgramOutputTests
     private static partial Regex NamedPath();
 
     [Theory]
-    [InlineData("001_ZALSARELApp", typeof(App), new[] { "001_ZALSARELApp", "009_ZALSARELApp", "010_ZALSARELAppExtensions", "011_ZALSARELApp" })]
-    [InlineData("015_ZALSARELAppOverlay", typeof(Overlay.App), new[] { "015_ZALSARELAppOverlay" })]
+    [InlineData("ZALSAREL.App", typeof(App), new[] { "ZALSAREL.App", "ZALSAREL.App.Core", "ZALSAREL.App.Extensions", "ZALSAREL.App.Resources" })]
+    [InlineData("ZALSAREL.App.Overlay", typeof(Overlay.App), new[] { "ZALSAREL.App.Overlay" })]
     public void Every_file_that_the_code_names_is_in_the_output_and_its_markup_resolves(string program, Type app, string[] sources)
     {
         // The test's own output path below its project folder is the program's below its folder.
