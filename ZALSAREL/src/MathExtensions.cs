@@ -10,27 +10,27 @@ public static class MathExtensions
 	/// </summary>
 	const int kMaxDecimalPlaces = 5;
 
-	public static double ToKilo(this double x) => x / 1000.0;
-	public static double FromKilo(this double x) => x * 1000.0;
-	public static double ToMega(this double x) => x / (1000.0 * 1000.0);
-	public static double FromMega(this double x) => x * (1000.0 * 1000.0);
-	public static double ToGiga(this double x) => x / (1000.0 * 1000.0 * 1000.0);
-	public static double FromGiga(this double x) => x * (1000.0 * 1000.0 * 1000.0);
-	public static double ToTera(this double x) => x / (1000.0 * 1000.0 * 1000.0 * 1000.0);
-	public static double FromTera(this double x) => x * (1000.0 * 1000.0 * 1000.0 * 1000.0);
+	public static double ToKilo(this double x) => x / MathConstants.kKilo;
+	public static double FromKilo(this double x) => x * MathConstants.kKilo;
+	public static double ToMega(this double x) => x / MathConstants.kMega;
+	public static double FromMega(this double x) => x * MathConstants.kMega;
+	public static double ToGiga(this double x) => x / MathConstants.kGiga;
+	public static double FromGiga(this double x) => x * MathConstants.kGiga;
+	public static double ToTera(this double x) => x / MathConstants.kTera;
+	public static double FromTera(this double x) => x * MathConstants.kTera;
 
 	/// <summary>
 	/// The B variants use base 1024, for example 1048576.0.ToMegaB() gives 1; the variants above
 	/// use base 1000.
 	/// </summary>
-	public static double ToKiloB(this double x) => x / 1024.0;
-	public static double FromKiloB(this double x) => x * 1024.0;
-	public static double ToMegaB(this double x) => x / (1024.0 * 1024.0);
-	public static double FromMegaB(this double x) => x * (1024.0 * 1024.0);
-	public static double ToGigaB(this double x) => x / (1024.0 * 1024.0 * 1024.0);
-	public static double FromGigaB(this double x) => x * (1024.0 * 1024.0 * 1024.0);
-	public static double ToTeraB(this double x) => x / (1024.0 * 1024.0 * 1024.0 * 1024.0);
-	public static double FromTeraB(this double x) => x * (1024.0 * 1024.0 * 1024.0 * 1024.0);
+	public static double ToKiloB(this double x) => x / MathConstants.kKiloB;
+	public static double FromKiloB(this double x) => x * MathConstants.kKiloB;
+	public static double ToMegaB(this double x) => x / MathConstants.kMegaB;
+	public static double FromMegaB(this double x) => x * MathConstants.kMegaB;
+	public static double ToGigaB(this double x) => x / MathConstants.kGigaB;
+	public static double FromGigaB(this double x) => x * MathConstants.kGigaB;
+	public static double ToTeraB(this double x) => x / MathConstants.kTeraB;
+	public static double FromTeraB(this double x) => x * MathConstants.kTeraB;
 
 	/// <summary>
 	/// Convert.ToInt32 throws OverflowException for flag values that do not fit in an int, so only

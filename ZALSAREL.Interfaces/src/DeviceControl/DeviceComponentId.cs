@@ -27,7 +27,7 @@ public sealed class DeviceComponentId(DeviceComponentType type, nint value)
     /// <summary>
     /// Indicates whether the value represents a valid identifier.
     /// </summary>
-    public bool IsValid => Type is not (DeviceComponentType.Invalid or (DeviceComponentType)0);
+    public bool IsValid => Type is not (DeviceComponentType.Invalid or DeviceComponentType.Null);
 
     /// <summary>
     /// The identifier type.

@@ -21,7 +21,7 @@ internal static class CtlLibGraphicsFanControl
 internal partial class CtlLibGraphicsFanControlPropertyGroup(
     IZenvonorAdapter adapter,
     IZenvonorWritableProperty fanControl)
-    : CtlLibGraphicsAdapterPropertyGroup((GraphicsPropertyGroupId)7, adapter)
+    : CtlLibGraphicsAdapterPropertyGroup(GraphicsPropertyGroupId.Fan, adapter)
 {
     private IReadOnlyList<IGraphicsProperty>? _properties;
 

@@ -9,7 +9,7 @@ internal class CtlLibGraphicsFeaturePropertyGroup : CtlLibGraphicsAdapterPropert
     private IReadOnlyList<IGraphicsProperty>? _properties;
 
     public CtlLibGraphicsFeaturePropertyGroup(IZenvonorAdapter adapter)
-        : base((GraphicsPropertyGroupId)8, adapter) { }
+        : base(GraphicsPropertyGroupId.Feature, adapter) { }
 
     public override IEnumerable<IGraphicsProperty> Properties =>
         _properties ??= Adapter
@@ -29,8 +29,9 @@ internal class CtlLibGraphicsFeaturePropertyGroup : CtlLibGraphicsAdapterPropert
         };
 
     /// <summary>
-    /// The property with id 32781 is kept out of the reset; every other id goes to the base reset.
+    /// The property with id GraphicsPropertyId.Feature_ImageScaling is kept out of the reset;
+    /// every other id goes to the base reset.
     /// </summary>
     public override void ResetAllProperties() =>
-        ResetAllProperties(p => p != (GraphicsPropertyId)32781);
+        ResetAllProperties(p => p != GraphicsPropertyId.Feature_ImageScaling);
 }

@@ -6,7 +6,7 @@ using ZALSAREL.Wrappers.ZENVONOR;
 namespace ZALSAREL.GraphicsControl.CtlLib.Adapter;
 
 internal partial class CtlLibGraphicsOverclockingPropertyGroup(IZenvonorAdapter adapter)
-    : CtlLibGraphicsAdapterPropertyGroup((GraphicsPropertyGroupId)14, adapter),
+    : CtlLibGraphicsAdapterPropertyGroup(GraphicsPropertyGroupId.Overclocking, adapter),
         IGraphicsPropertyGroup
 {
     private IReadOnlyList<IGraphicsProperty>? _properties;
@@ -37,28 +37,28 @@ internal partial class CtlLibGraphicsOverclockingPropertyGroup(IZenvonorAdapter 
     ) =>
         type switch
         {
-            ZenvonorOverclockingType.Frequency => (GraphicsPropertyId)57345,
-            ZenvonorOverclockingType.Voltage => (GraphicsPropertyId)57347,
-            ZenvonorOverclockingType.Power => (GraphicsPropertyId)57346,
-            ZenvonorOverclockingType.MemoryFrequency => (GraphicsPropertyId)57348,
-            ZenvonorOverclockingType.FrequencyOffset => (GraphicsPropertyId)57349,
-            ZenvonorOverclockingType.VFCurve => (GraphicsPropertyId)57350,
-            ZenvonorOverclockingType.VFCurveMask => (GraphicsPropertyId)57351,
-            ZenvonorOverclockingType.Timing => (GraphicsPropertyId)57352,
-            ZenvonorOverclockingType.CFI => (GraphicsPropertyId)57353,
-            ZenvonorOverclockingType.OverclockingMode => (GraphicsPropertyId)57344,
-            ZenvonorOverclockingType.FrequencyNonGaming => (GraphicsPropertyId)57354,
+            ZenvonorOverclockingType.Frequency => GraphicsPropertyId.Overclocking_GpuFrequencyOffset,
+            ZenvonorOverclockingType.Voltage => GraphicsPropertyId.Overclocking_GpuVoltageOffset,
+            ZenvonorOverclockingType.Power => GraphicsPropertyId.Overclocking_GpuPerformanceBoost,
+            ZenvonorOverclockingType.MemoryFrequency => GraphicsPropertyId.Overclocking_GpuPowerLimit,
+            ZenvonorOverclockingType.FrequencyOffset => GraphicsPropertyId.Overclocking_GpuTemperatureLimit,
+            ZenvonorOverclockingType.VFCurve => GraphicsPropertyId.Overclocking_GpuVoltageFrequencyCurve,
+            ZenvonorOverclockingType.VFCurveMask => GraphicsPropertyId.Overclocking_VramFrequencyOffset,
+            ZenvonorOverclockingType.Timing => GraphicsPropertyId.Overclocking_VramVoltageOffset,
+            ZenvonorOverclockingType.CFI => GraphicsPropertyId.Overclocking_VramMemSpeedLimit,
+            ZenvonorOverclockingType.OverclockingMode => GraphicsPropertyId.Overclocking_Waiver,
+            ZenvonorOverclockingType.FrequencyNonGaming => GraphicsPropertyId.Overclocking_Reset,
             _ => throw new ArgumentOutOfRangeException(nameof(type), type, null),
         };
 
     /// <summary>
-    /// Reset only sets the supported property with id 57354 to true; the other overclocking values
-    /// are left as they are.
+    /// Reset only sets the supported property with id GraphicsPropertyId.Overclocking_Reset to
+    /// true; the other overclocking values are left as they are.
     /// </summary>
     public override void ResetAllProperties()
     {
         var prop = Properties.FirstOrDefault(x =>
-            x.Id == (GraphicsPropertyId)57354 && x.IsSupported
+            x.Id == GraphicsPropertyId.Overclocking_Reset && x.IsSupported
         );
 
         // When that property is missing or unsupported, reset does nothing.

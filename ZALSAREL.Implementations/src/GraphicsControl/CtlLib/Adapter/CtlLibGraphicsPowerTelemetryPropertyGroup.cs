@@ -16,7 +16,7 @@ internal class CtlLibGraphicsPowerTelemetryPropertyGroup : CtlLibGraphicsAdapter
     private List<IGraphicsProperty>? _properties;
 
     internal CtlLibGraphicsPowerTelemetryPropertyGroup(IZenvonorAdapter adapter)
-        : base((GraphicsPropertyGroupId)20, adapter) => _telemetry = adapter.PowerTelemetry;
+        : base(GraphicsPropertyGroupId.PowerTelemetry, adapter) => _telemetry = adapter.PowerTelemetry;
 
     public override IEnumerable<IGraphicsProperty> Properties => _properties ??= CreateProperties().ToList();
 
@@ -26,32 +26,32 @@ internal class CtlLibGraphicsPowerTelemetryPropertyGroup : CtlLibGraphicsAdapter
     /// </summary>
     private static readonly Dictionary<string, GraphicsPropertyId> _nameIdMap = new()
     {
-        [nameof(ZenvonorPowerTelemetry.GpuPowerLimited)] = (GraphicsPropertyId)81920,
-        [nameof(ZenvonorPowerTelemetry.GpuTemperatureLimited)] = (GraphicsPropertyId)81921,
-        [nameof(ZenvonorPowerTelemetry.GpuCurrentLimited)] = (GraphicsPropertyId)81922,
-        [nameof(ZenvonorPowerTelemetry.GpuVoltageLimited)] = (GraphicsPropertyId)81923,
-        [nameof(ZenvonorPowerTelemetry.GpuUtilizationLimited)] = (GraphicsPropertyId)81924,
-        [nameof(ZenvonorPowerTelemetry.VramPowerLimited)] = (GraphicsPropertyId)81925,
-        [nameof(ZenvonorPowerTelemetry.VramTemperatureLimited)] = (GraphicsPropertyId)81926,
-        [nameof(ZenvonorPowerTelemetry.VramCurrentLimited)] = (GraphicsPropertyId)81927,
-        [nameof(ZenvonorPowerTelemetry.VramVoltageLimited)] = (GraphicsPropertyId)81928,
-        [nameof(ZenvonorPowerTelemetry.VramUtilizationLimited)] = (GraphicsPropertyId)81929,
-        [nameof(ZenvonorPowerTelemetry.TimeStamp)] = (GraphicsPropertyId)81930,
-        [nameof(ZenvonorPowerTelemetry.GpuEnergyCounter)] = (GraphicsPropertyId)81931,
-        [nameof(ZenvonorPowerTelemetry.GpuVoltage)] = (GraphicsPropertyId)81932,
-        [nameof(ZenvonorPowerTelemetry.GpuCurrentClockFrequency)] = (GraphicsPropertyId)81933,
-        [nameof(ZenvonorPowerTelemetry.GpuCurrentTemperature)] = (GraphicsPropertyId)81934,
-        [nameof(ZenvonorPowerTelemetry.GlobalActivityCounter)] = (GraphicsPropertyId)81935,
-        [nameof(ZenvonorPowerTelemetry.RenderComputeActivityCounter)] = (GraphicsPropertyId)81936,
-        [nameof(ZenvonorPowerTelemetry.MediaActivityCounter)] = (GraphicsPropertyId)81937,
-        [nameof(ZenvonorPowerTelemetry.VramEnergyCounter)] = (GraphicsPropertyId)81938,
-        [nameof(ZenvonorPowerTelemetry.VramVoltage)] = (GraphicsPropertyId)81939,
-        [nameof(ZenvonorPowerTelemetry.VramCurrentClockFrequency)] = (GraphicsPropertyId)81940,
-        [nameof(ZenvonorPowerTelemetry.VramCurrentEffectiveFrequency)] = (GraphicsPropertyId)81941,
-        [nameof(ZenvonorPowerTelemetry.VramReadBandwidthCounter)] = (GraphicsPropertyId)81942,
-        [nameof(ZenvonorPowerTelemetry.VramWriteBandwidthCounter)] = (GraphicsPropertyId)81943,
-        [nameof(ZenvonorPowerTelemetry.VramCurrentTemperature)] = (GraphicsPropertyId)81944,
-        [nameof(ZenvonorPowerTelemetry.TotalCardEnergyCounter)] = (GraphicsPropertyId)81945,
+        [nameof(ZenvonorPowerTelemetry.GpuPowerLimited)] = GraphicsPropertyId.PowerTelemetry_GpuPowerLimited,
+        [nameof(ZenvonorPowerTelemetry.GpuTemperatureLimited)] = GraphicsPropertyId.PowerTelemetry_GpuTemperatureLimited,
+        [nameof(ZenvonorPowerTelemetry.GpuCurrentLimited)] = GraphicsPropertyId.PowerTelemetry_GpuCurrentLimited,
+        [nameof(ZenvonorPowerTelemetry.GpuVoltageLimited)] = GraphicsPropertyId.PowerTelemetry_GpuVoltageLimited,
+        [nameof(ZenvonorPowerTelemetry.GpuUtilizationLimited)] = GraphicsPropertyId.PowerTelemetry_GpuUtilizationLimited,
+        [nameof(ZenvonorPowerTelemetry.VramPowerLimited)] = GraphicsPropertyId.PowerTelemetry_VramPowerLimited,
+        [nameof(ZenvonorPowerTelemetry.VramTemperatureLimited)] = GraphicsPropertyId.PowerTelemetry_VramTemperatureLimited,
+        [nameof(ZenvonorPowerTelemetry.VramCurrentLimited)] = GraphicsPropertyId.PowerTelemetry_VramCurrentLimited,
+        [nameof(ZenvonorPowerTelemetry.VramVoltageLimited)] = GraphicsPropertyId.PowerTelemetry_VramVoltageLimited,
+        [nameof(ZenvonorPowerTelemetry.VramUtilizationLimited)] = GraphicsPropertyId.PowerTelemetry_VramUtilizationLimited,
+        [nameof(ZenvonorPowerTelemetry.TimeStamp)] = GraphicsPropertyId.PowerTelemetry_TimeStamp,
+        [nameof(ZenvonorPowerTelemetry.GpuEnergyCounter)] = GraphicsPropertyId.PowerTelemetry_GpuEnergyCounter,
+        [nameof(ZenvonorPowerTelemetry.GpuVoltage)] = GraphicsPropertyId.PowerTelemetry_GpuVoltage,
+        [nameof(ZenvonorPowerTelemetry.GpuCurrentClockFrequency)] = GraphicsPropertyId.PowerTelemetry_GpuCurrentClockFrequency,
+        [nameof(ZenvonorPowerTelemetry.GpuCurrentTemperature)] = GraphicsPropertyId.PowerTelemetry_GpuCurrentTemperature,
+        [nameof(ZenvonorPowerTelemetry.GlobalActivityCounter)] = GraphicsPropertyId.PowerTelemetry_GlobalActivityCounter,
+        [nameof(ZenvonorPowerTelemetry.RenderComputeActivityCounter)] = GraphicsPropertyId.PowerTelemetry_RenderComputeActivityCounter,
+        [nameof(ZenvonorPowerTelemetry.MediaActivityCounter)] = GraphicsPropertyId.PowerTelemetry_MediaActivityCounter,
+        [nameof(ZenvonorPowerTelemetry.VramEnergyCounter)] = GraphicsPropertyId.PowerTelemetry_VramEnergyCounter,
+        [nameof(ZenvonorPowerTelemetry.VramVoltage)] = GraphicsPropertyId.PowerTelemetry_VramVoltage,
+        [nameof(ZenvonorPowerTelemetry.VramCurrentClockFrequency)] = GraphicsPropertyId.PowerTelemetry_VramCurrentClockFrequency,
+        [nameof(ZenvonorPowerTelemetry.VramCurrentEffectiveFrequency)] = GraphicsPropertyId.PowerTelemetry_VramCurrentEffectiveFrequency,
+        [nameof(ZenvonorPowerTelemetry.VramReadBandwidthCounter)] = GraphicsPropertyId.PowerTelemetry_VramReadBandwidthCounter,
+        [nameof(ZenvonorPowerTelemetry.VramWriteBandwidthCounter)] = GraphicsPropertyId.PowerTelemetry_VramWriteBandwidthCounter,
+        [nameof(ZenvonorPowerTelemetry.VramCurrentTemperature)] = GraphicsPropertyId.PowerTelemetry_VramCurrentTemperature,
+        [nameof(ZenvonorPowerTelemetry.TotalCardEnergyCounter)] = GraphicsPropertyId.PowerTelemetry_TotalCardEnergyCounter,
     };
 
     [UnconditionalSuppressMessage("AOT", "IL2075:Members annotated with 'RequiresUnreferencedCodeAttribute' require dynamic access otherwise can break functionality when trimming application code", Justification = "This GetFields usage is safe as the telemetry fields are preserved.")]

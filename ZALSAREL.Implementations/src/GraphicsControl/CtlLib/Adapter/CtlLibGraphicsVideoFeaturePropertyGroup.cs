@@ -9,21 +9,21 @@ internal class CtlLibGraphicsVideoFeaturePropertyGroup : CtlLibGraphicsAdapterPr
     private IReadOnlyList<IGraphicsProperty>? _properties;
 
     internal CtlLibGraphicsVideoFeaturePropertyGroup(IZenvonorAdapter adapter)
-        : base((GraphicsPropertyGroupId)22, adapter)
+        : base(GraphicsPropertyGroupId.VideoFeature, adapter)
     {
         // Ids skipped by ResetAllProperties, so reset leaves them untouched.
         _subProperties =
         [
-            (GraphicsPropertyId)90119,
-            (GraphicsPropertyId)90120,
-            (GraphicsPropertyId)90121,
-            (GraphicsPropertyId)90122,
-            (GraphicsPropertyId)90124,
-            (GraphicsPropertyId)90125,
-            (GraphicsPropertyId)90126,
-            (GraphicsPropertyId)90127,
-            (GraphicsPropertyId)90128,
-            (GraphicsPropertyId)90129
+            GraphicsPropertyId.Video_StandardColorCorrectionBrightness,
+            GraphicsPropertyId.Video_StandardColorCorrectionContrast,
+            GraphicsPropertyId.Video_StandardColorCorrectionHue,
+            GraphicsPropertyId.Video_StandardColorCorrectionSaturation,
+            GraphicsPropertyId.Video_TotalColorCorrectionRed,
+            GraphicsPropertyId.Video_TotalColorCorrectionGreen,
+            GraphicsPropertyId.Video_TotalColorCorrectionBlue,
+            GraphicsPropertyId.Video_TotalColorCorrectionYellow,
+            GraphicsPropertyId.Video_TotalColorCorrectionCyan,
+            GraphicsPropertyId.Video_TotalColorCorrectionMagenta
         ];
     }
 
