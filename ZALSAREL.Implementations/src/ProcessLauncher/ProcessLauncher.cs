@@ -5,12 +5,12 @@ namespace ZALSAREL.ProcessLauncher
 {
     public class ProcessLauncher : IProcessLauncher
     {
-        private readonly ICommonServices lc;
-        private ILogger<ProcessLauncher> Logger => lc.GetLogger<ProcessLauncher>();
+        private readonly ICommonServices _services;
+        private ILogger<ProcessLauncher> Logger => _services.GetLogger<ProcessLauncher>();
 
         public ProcessLauncher(ICommonServices services)
         {
-            lc = services;
+            _services = services;
         }
 
         public void OpenLink(string url)
@@ -50,7 +50,7 @@ namespace ZALSAREL.ProcessLauncher
             }
             catch (Exception ex)
             {
-                lc.GetLogger<ProcessLauncher>().LogError($"Could not kill {process.ProcessName}", ex);
+                _services.GetLogger<ProcessLauncher>().LogError($"Could not kill {process.ProcessName}", ex);
             }
             return false;
         }

@@ -100,8 +100,8 @@ public class ProcessClient(IServiceProvider services) : IProcessClient, IShutdow
 	#endregion
 
 	#region private
-	internal ILogger Logger => _logger ??= pc.GetLogger<ProcessClient>();
-	internal IProcessClientServiceRequest Client => _client ??= pc.GetRequiredService<IProcessClientServiceRequest>();
+	internal ILogger Logger => _logger ??= _services.GetLogger<ProcessClient>();
+	internal IProcessClientServiceRequest Client => _client ??= _services.GetRequiredService<IProcessClientServiceRequest>();
 
 	/// <summary>
 	/// Loops until cancelled; after each signal it asks the service for started and stopped ids and
@@ -146,7 +146,7 @@ public class ProcessClient(IServiceProvider services) : IProcessClient, IShutdow
 	#endregion
 
 	#region private fields
-	private IServiceProvider pc = services;
+	private IServiceProvider _services = services;
 	private ILogger? _logger = null;
 	private IProcessClientServiceRequest? _client = null;
 	private ProcessTraceId? _processTraceId = null;
