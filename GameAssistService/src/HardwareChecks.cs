@@ -19,8 +19,8 @@ namespace GameAssistService
         /// <summary>
         /// Category 1 (legacy) GPUs: PCI device ID to the lowest SupportLevel (a boxed int) that
         /// enables Game Assist on it. GameAssistProbe reads this field by reflection as
-        /// Dictionary&lt;ushort, object&gt;. The first commit holds no device ID list, so entries
-        /// are added here as devices are qualified.
+        /// Dictionary&lt;ushort, object&gt;. No device ID is listed yet; entries are added here as
+        /// devices are qualified.
         /// </summary>
         private static readonly Dictionary<ushort, object> LegacyGpuDeviceId2SupportLevel = new Dictionary<ushort, object>();
 

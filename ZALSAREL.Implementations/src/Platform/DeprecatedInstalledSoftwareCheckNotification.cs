@@ -13,8 +13,7 @@ namespace ZALSAREL.Platform;
 public class DeprecatedInstalledSoftwareCheckNotification(IServiceProvider services) : IAsyncStartup
 {
     /// <summary>
-    /// Package names of the replaced products. The first commit does not hold them, so the list is
-    /// empty until they are known.
+    /// Package names of the replaced products. The list is empty until they are known.
     /// </summary>
     internal static string[] DeprecatedPackageNames { get; set; } = [];
 

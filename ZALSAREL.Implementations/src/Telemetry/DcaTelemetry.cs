@@ -29,8 +29,7 @@ public class DcaTelemetry(IServiceProvider services) : ITelemetry, IDisposable
         => Send(evt, status, value, parameters, DcaWrapper.kSnapshotAppId);
 
     /// <summary>
-    /// The first commit holds no send call of the collector's library, so an event reaches the
-    /// debug log only.
+    /// No send call of the collector's library is made, so an event reaches the debug log only.
     /// </summary>
     private void Send(TelemetryEvent evt, TelemetryStatus status, object value, IReadOnlyDictionary<string, object> parameters, ushort appId)
     {
