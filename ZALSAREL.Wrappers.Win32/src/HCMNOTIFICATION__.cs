@@ -10,5 +10,5 @@ namespace ZALSAREL.Wrappers.Win32;
 [NativeCppClass]
 internal struct HCMNOTIFICATION__
 {
-    private int cee;
+    private int data;
 }

@@ -11,5 +11,5 @@ namespace ZALSAREL.Wrappers.Win32;
 [UnsafeValueType]
 internal unsafe struct _CM_NOTIFY_EVENT_DATA
 {
-    private int cef;
+    private int data;
 }

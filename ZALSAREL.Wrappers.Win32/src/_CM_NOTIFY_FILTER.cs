@@ -11,5 +11,5 @@ namespace ZALSAREL.Wrappers.Win32;
 [UnsafeValueType]
 internal struct _CM_NOTIFY_FILTER
 {
-    private long cek;
+    private long data;
 }

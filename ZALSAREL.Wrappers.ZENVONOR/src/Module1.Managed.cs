@@ -39,7 +39,7 @@ internal static partial class Module1
     /// most 0xFFFF. Any value with a bit set above the low 16 bits fails, and that includes every
     /// negative code. For example, 0x00000005 passes and 0x40000001 fails.
     /// </summary>
-    internal static bool IsSuccessResult(_ctl_result_t result) => (uint)(int)result <= 0xFFFFu;
+    internal static bool IsSuccessResult(_ctl_result_t result) => (uint)result <= 0xFFFFu;
 
     /// <summary>
     /// When the result fails this throws ZenvonorException, after first logging the same text that the

@@ -30,12 +30,8 @@ namespace ZALSAREL.Wrappers
 				return;
 			}
 			
-			LibModuleHolder* holder = library_;
-			if (holder != null)
-			{
-				Module1.DestroyLibraryHandle((LibraryHandle*)holder);
-				Module1.@delete(holder, 16ul);
-			}
+			Module1.DestroyLibraryHandle((LibraryHandle*)library_);
+			Module1.@delete(library_, 16ul);
 			library_ = null;
 		}
 
