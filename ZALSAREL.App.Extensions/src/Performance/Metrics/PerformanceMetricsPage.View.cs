@@ -5,8 +5,9 @@ namespace ZALSAREL.App.Extensions.Performance.Metrics;
 
 /// <summary>
 /// The live metrics page of <see cref="PerformanceMetricsViewModel"/>. (Its generated binding code,
-/// PerformanceMetricsPage.xaml.cs, .2.xaml.cs, .3.xaml.cs, .g.cs, .xaml.g.cs and PerformanceMetricsControl.xaml.cs,
-/// stays out of the build; PerformanceMetricsPage.xaml binds the same members.)
+/// PerformanceMetricsPage.xaml.cs, .g.cs, .xaml.g.cs, .ElementBindings.g.cs, .ElementBindingsCore.g.cs
+/// and .ElementTrackingAndRootBindings.g.cs, stays out of the build; PerformanceMetricsPage.xaml
+/// binds the same members.)
 /// </summary>
 public sealed partial class PerformanceMetricsPage : PerformanceMetricsPageT
 {
