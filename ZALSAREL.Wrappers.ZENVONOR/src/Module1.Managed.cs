@@ -6,8 +6,8 @@ using ZALSAREL.Wrappers.ZENVONOR;
 
 /// <summary>
 /// The managed part of the module helpers that the wrapper classes call: native block release, driver
-/// version decoding, result checks and logging (moved here from Module1.2.cs, which stays out of the build
-/// with the rest of the C++ runtime glue).
+/// version decoding, result checks and logging (moved here from Module1.AdapterEnumeration.cs, which
+/// stays out of the build with the rest of the C++ runtime glue).
 /// </summary>
 internal static partial class Module1
 {
