@@ -18,7 +18,7 @@ namespace Std.Native
 		{
 			if (destination != null)
 			{
-				Module1.CopyNativeBlock(destination, source);
+				NativeModule.CopyNativeBlock(destination, source);
 			}
 		}
 	}

@@ -16,7 +16,7 @@ namespace ZALSAREL.Wrappers
 			logger_ = logger;
 			logName_ = logName;
 			callSemaphore_ = new System.Threading.SemaphoreSlim(1, 1);
-			library_ = (LibModuleHolder*)Module1.@new(16ul);
+			library_ = (LibModuleHolder*)NativeModule.@new(16ul);
 			library_->Library = GCHandle.ToIntPtr(GCHandle.Alloc(library));
 		}
 

@@ -30,8 +30,8 @@ namespace ZALSAREL.Wrappers
 				return;
 			}
 			
-			Module1.DestroyLibraryHandle((LibraryHandle*)library_);
-			Module1.@delete(library_, 16ul);
+			NativeModule.DestroyLibraryHandle((LibraryHandle*)library_);
+			NativeModule.@delete(library_, 16ul);
 			library_ = null;
 		}
 
@@ -43,7 +43,7 @@ namespace ZALSAREL.Wrappers
 		{
 			if (disposing)
 			{
-				Module1.ShutdownWorkerQueue((WorkerQueue*)Module1.GetWorkerQueue());
+				NativeModule.ShutdownWorkerQueue((WorkerQueue*)NativeModule.GetWorkerQueue());
 				ReleaseLibrary();
 			}
 			else

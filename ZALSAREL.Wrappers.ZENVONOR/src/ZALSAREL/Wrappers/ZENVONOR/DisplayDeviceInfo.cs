@@ -128,12 +128,12 @@ namespace ZALSAREL.Wrappers.ZENVONOR
 		{
 			if (devInfoData_ != null)
 			{
-				Module1.@delete(devInfoData_, 32ul);
+				NativeModule.@delete(devInfoData_, 32ul);
 				devInfoData_ = null;
 			}
 			if (hDevInfo_ != null)
 			{
-				Module1.SetupDiDestroyDeviceInfoList(hDevInfo_);
+				NativeModule.SetupDiDestroyDeviceInfoList(hDevInfo_);
 				hDevInfo_ = null;
 			}
 		}

@@ -23,7 +23,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         {
             module_ = module;
             logger_ = logger;
-            native_ = (AdapterNative*)Module1.@new(800ul);
+            native_ = (AdapterNative*)NativeModule.@new(800ul);
             native_->m_hHandle = device.Handle;
             name_ = device.Name;
             luid_ = new Luid(device.LuidLowPart, device.LuidHighPart);
@@ -144,7 +144,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             CreateFeatureGetSetData(&data, appName);
             data.Set = set;
             data.Value = value;
-            Module1.ThrowIfFailed(adapter_2.Device.GetSet3DFeature(&data), set ? "Set3DFeature" : "Get3DFeature", adapter_2.Logger);
+            NativeModule.ThrowIfFailed(adapter_2.Device.GetSet3DFeature(&data), set ? "Set3DFeature" : "Get3DFeature", adapter_2.Logger);
             return data.Value;
         }
 
@@ -225,7 +225,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         public override object Value
         {
             get => (uint)adapter_.Device.RetroScaling.Value;
-            set => Module1.ThrowIfFailed(adapter_.Device.RetroScaling.Set(Convert.ToUInt32(value)), "SetRetroScaling", adapter_.Logger);
+            set => NativeModule.ThrowIfFailed(adapter_.Device.RetroScaling.Set(Convert.ToUInt32(value)), "SetRetroScaling", adapter_.Logger);
         }
     }
 
@@ -260,7 +260,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         public override object Value
         {
             get => Setting.Value;
-            set => Module1.ThrowIfFailed(Setting.Set(Convert.ToDouble(value)), "SetVideoProcessingFeature", adapter_.Logger);
+            set => NativeModule.ThrowIfFailed(Setting.Set(Convert.ToDouble(value)), "SetVideoProcessingFeature", adapter_.Logger);
         }
 
         internal static ZenvonorVideoFeature[] GetAvailableFeatures(ZenvonorAdapter adapter) =>
@@ -288,7 +288,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         public override object Value
         {
             get => adapter_.Device.Overclocking[(int)type_].Value;
-            set => Module1.ThrowIfFailed(adapter_.Device.SetOverclocking((int)type_, Convert.ToDouble(value)), $"SetOverclocking{type_}", adapter_.Logger);
+            set => NativeModule.ThrowIfFailed(adapter_.Device.SetOverclocking((int)type_, Convert.ToDouble(value)), $"SetOverclocking{type_}", adapter_.Logger);
         }
 
         /// <summary>Every overclocking value the card offers, then its voltage/frequency curve.</summary>
@@ -318,7 +318,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             adapter_.Device.VfCurve(type).Select(p => new ZenvonorVFPoint { Voltage = p.Voltage, Frequency = p.Frequency }).ToArray();
 
         private void SetVFCurve(ZenvonorVFPoint[] points) =>
-            Module1.ThrowIfFailed(adapter_.Device.SetVfCurve(points.Select(p => (p.Voltage, p.Frequency)).ToArray()), "SetVFCurve", adapter_.Logger);
+            NativeModule.ThrowIfFailed(adapter_.Device.SetVfCurve(points.Select(p => (p.Voltage, p.Frequency)).ToArray()), "SetVFCurve", adapter_.Logger);
     }
 
     internal partial class ZenvonorOverclockingPerformanceBoostProperty
@@ -371,10 +371,10 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         private ZenvonorFanTableEntry[] GetFanSpeedTable() => ToEntries(Fan.Table);
 
         private void SetFanSpeedTable(ZenvonorFanTableEntry[] table) =>
-            Module1.ThrowIfFailed(Fan.SetTable(table.Select(e => (e.Temperature, e.Speed)).ToArray()), "SetFanSpeedTable", adapter_.Logger);
+            NativeModule.ThrowIfFailed(Fan.SetTable(table.Select(e => (e.Temperature, e.Speed)).ToArray()), "SetFanSpeedTable", adapter_.Logger);
 
         private static unsafe void RestoreDefaultFanSpeedTable(ZenvonorAdapter adapter, _ctl_fan_handle_t* fanHandle) =>
-            Module1.ThrowIfFailed(SimulatedHandle.Resolve<SimulatedFan>(fanHandle).SetDefaultMode(), "SetFanDefaultMode", adapter.Logger);
+            NativeModule.ThrowIfFailed(SimulatedHandle.Resolve<SimulatedFan>(fanHandle).SetDefaultMode(), "SetFanDefaultMode", adapter.Logger);
 
         private bool IsFanTableMode() => Fan.TableMode;
 
@@ -447,7 +447,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         public bool Value
         {
             get => EccPropertyType == ZenvonorEccPropertyType.State ? adapter_.Device.EccEnabled : adapter_.Device.EccPending;
-            set => Module1.ThrowIfFailed(adapter_.Device.SetEccPending(value), "SetEccState", adapter_.Logger);
+            set => NativeModule.ThrowIfFailed(adapter_.Device.SetEccPending(value), "SetEccState", adapter_.Logger);
         }
     }
 

@@ -36,14 +36,14 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             adapter_ = adapter;
             handle_ = handle;
             adapter_handle_ = adapter.NativeHandle;
-            native_ = (DisplayNative*)Module1.@new(224ul);
+            native_ = (DisplayNative*)NativeModule.@new(224ul);
             module_ = adapter.Module;
             logger_ = adapter.Logger;
         }
 
         internal unsafe SimulatedDisplay Device => SimulatedHandle.Resolve<SimulatedDisplay>(handle_);
 
-        internal void Check(_ctl_result_t result, string operation) => Module1.ThrowIfFailed(result, operation, logger_);
+        internal void Check(_ctl_result_t result, string operation) => NativeModule.ThrowIfFailed(result, operation, logger_);
 
         internal uint getSupportedScalingCapability() => Device.ScalingSupportedFlags;
 
@@ -78,13 +78,13 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             setVRRMode(DisplayUIDefaultValues.Vrr == UIVrrMode.Enable);
         }
 
-        internal DpstModeInformation GetDpstSettings(_ctl_power_source_t source) => Module1.GetDpstSettings(this, source);
+        internal DpstModeInformation GetDpstSettings(_ctl_power_source_t source) => NativeModule.GetDpstSettings(this, source);
 
-        internal void SetDpstSettings(DpstModeInformation settings, _ctl_power_source_t source) => Module1.SetDpstSettings(this, settings, source);
+        internal void SetDpstSettings(DpstModeInformation settings, _ctl_power_source_t source) => NativeModule.SetDpstSettings(this, settings, source);
 
-        private static DpstModeInformation GetDpstSettings(ZenvonorDisplay display, _ctl_power_source_t source) => Module1.GetDpstSettings(display, source);
+        private static DpstModeInformation GetDpstSettings(ZenvonorDisplay display, _ctl_power_source_t source) => NativeModule.GetDpstSettings(display, source);
 
-        private static void SetDpstSettings(ZenvonorDisplay display, DpstModeInformation settings, _ctl_power_source_t source) => Module1.SetDpstSettings(display, settings, source);
+        private static void SetDpstSettings(ZenvonorDisplay display, DpstModeInformation settings, _ctl_power_source_t source) => NativeModule.SetDpstSettings(display, settings, source);
     }
 
     /// <summary>
@@ -215,11 +215,11 @@ namespace ZALSAREL.Wrappers.ZENVONOR
                     .WithRange(dpst.DpstMinLevel, dpst.DpstMaxLevel, 1.0, dpst.DpstMaxLevel));
             }
             AddProperty(new ZenvonorDisplayPowerEnumProperty(display, DisplayPropertyNames.Power.ExtraPowerSavingsMode, display.GetDpstSettings(_ctl_power_source_t.CTL_POWER_SOURCE_DC).EpsmSupported ? Supported.Yes : Supported.No));
-            AddProperty(new ZenvonorDisplayPowerEnumProperty(display, DisplayPropertyNames.Power.PsrMode, Module1.GetPowerPsr(display).Supported ? Supported.Yes : Supported.No));
+            AddProperty(new ZenvonorDisplayPowerEnumProperty(display, DisplayPropertyNames.Power.PsrMode, NativeModule.GetPowerPsr(display).Supported ? Supported.Yes : Supported.No));
             AddProperty(new ZenvonorDisplayPowerInfoProperty(display, DisplayPropertyNames.Power.PsrVersion, Supported.Yes, display.Device.Psr.Version));
-            AddProperty(new ZenvonorDisplayPowerEnumProperty(display, DisplayPropertyNames.Power.LaceInfo, Module1.GetLaceInfo(display).Supported ? Supported.Yes : Supported.No));
-            AddProperty(new ZenvonorDisplayPowerEnumProperty(display, DisplayPropertyNames.Power.Ubrr, Module1.IsUbrrSupported(display) ? Supported.Yes : Supported.No));
-            AddProperty(new ZenvonorDisplayPowerEnumProperty(display, DisplayPropertyNames.Power.DisplayAudio, Module1.IsDisplayAudioSupported(display) ? Supported.Yes : Supported.No));
+            AddProperty(new ZenvonorDisplayPowerEnumProperty(display, DisplayPropertyNames.Power.LaceInfo, NativeModule.GetLaceInfo(display).Supported ? Supported.Yes : Supported.No));
+            AddProperty(new ZenvonorDisplayPowerEnumProperty(display, DisplayPropertyNames.Power.Ubrr, NativeModule.IsUbrrSupported(display) ? Supported.Yes : Supported.No));
+            AddProperty(new ZenvonorDisplayPowerEnumProperty(display, DisplayPropertyNames.Power.DisplayAudio, NativeModule.IsDisplayAudioSupported(display) ? Supported.Yes : Supported.No));
             AddProperty(new ZenvonorDisplayPowerResetProperty(display, DisplayPropertyNames.Power.PowerReset, Supported.Yes));
         }
     }
@@ -254,7 +254,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             handle_ = handle;
         }
 
-        private static unsafe void delete(void* block, ulong size) => Module1.delete(block, size);
+        private static unsafe void delete(void* block, ulong size) => NativeModule.delete(block, size);
 
         internal static SettingRange UIRange(string name) =>
             name == DisplayPropertyNames.Color.BrightnessAll ? ColorRanges.UIBrightness
@@ -311,7 +311,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             newArrangement_ = (CombinedDisplayArrangement)display.Device.CombinedArrangement;
         }
 
-        internal void DisableCombinedDisplay(ZenvonorDisplay display) => Module1.DisableCombinedDisplay(display);
+        internal void DisableCombinedDisplay(ZenvonorDisplay display) => NativeModule.DisableCombinedDisplay(display);
 
         /// <summary>Enable applies the chosen arrangement to the selected display; validating only checks it with the display.</summary>
         internal void DoCombineDisplayOperation(CombinedDisplayOperation operation)

@@ -48,7 +48,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
 		{
 			if (native_ != null)
 			{
-				Module1.@delete(native_, 800ul);
+				NativeModule.@delete(native_, 800ul);
 				native_ = null;
 			}
 		}
@@ -94,7 +94,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
 						string featureType = Enum.GetName(array[i].Type);
 						var featureTypeField = new ValueTuple<string, object>("FeatureType", featureType);
 						var nameField = new ValueTuple<string, object>("Name", Name);
-						Module1.LogWithTwoFields(logger_, "SupportedAdapterFeatures", nameField, featureTypeField);
+						NativeModule.LogWithTwoFields(logger_, "SupportedAdapterFeatures", nameField, featureTypeField);
 					}
 				}
 				GC.KeepAlive(this);
@@ -116,7 +116,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
 						string featureType = Enum.GetName(array[i].Type);
 						var featureTypeField = new ValueTuple<string, object>("FeatureType", featureType);
 						var nameField = new ValueTuple<string, object>("Name", Name);
-						Module1.LogWithTwoFields(logger_, "SupportedVideoFeatures", nameField, featureTypeField);
+						NativeModule.LogWithTwoFields(logger_, "SupportedVideoFeatures", nameField, featureTypeField);
 					}
 				}
 				GC.KeepAlive(this);

@@ -1,5 +1,5 @@
 namespace ZALSAREL.Wrappers.ZENVONOR {
-    using static Module1;
+    using static NativeModule;
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
@@ -159,7 +159,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
                 // The child settings are destroyed first and then their 448-byte block is
                 // released; the reverse order would run the destroy on memory already freed.
                 DestroyCombinedDisplayChildSettings(childSettingsNative_);
-                Module1.delete(childSettingsNative_, 448ul);
+                NativeModule.delete(childSettingsNative_, 448ul);
                 childSettingsNative_ = null;
             }
         }
@@ -528,7 +528,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR {
         /// </summary>
         private unsafe void CleanupNative() {
             if (native_ != null) {
-                Module1.delete(native_, 224ul);
+                NativeModule.delete(native_, 224ul);
                 native_ = null;
             }
         }

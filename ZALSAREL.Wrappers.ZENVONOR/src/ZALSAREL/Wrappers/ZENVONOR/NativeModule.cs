@@ -64,7 +64,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
     using ZALSAREL.Wrappers.ZENVONOR;
     using System.Security;
 
-    internal partial class Module1
+    internal partial class NativeModule
     {
         /// <summary>
         /// Every native result is logged with its hex code, its hex handle and one extra caller
@@ -83,7 +83,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             // Printed as hex with no prefix. A zero handle prints as "0".
             handleEntry = ("handle", (object)string.Format("{0:X}", (object)handle.ToInt64()));
             handleField = handleEntry;
-            Module1.LogWithThreeFields(logger, message, resultField, handleField, field);
+            NativeModule.LogWithThreeFields(logger, message, resultField, handleField, field);
             // Only codes above 0xFFFF count as failures. Anything from 0 to 65535 is logged and
             // the method returns normally.
             if ((((uint)(result)) > 65535u))
@@ -92,7 +92,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
                 // then again here as an error before the throw.
                 if ((logger != null))
                 {
-                    Module1.LogError(logger, ZenvonorException.createMessage(result, message));
+                    NativeModule.LogError(logger, ZenvonorException.createMessage(result, message));
                 }
                 // The throw comes after both log calls, so the result and handle are recorded even
                 // when the caller catches the exception.
@@ -444,7 +444,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         {
             // The byte count is recomputed from _Count, so _Count must be the same count that was
             // allocated.
-            Module1.lux(_Ptr, (_Count * 48UL));
+            NativeModule.lux(_Ptr, (_Count * 48UL));
         }
         
         internal static unsafe std.ChildInfoAllocator* InitChildInfoAllocator(std.ChildInfoAllocator* self)
@@ -465,7 +465,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         internal static unsafe void DeallocateSelectionData(std.SelectionAllocator* self, DisplayInputSelectionData* _Ptr, ulong _Count)
         {
             // 24 bytes per element, paired with AllocateSelectionData.
-            Module1.lux(_Ptr, (_Count * 24UL));
+            NativeModule.lux(_Ptr, (_Count * 24UL));
         }
         
         internal static unsafe std.SelectionAllocator* InitSelectionAllocator(std.SelectionAllocator* self)
@@ -490,7 +490,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         internal static unsafe void DeallocateChildInfo(std.ChildInfoAllocatorBase* self, _ctl_combined_display_child_info_t* _Ptr, ulong _Count)
         {
             // 72 bytes per element, paired with AllocateChildInfo.
-            Module1.lux(_Ptr, (_Count * 72UL));
+            NativeModule.lux(_Ptr, (_Count * 72UL));
         }
         
         internal static unsafe std.ChildInfoAllocatorBase* InitChildInfoAllocatorBase(std.ChildInfoAllocatorBase* self)
@@ -604,7 +604,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             // ulong. One more element and the multiplication below would wrap.
             if ((_Count > 384307168202282325UL))
             {
-                Module1.lwe();
+                NativeModule.lwe();
             }
             ulong _Bytes;
             // 48 bytes per element. It must match the 48 used by DeallocateChildDisplayValues so
@@ -623,7 +623,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
                 // For example, 85 elements (4080 bytes) use new, while 86 (4128 bytes) use lwf.
                 if ((_Bytes >= 4096UL))
                 {
-                    _Result = Module1.lwf(_Bytes);
+                    _Result = NativeModule.lwf(_Bytes);
                 }
                 else
                 {
@@ -656,7 +656,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             // keeps the byte size below from wrapping.
             if ((_Count > 768614336404564650UL))
             {
-                Module1.lwe();
+                NativeModule.lwe();
             }
             ulong _Bytes;
             // 24 bytes per element, the same size DeallocateSelectionData passes to lux. For
@@ -673,7 +673,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
                 // 171 (4104 bytes) use lwf.
                 if ((_Bytes >= 4096UL))
                 {
-                    _Result = Module1.lwf(_Bytes);
+                    _Result = NativeModule.lwf(_Bytes);
                 }
                 else
                 {
@@ -701,7 +701,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             // 256204778801521550 is the largest count for which count * 72 fits in a ulong.
             if ((_Count > 256204778801521550UL))
             {
-                Module1.lwe();
+                NativeModule.lwe();
             }
             ulong _Bytes;
             // 72 bytes per element, matching DeallocateChildInfo. For example, 2 elements give 144
@@ -718,7 +718,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
                 // lwf.
                 if ((_Bytes >= 4096UL))
                 {
-                    _Result = Module1.lwf(_Bytes);
+                    _Result = NativeModule.lwf(_Bytes);
                 }
                 else
                 {
@@ -789,7 +789,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         {
             if ((_Count > 384307168202282325UL))
             {
-                Module1.lwe();
+                NativeModule.lwe();
             }
             return (_Count * 48UL);
         }
@@ -872,12 +872,12 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         
         internal static unsafe void PushMatch(std.MatchBuffer* self, GhostMonitorMatch* _Val)
         {
-            Module1.okn(self, _Val);
+            NativeModule.okn(self, _Val);
         }
         
         internal static unsafe void ClearMatches(std.MatchBuffer* self)
         {
-            Module1.okw(self);
+            NativeModule.okw(self);
         }
         
         /// <summary>
@@ -891,7 +891,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         
         internal static unsafe char* FindLastSubstring(char* _First1, char* _Last1, char* _First2, ulong _Count2)
         {
-            return ((char*)(Module1.__std_find_end_2(_First1, _Last1, _First2, _Count2)));
+            return ((char*)(NativeModule.__std_find_end_2(_First1, _Last1, _First2, _Count2)));
         }
         
         internal static unsafe void VerifyMatchRange(std.MatchIterator* _First, std.MatchIterator* _Last)
@@ -1000,7 +1000,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         internal static unsafe void DeallocateMatches(std.MatchAllocator* self, GhostMonitorMatch* _Ptr, ulong _Count)
         {
             // 48 bytes per match, paired with AllocateMatches.
-            Module1.lux(_Ptr, (_Count * 48UL));
+            NativeModule.lux(_Ptr, (_Count * 48UL));
         }
         
         internal static unsafe std.MatchAllocator* InitMatchAllocator(std.MatchAllocator* self)
@@ -1052,7 +1052,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             // Same 48-byte limit as the child display values: count * 48 must fit in a ulong.
             if ((_Count > 384307168202282325UL))
             {
-                Module1.lwe();
+                NativeModule.lwe();
             }
             ulong _Bytes;
             // 48 bytes per match. This must stay equal to the size in DeallocateMatches.
@@ -1066,7 +1066,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
             {
                 if ((_Bytes >= 4096UL))
                 {
-                    _Result = Module1.lwf(_Bytes);
+                    _Result = NativeModule.lwf(_Bytes);
                 }
                 else
                 {
@@ -1085,7 +1085,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         {
             // _Count counts UTF-16 chars, so it is doubled to get bytes. For example, 5 chars move
             // 10 bytes. memmove allows overlapping source and destination.
-            Module1.memmove(_First1, _First2, (_Count * 2));
+            NativeModule.memmove(_First1, _First2, (_Count * 2));
             return _First1;
         }
         
@@ -1094,7 +1094,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         /// </summary>
         internal static unsafe void TransferChars(char* _First1, char* _First2, ulong _Count)
         {
-            Module1.MoveChars(_First1, _First2, _Count);
+            NativeModule.MoveChars(_First1, _First2, _Count);
         }
         
         internal static unsafe std.NativeCppBlock* ForwardNativeBlock(std.NativeCppBlock* _Arg)
@@ -1104,7 +1104,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         
         internal static unsafe ulong FindCharMismatch(void* _First1, void* _First2, ulong _Count)
         {
-            return Module1.__std_mismatch_2(_First1, _First2, _Count);
+            return NativeModule.__std_mismatch_2(_First1, _First2, _Count);
         }
         
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1122,13 +1122,13 @@ namespace ZALSAREL.Wrappers.ZENVONOR
                 return true;
             }
             // onb returning 0 is taken to mean the first _Left_size chars match.
-            return (Module1.onb(_Left, _Right, _Left_size) == 0);
+            return (NativeModule.onb(_Left, _Right, _Left_size) == 0);
         }
         
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
         internal static unsafe bool NativeBlocksEqual(std.NativeCppBlock* _Left, std.NativeCppBlock* _Right)
         {
-            return Module1.ond(_Left, _Right);
+            return NativeModule.ond(_Left, _Right);
         }
         
         internal static unsafe std.AllocatorPointer* ForwardAllocatorPointer(std.AllocatorPointer* _Arg)
@@ -1156,7 +1156,7 @@ namespace ZALSAREL.Wrappers.ZENVONOR
         
         internal static unsafe char* FindChar(char* _First, char* _Last, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U2)] char _Val)
         {
-            return ((char*)(Module1.__std_find_trivial_2(_First, _Last, _Val)));
+            return ((char*)(NativeModule.__std_find_trivial_2(_First, _Last, _Val)));
         }
         
         internal static unsafe std.AllocatorPointer* RebindAllocatorPointer(std.AllocatorPointer* self, std.AllocatorPointer* _Al)

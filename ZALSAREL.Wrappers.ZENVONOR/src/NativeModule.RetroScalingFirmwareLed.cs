@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Std.Native;
 
-internal static partial class Module1
+internal static partial class NativeModule
 {
 	internal static unsafe sbyte* AsBytePointer(sbyte* _Val)
 	{

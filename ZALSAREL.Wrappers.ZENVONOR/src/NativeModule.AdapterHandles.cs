@@ -1,4 +1,4 @@
-internal partial class Module1 {
+internal partial class NativeModule {
     /// <summary>
     /// The bool is marshalled as a single byte so that native callers see a 1-byte value.
     /// </summary>

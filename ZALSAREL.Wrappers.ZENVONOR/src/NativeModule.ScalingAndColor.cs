@@ -5,7 +5,7 @@ using ZALSAREL.Wrappers.ZENVONOR;
 using Platform.Memory;
 using Std.Native;
 
-partial class Module1
+partial class NativeModule
 {
     /// <summary>
     /// Packs twelve named details into an array, in argument order, and logs them at error level

@@ -7,7 +7,7 @@ using ZALSAREL.Wrappers.ZENVONOR;
 
 using Std.Native;
 
-internal partial class Module1
+internal partial class NativeModule
 {
     /// <summary>
     /// Each enum is boxed as its uint value rather than as the enum type, so the log field carries

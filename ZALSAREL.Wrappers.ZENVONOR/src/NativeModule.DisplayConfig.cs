@@ -7,7 +7,7 @@ using Platform.Memory;
 using Platform.Threading;
 using Std.Native;
 
-internal partial class Module1
+internal partial class NativeModule
 {
     internal static unsafe DISPLAYCONFIG_PATH_INFO* ReadPathPointer(PathInfoRef* _It)
     {

@@ -6,10 +6,10 @@ using ZALSAREL.Wrappers.ZENVONOR;
 
 /// <summary>
 /// The managed part of the module helpers that the wrapper classes call: native block release, driver
-/// version decoding, result checks and logging (moved here from Module1.AdapterEnumeration.cs, which
+/// version decoding, result checks and logging (moved here from NativeModule.AdapterEnumeration.cs, which
 /// stays out of the build with the rest of the C++ runtime glue).
 /// </summary>
-internal static partial class Module1
+internal static partial class NativeModule
 {
     /// <summary>Releases a native block allocated with <see cref="@new"/>; the size is that of the block.</summary>
     internal static unsafe void delete(void* block, ulong size) => NativeMemory.Free(block);
@@ -65,7 +65,7 @@ internal static partial class Module1
 }
 
 /// <summary>Release of the library and device-list handles the wrapper classes hold.</summary>
-internal static partial class Module1
+internal static partial class NativeModule
 {
     internal static unsafe void DestroyLibraryHandle(Std.Native.LibraryHandle* handle)
     {
@@ -87,7 +87,7 @@ internal static partial class Module1
 }
 
 /// <summary>Display power and combined-display helpers the display classes call.</summary>
-internal static partial class Module1
+internal static partial class NativeModule
 {
     internal static DisplayConstants.DpstModeInformation GetDpstSettings(ZenvonorDisplay display, _ctl_power_source_t source)
     {

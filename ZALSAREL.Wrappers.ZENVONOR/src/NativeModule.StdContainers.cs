@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using ZALSAREL.Logging;
 using ZALSAREL.Wrappers;
 
-internal partial class Module1
+internal partial class NativeModule
 {
     internal static unsafe Std.Native.jl* InitFromAdapterPropertiesRef(Std.Native.jl* self, Std.Native._Exact_args_t exactArgs, _ctl_device_adapter_properties_t** _This_arg)
     {

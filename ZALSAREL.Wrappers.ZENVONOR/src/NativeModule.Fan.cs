@@ -5,7 +5,7 @@ using ZALSAREL.Logging;
 using ZALSAREL.Wrappers.ZENVONOR;
 using ZALSAREL.Wrappers;
 using Std.Native;
-internal partial class Module1
+internal partial class NativeModule
 {
         /// <summary>
         /// This copies the pointer value stored at the source into the destination slot and returns

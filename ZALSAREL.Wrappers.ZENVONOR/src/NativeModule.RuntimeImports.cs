@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Std.Native;
 
-internal partial class Module1
+internal partial class NativeModule
 {
 	/// <summary>
 	/// The runtime keeps this static at one address for the life of the app domain, so native code

@@ -4,7 +4,7 @@ using ZALSAREL.Logging;
 using ZALSAREL.Wrappers.ZENVONOR;
 using Std.Native;
 
-internal partial class Module1
+internal partial class NativeModule
 {
     internal static (string, object) MakeUIntProperty(string name, uint value) => (name, value);
     internal static (string, object) MakeStringProperty(string name, string value) => (name, value);

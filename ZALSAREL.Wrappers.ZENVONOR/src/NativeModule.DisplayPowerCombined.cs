@@ -4,7 +4,7 @@ using ZALSAREL.Logging;
 using ZALSAREL.Wrappers.ZENVONOR;
 using Std.Native;
 
-internal partial class Module1
+internal partial class NativeModule
 {
 	/// <summary>
 	/// A self-assignment returns at once. Running opo on self first would clear the very data that

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using Std.Native;
 using static DisplayConstants;
 
-internal partial class Module1
+internal partial class NativeModule
 {
     internal static unsafe EccPairBaseA* CastToAvhPointer(EccPairA* target)
     {
