@@ -26,32 +26,7 @@ public class DispatcherLockedResource<TResource> : Disposable, ILockedResource<T
 		}
 		else
 		{
-			// The lock lets only one caller at a time use the shared event, so a Set from one
-			// request cannot release a different caller.
-			lock (_lock)
-			{
-				ExceptionDispatchInfo? error = null;
-				_dispatcher.Enqueue(() =>
-				{
-					try
-					{
-						action(_resource ??= _create());
-					}
-					catch (Exception ex)
-					{
-						error = ExceptionDispatchInfo.Capture(ex);
-					}
-					finally
-					{
-						_access.Set();
-					}
-				});
-				_access.Wait();
-				// Reset is done here rather than in the queued delegate, so the event is closed
-				// again before the lock lets the next caller in.
-				_access.Reset();
-				error?.Throw();
-			}
+			RunOnDispatcher(() => action(_resource ??= _create()));
 		}
 	}
 
@@ -64,32 +39,11 @@ public class DispatcherLockedResource<TResource> : Disposable, ILockedResource<T
 		}
 		else
 		{
-			lock (_lock)
-			{
-				// Written by the dispatcher thread; it is read only after Wait returns, so it
-				// already holds the result of func.
-				TValue value = default!;
-				ExceptionDispatchInfo? error = null;
-				_dispatcher.Enqueue(() =>
-				{
-					try
-					{
-						value = func(_resource ??= _create());
-					}
-					catch (Exception ex)
-					{
-						error = ExceptionDispatchInfo.Capture(ex);
-					}
-					finally
-					{
-						_access.Set();
-					}
-				});
-				_access.Wait();
-				_access.Reset();
-				error?.Throw();
-				return value;
-			}
+			// Written by the dispatcher thread; it is read only after the wait returns, so it
+			// already holds the result of func.
+			TValue value = default!;
+			RunOnDispatcher(() => value = func(_resource ??= _create()));
+			return value;
 		}
 	}
 
@@ -101,28 +55,41 @@ public class DispatcherLockedResource<TResource> : Disposable, ILockedResource<T
 		}
 		else
 		{
-			lock (_lock)
+			RunOnDispatcher(() => Dispose(ref _resource));
+		}
+	}
+
+	/// <summary>
+	/// Queues the work on the dispatcher and waits for it; an exception from the work is rethrown
+	/// on the calling thread after the event is set, so a failure can't leave the caller waiting.
+	/// </summary>
+	private void RunOnDispatcher(Action work)
+	{
+		// The lock lets only one caller at a time use the shared event, so a Set from one
+		// request cannot release a different caller.
+		lock (_lock)
+		{
+			ExceptionDispatchInfo? error = null;
+			_dispatcher.Enqueue(() =>
 			{
-				ExceptionDispatchInfo? error = null;
-				_dispatcher.Enqueue(() =>
+				try
 				{
-					try
-					{
-						Dispose(ref _resource);
-					}
-					catch (Exception ex)
-					{
-						error = ExceptionDispatchInfo.Capture(ex);
-					}
-					finally
-					{
-						_access.Set();
-					}
-				});
-				_access.Wait();
-				_access.Reset();
-				error?.Throw();
-			}
+					work();
+				}
+				catch (Exception ex)
+				{
+					error = ExceptionDispatchInfo.Capture(ex);
+				}
+				finally
+				{
+					_access.Set();
+				}
+			});
+			_access.Wait();
+			// Reset is done here rather than in the queued delegate, so the event is closed
+			// again before the lock lets the next caller in.
+			_access.Reset();
+			error?.Throw();
 		}
 	}
 
