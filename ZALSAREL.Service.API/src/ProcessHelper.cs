@@ -1,4 +1,5 @@
 using System.Management;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 
@@ -157,13 +158,14 @@ internal static class ProcessHelper
     /// <returns>The signing certificate(s).</returns>
     public static IReadOnlyCollection<X509Certificate2> GetSigningCertificates(string binPath)
     {
-        // Only a signature embedded in the file is queried. A file with no embedded signature
-        // returns an empty collection, never null.
+        // Only a signature embedded in the file is queried. A file with no embedded signature, or
+        // one that WinVerifyTrust rejects for the file's contents, returns an empty collection,
+        // never null.
         try
         {
             var sigBytes = ExtractAuthenticodeSignature(binPath);
 
-            if (sigBytes is null)
+            if (sigBytes is null || !IsEmbeddedSignatureValid(binPath))
             {
                 return Array.Empty<X509Certificate2>();
             }
@@ -184,6 +186,38 @@ internal static class ProcessHelper
         catch
         {
             return Array.Empty<X509Certificate2>();
+        }
+    }
+
+    /// <summary>
+    /// True when WinVerifyTrust accepts the file's embedded signature: the signature, the file's
+    /// hash and the signer's chain.
+    /// </summary>
+    private static bool IsEmbeddedSignatureValid(string filePath)
+    {
+        var fileInfo = new Win32PInvoke.Trust.FileInfo { cbStruct = (uint)Marshal.SizeOf<Win32PInvoke.Trust.FileInfo>(), pcwszFilePath = filePath };
+        var fileInfoPtr = Marshal.AllocHGlobal(Marshal.SizeOf<Win32PInvoke.Trust.FileInfo>());
+        Marshal.StructureToPtr(fileInfo, fileInfoPtr, false);
+        try
+        {
+            var data = new Win32PInvoke.Trust.Data
+            {
+                cbStruct = (uint)Marshal.SizeOf<Win32PInvoke.Trust.Data>(),
+                dwUIChoice = Win32PInvoke.Trust.UiNone,
+                fdwRevocationChecks = Win32PInvoke.Trust.RevokeNone,
+                dwUnionChoice = Win32PInvoke.Trust.ChoiceFile,
+                pFile = fileInfoPtr,
+                dwStateAction = Win32PInvoke.Trust.StateActionVerify,
+            };
+            var result = Win32PInvoke.Trust.WinVerifyTrust(IntPtr.Zero, Win32PInvoke.Trust.GenericVerifyV2, ref data);
+            data.dwStateAction = Win32PInvoke.Trust.StateActionClose;
+            Win32PInvoke.Trust.WinVerifyTrust(IntPtr.Zero, Win32PInvoke.Trust.GenericVerifyV2, ref data);
+            return result == 0;
+        }
+        finally
+        {
+            Marshal.DestroyStructure<Win32PInvoke.Trust.FileInfo>(fileInfoPtr);
+            Marshal.FreeHGlobal(fileInfoPtr);
         }
     }
 

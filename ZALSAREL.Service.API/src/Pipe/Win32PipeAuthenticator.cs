@@ -4,7 +4,7 @@ using System.Security.Cryptography.X509Certificates;
 namespace ZALSAREL.Service.API.Pipe;
 
 /// <summary>
-/// Authenticates the peer of a pipe by its Authenticode signer (Windows: kernel32, WMI, crypt32).
+/// Authenticates the peer of a pipe by its Authenticode signer (Windows: kernel32, WMI, crypt32, wintrust).
 /// </summary>
 public sealed class Win32PipeAuthenticator : IPipeAuthenticator
 {
