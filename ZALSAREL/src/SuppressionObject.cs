@@ -5,9 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 /// <summary>
-/// As a struct, copies share the same Lock instance but each has its own flag.
+/// A class, so every reference, in a readonly field or in a list, sees the same lock and flag.
 /// </summary>
-public struct SuppressionObject
+public class SuppressionObject
 {
   #region Fields
 
@@ -58,8 +58,7 @@ public struct SuppressionObject
   }
 
   /// <summary>
-  /// Each element is a copy, so the flag set here belongs to the copy; the shared locks are still
-  /// held.
+  /// Each object is locked and flagged as suppressed until the action ends.
   /// </summary>
   public static void Suppress(IEnumerable<SuppressionObject> objects, Action action)
   {
