@@ -15,12 +15,9 @@ namespace ZALSAREL.ProcessLauncher
 
         public void OpenLink(string url)
         {
-            // Each "&" is prefixed with "^" before the URL goes to the shell, so "a=1&b=2" becomes
-            // "a=1^&b=2".
-            url = url.Replace("&", "^&");
             Logger.ThirdPartyStart("Process", nameof(Process.Start));
             // UseShellExecute lets the shell pick the handler for the URL instead of starting it
-            // as an executable.
+            // as an executable; no command line parses it, so an "&" needs no escape.
             Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
             Logger.ThirdPartyStop("Process", nameof(Process.Start));
         }
