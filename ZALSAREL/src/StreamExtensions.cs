@@ -1,6 +1,7 @@
 namespace ZALSAREL;
 
 using System;
+using System.Buffers.Binary;
 using System.IO;
 using System.Text;
 using System.Text.Json;
@@ -13,8 +14,8 @@ public static class StreamExtensions
   #region Read Methods
 
   /// <summary>
-  /// Reads until a read returns less than a full buffer, so this assumes a short read means end of
-  /// message.
+  /// Reads the 4-byte little-endian length that Write puts first, then exactly that many bytes, so
+  /// neither a short read nor the next message changes where this one ends.
   /// </summary>
   public static string ReadString(this Stream stream)
   {
@@ -23,11 +24,16 @@ public static class StreamExtensions
     var decoder = Encoding.UTF8.GetDecoder();
     // Sized for the worst case so one buffer of bytes always fits after decoding.
     var chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
+    var header = new byte[sizeof(int)];
+    stream.ReadExactly(header);
+    var remaining = BinaryPrimitives.ReadInt32LittleEndian(header);
     int bytesRead;
 
     do
     {
-      bytesRead = stream.Read(buffer, 0, buffer.Length);
+      bytesRead = Math.Min(buffer.Length, remaining);
+      stream.ReadExactly(buffer, 0, bytesRead);
+      remaining -= bytesRead;
       if (bytesRead > 0)
       {
         // The decoder keeps a partial multi-byte sequence split across buffers and completes it on
@@ -35,7 +41,7 @@ public static class StreamExtensions
         var charCount = decoder.GetChars(buffer, 0, bytesRead, chars, 0);
         sb.Append(chars, 0, charCount);
       }
-    } while (bytesRead == buffer.Length);
+    } while (remaining > 0);
 
     // Flush emits any trailing incomplete sequence as a replacement character instead of dropping
     // it.
@@ -45,7 +51,7 @@ public static class StreamExtensions
   }
 
   /// <summary>
-  /// Same loop as ReadString; a short read still ends the message.
+  /// Same loop as ReadString: the length prefix ends the message.
   /// </summary>
   public static async Task<string> ReadStringAsync(this Stream stream, CancellationToken cancellationToken = default)
   {
@@ -53,17 +59,22 @@ public static class StreamExtensions
     var buffer = new byte[1024];
     var decoder = Encoding.UTF8.GetDecoder();
     var chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
+    var header = new byte[sizeof(int)];
+    await stream.ReadExactlyAsync(header, cancellationToken);
+    var remaining = BinaryPrimitives.ReadInt32LittleEndian(header);
     int bytesRead;
 
     do
     {
-      bytesRead = await stream.ReadAsync(buffer, 0, buffer.Length, cancellationToken);
+      bytesRead = Math.Min(buffer.Length, remaining);
+      await stream.ReadExactlyAsync(buffer, 0, bytesRead, cancellationToken);
+      remaining -= bytesRead;
       if (bytesRead > 0)
       {
         var charCount = decoder.GetChars(buffer, 0, bytesRead, chars, 0);
         sb.Append(chars, 0, charCount);
       }
-    } while (bytesRead == buffer.Length);
+    } while (remaining > 0);
 
     sb.Append(chars, 0, decoder.GetChars(buffer, 0, 0, chars, 0, flush: true));
 
@@ -85,18 +96,24 @@ public static class StreamExtensions
   #region Write Methods
 
   /// <summary>
-  /// Writes UTF-8 with no byte order mark and no length prefix, so the reader finds the end by the
-  /// short-read rule.
+  /// Writes UTF-8 with no byte order mark, after a 4-byte little-endian length prefix by which the
+  /// reader finds the end.
   /// </summary>
   public static void Write(this Stream stream, string text)
   {
     var bytes = Encoding.UTF8.GetBytes(text);
+    var header = new byte[sizeof(int)];
+    BinaryPrimitives.WriteInt32LittleEndian(header, bytes.Length);
+    stream.Write(header);
     stream.Write(bytes);
   }
 
   public static async Task WriteAsync(this Stream stream, string text, CancellationToken cancellationToken = default)
   {
     var bytes = Encoding.UTF8.GetBytes(text);
+    var header = new byte[sizeof(int)];
+    BinaryPrimitives.WriteInt32LittleEndian(header, bytes.Length);
+    await stream.WriteAsync(header, cancellationToken);
     await stream.WriteAsync(bytes, cancellationToken);
   }
 
