@@ -16,6 +16,15 @@ public class DispatcherLockedResource<TResource> : Disposable, ILockedResource<T
 		_create = create;
 	}
 
+	protected override void DisposeManaged()
+	{
+		base.DisposeManaged();
+
+		// The resource is disposed on the dispatcher as Reset does it; the event only after that.
+		Reset();
+		_access.Dispose();
+	}
+
 	public void Access(Action<TResource> action)
 	{
 		// On the owning thread the call runs inline, because queuing and then waiting would block

@@ -1,6 +1,6 @@
 namespace ZALSAREL.Tests;
 
-public class ThreadLockedResourceTests
+public class LockedResourceTests
 {
 	private sealed class Resource : IDisposable
 	{
@@ -44,5 +44,16 @@ public class ThreadLockedResourceTests
 
 		Assert.True(first.IsDisposed);
 		Assert.NotSame(first, second);
+	}
+
+	[Fact]
+	public void DisposingADispatcherLockedResourceDisposesTheResource()
+	{
+		var locked = new DispatcherLockedResource<Resource>(new Threading.ImmediateDispatcher(), () => new Resource());
+		var resource = (Resource)locked.Access(r => (object)r);
+
+		locked.Dispose();
+
+		Assert.True(resource.IsDisposed);
 	}
 }
