@@ -17,10 +17,10 @@ public sealed partial class VideoPage : VideoPageT
         // Weak registration: the messenger holds no strong reference to the page.
         WeakReferenceMessenger.Default.Register<EscapeDetectMessage>(this, (r, m) =>
         {
-            // Clearing the back stack first means Back from the processing overview cannot return
-            // to this page.
-            this.Frame.BackStack.Clear();
             this.Frame.Navigate(typeof(ProcessingPage), null, new Microsoft.UI.Xaml.Media.Animation.DrillInNavigationTransitionInfo());
+            // The navigation has pushed this page onto the back stack; clearing it after that means
+            // Back from the processing overview cannot return to this page.
+            this.Frame.BackStack.Clear();
             WeakReferenceMessenger.Default.Send(new ProcessingPageNavigateMessage());
         });
     }
