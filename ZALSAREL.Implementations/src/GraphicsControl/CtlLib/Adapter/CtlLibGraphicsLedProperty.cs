@@ -8,7 +8,7 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Adapter
     {
         public CtlLibGraphicsLedProperty( CtlLibGraphicsLedPropertyGroup group, GraphicsPropertyId id )
         {
-            // Only LedState is handled below; any other id builds fine but throws on every read or
+            // Only Led_On is handled below; any other id builds fine but throws on every read or
             // write.
             Group = group;
             Id = id;
