@@ -144,5 +144,7 @@ public sealed class DisplayViewModelTests : IDisposable
         page.Combine(dialog, DialogResult.Primary);
         Assert.All(dialog.Displays, d => Assert.True(d.GraphicsDisplay.IsDisplayCombined));
         Assert.Equal(page.Context!.Displays, page.CombinedDisplays);
+        // The display page opened again lists the combined display.
+        Assert.Contains(OpenDisplays().Displays, d => d.IsDisplayCombined);
     }
 }

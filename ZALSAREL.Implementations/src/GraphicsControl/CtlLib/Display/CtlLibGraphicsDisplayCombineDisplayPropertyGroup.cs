@@ -23,9 +23,10 @@ namespace ZALSAREL.GraphicsControl.CtlLib.Display
                                                    .Select(p => p is ZenvonorDisplayWritableProperty<object> ? new CtlLibGraphicsDisplayWritableProperty<object>(Display, p) : new CtlLibGraphicsDisplayProperty<object>(Display, p));
                     // Properties whose name contains "Initialize" get the initialize wrapper;
                     // every other one is wrapped as writable or read-only by its runtime type, so
-                    // each source property appears once.
+                    // each source property appears once. An initialize property whose name has no
+                    // id is left out, since every lookup in the group reads each property's id.
                     var initializeProperties = Display.CombineDisplay.Properties
-                                                      .Where(p => p.Name.Contains("Initialize"))
+                                                      .Where(p => p.Name.Contains("Initialize") && CtlLibGraphicsDisplayPropertyNames.NameToIds.ContainsKey(p.Name))
                                                       .Select(p => new CtlLibGraphicsDisplayInitializeProperty<object>(Display, p));
                     return regularProperties.Union(initializeProperties).ToList().AsReadOnly();
                 }
