@@ -13,7 +13,8 @@ public class WinRtAggregateBattery : IBattery
 {
     private static Battery Aggregate => Battery.AggregateBattery;
 
-    public IObservable<Unit> ReportUpdated { get; } = Observable
+    // Off Windows there is no aggregate battery whose reports could change.
+    public IObservable<Unit> ReportUpdated { get; } = !OperatingSystem.IsWindows() ? Observable.Never<Unit>() : Observable
         .FromEventPattern<Windows.Foundation.TypedEventHandler<Battery, object>, Battery, object>(
             h => Aggregate.ReportUpdated += h,
             h => Aggregate.ReportUpdated -= h)
