@@ -8,9 +8,9 @@ using System.Security.Cryptography.X509Certificates;
 namespace GameAssistService
 {
     /// <summary>
-    /// Authenticode checks shared by GameAssistService and GameAssistProbe (the probe links this
-    /// file). The signature is verified by WinVerifyTrust; the signer certificate is read from the
-    /// file's embedded signature. Messages go to the optional queue.
+    /// Authenticode checks shared by GameAssistService, GameAssistProbe and ZALSAREL.Service.API
+    /// (the last two link this file). The signature is verified by WinVerifyTrust; the signer
+    /// certificate is read from the file's embedded signature. Messages go to the optional queue.
     /// </summary>
     public static class DigitalSignatureValidator
     {

@@ -1,5 +1,4 @@
 using System.Management;
-using System.Runtime.InteropServices;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 
@@ -165,7 +164,7 @@ internal static class ProcessHelper
         {
             var sigBytes = ExtractAuthenticodeSignature(binPath);
 
-            if (sigBytes is null || !IsEmbeddedSignatureValid(binPath))
+            if (sigBytes is null || !GameAssistService.DigitalSignatureValidator.IsFileSignatureValid(binPath, null!))
             {
                 return Array.Empty<X509Certificate2>();
             }
@@ -186,38 +185,6 @@ internal static class ProcessHelper
         catch
         {
             return Array.Empty<X509Certificate2>();
-        }
-    }
-
-    /// <summary>
-    /// True when WinVerifyTrust accepts the file's embedded signature: the signature, the file's
-    /// hash and the signer's chain.
-    /// </summary>
-    private static bool IsEmbeddedSignatureValid(string filePath)
-    {
-        var fileInfo = new Win32PInvoke.Trust.FileInfo { cbStruct = (uint)Marshal.SizeOf<Win32PInvoke.Trust.FileInfo>(), pcwszFilePath = filePath };
-        var fileInfoPtr = Marshal.AllocHGlobal(Marshal.SizeOf<Win32PInvoke.Trust.FileInfo>());
-        Marshal.StructureToPtr(fileInfo, fileInfoPtr, false);
-        try
-        {
-            var data = new Win32PInvoke.Trust.Data
-            {
-                cbStruct = (uint)Marshal.SizeOf<Win32PInvoke.Trust.Data>(),
-                dwUIChoice = Win32PInvoke.Trust.UiNone,
-                fdwRevocationChecks = Win32PInvoke.Trust.RevokeNone,
-                dwUnionChoice = Win32PInvoke.Trust.ChoiceFile,
-                pFile = fileInfoPtr,
-                dwStateAction = Win32PInvoke.Trust.StateActionVerify,
-            };
-            var result = Win32PInvoke.Trust.WinVerifyTrust(IntPtr.Zero, Win32PInvoke.Trust.GenericVerifyV2, ref data);
-            data.dwStateAction = Win32PInvoke.Trust.StateActionClose;
-            Win32PInvoke.Trust.WinVerifyTrust(IntPtr.Zero, Win32PInvoke.Trust.GenericVerifyV2, ref data);
-            return result == 0;
-        }
-        finally
-        {
-            Marshal.DestroyStructure<Win32PInvoke.Trust.FileInfo>(fileInfoPtr);
-            Marshal.FreeHGlobal(fileInfoPtr);
         }
     }
 

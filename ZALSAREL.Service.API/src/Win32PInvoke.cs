@@ -4,7 +4,7 @@ using Microsoft.Win32.SafeHandles;
 namespace ZALSAREL.Service.API;
 
 /// <summary>
-/// The Windows calls of the pipe authentication (kernel32, crypt32, wintrust).
+/// The Windows calls of the pipe authentication (kernel32, crypt32).
 /// </summary>
 internal static class Win32PInvoke
 {
@@ -60,45 +60,5 @@ internal static class Win32PInvoke
 
         [DllImport("crypt32.dll", SetLastError = true)]
         internal static extern bool CertCloseStore(IntPtr certStore, uint flags);
-    }
-
-    internal static class Trust
-    {
-        internal static readonly Guid GenericVerifyV2 = new("00AAC56B-CD44-11d0-8CC2-00C04FC295EE");
-        internal const uint UiNone = 2;
-        internal const uint RevokeNone = 0;
-        internal const uint ChoiceFile = 1;
-        internal const uint StateActionVerify = 1;
-        internal const uint StateActionClose = 2;
-
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-        internal struct FileInfo
-        {
-            public uint cbStruct;
-            public string pcwszFilePath;
-            public IntPtr hFile;
-            public IntPtr pgKnownSubject;
-        }
-
-        [StructLayout(LayoutKind.Sequential)]
-        internal struct Data
-        {
-            public uint cbStruct;
-            public IntPtr pPolicyCallbackData;
-            public IntPtr pSIPClientData;
-            public uint dwUIChoice;
-            public uint fdwRevocationChecks;
-            public uint dwUnionChoice;
-            public IntPtr pFile;
-            public uint dwStateAction;
-            public IntPtr hWVTStateData;
-            public IntPtr pwszURLReference;
-            public uint dwProvFlags;
-            public uint dwUIContext;
-            public IntPtr pSignatureSettings;
-        }
-
-        [DllImport("wintrust.dll", ExactSpelling = true)]
-        internal static extern int WinVerifyTrust(IntPtr hwnd, [MarshalAs(UnmanagedType.LPStruct)] Guid actionId, ref Data data);
     }
 }
